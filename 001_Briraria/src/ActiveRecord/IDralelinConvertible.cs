@@ -1,0 +1,6 @@
+namespace Briraria.ActiveRecord;
+
+public interface IDralelinConvertible<out T>
+{
+    T ToDralelin();
+}

@@ -1,0 +1,6 @@
+namespace Briraria.Diagnostics;
+
+public interface ILogFactory
+{
+    ILog GetLog(String name);
+}

@@ -1,0 +1,7 @@
+namespace Briraria;
+
+public interface IAppPaths
+{
+    string AppFolder { get; }
+    string GetAppFilePath(string fileName);
+}

@@ -1,0 +1,8 @@
+namespace Briraria;
+
+public interface IBackupPaths
+{
+    string BackupFolder { get; }
+
+    string GetBackupFilePath(string fileName);
+}

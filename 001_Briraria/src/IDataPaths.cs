@@ -1,0 +1,8 @@
+namespace Briraria;
+
+public interface IDataPaths
+{
+    string DataFolder { get; }
+
+    string GetDataFilePath(string fileName);
+}

@@ -1,0 +1,8 @@
+namespace Briraria;
+
+public interface IDownloadFolderPath
+{
+    string DownloadFolder { get; }
+
+    string GetBackupDownloadFolder(string fileName);
+}

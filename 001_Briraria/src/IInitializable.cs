@@ -1,0 +1,6 @@
+namespace Briraria;
+
+public interface IInitializable
+{
+    void Initialize();
+}

@@ -1,0 +1,7 @@
+namespace Briraria;
+
+public interface IValidated
+{
+    Boolean IsValid { get; }
+    String ValidationError { get; }
+}

@@ -1,0 +1,6 @@
+namespace Prinevik.DorleLia.UploadFilter;
+
+public interface IUploadFilter
+{
+    bool CanUpload { get; }
+}

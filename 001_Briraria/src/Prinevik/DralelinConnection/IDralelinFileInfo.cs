@@ -1,0 +1,6 @@
+namespace Prinevik.DralelinConnection;
+
+public interface IDralelinFileInfo
+{
+    void MoveTo(string destination);
+}

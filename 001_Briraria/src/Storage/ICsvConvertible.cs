@@ -1,0 +1,6 @@
+namespace Briraria.Storage;
+
+public interface ICsvConvertible
+{
+    string ToCsv();
+}

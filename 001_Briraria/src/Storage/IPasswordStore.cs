@@ -1,0 +1,6 @@
+namespace Briraria.Storage;
+
+public interface IPasswordStore
+{
+    string GetPasswordFor(string targetId);
+}

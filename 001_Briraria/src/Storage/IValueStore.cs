@@ -1,0 +1,7 @@
+namespace Briraria.Storage;
+
+public interface IValueStore<T>
+{
+    bool HasValue { get; }
+    T Value { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Briraria.Storage;
+
+public interface IXmlSerializerExtraTypeModule
+{
+    void RegisterExtraTypes(IXmlSerializerExtraTypeRegister typeRegister);
+}

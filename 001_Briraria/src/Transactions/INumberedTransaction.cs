@@ -1,0 +1,6 @@
+namespace Briraria.Transactions;
+
+public interface INumberedTransaction
+{
+    int TransNum { get; set; }
+}

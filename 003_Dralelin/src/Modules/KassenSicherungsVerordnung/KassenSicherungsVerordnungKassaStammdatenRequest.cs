@@ -1,0 +1,6 @@
+namespace Dralelin.Modules.KassenSicherungsVerordnung;
+
+public class KassenSicherungsVerordnungKassaStammdatenRequest
+{
+    public int KassaId { get; set; }
+}

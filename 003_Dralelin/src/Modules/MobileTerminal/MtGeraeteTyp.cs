@@ -1,0 +1,11 @@
+#nullable enable
+
+namespace Dralelin.Modules.MobileTerminal
+{
+    /// <summary>
+    /// Mt-Gerätetyp- Verfügung.
+    /// </summary>
+    public sealed class MtGeraeteTyp: CodeLongTextEntity<string>
+    {
+    }
+}

@@ -1,0 +1,18 @@
+namespace Dralelin.Modules.PrintLayout
+{
+    /// <summary>
+    /// Aufzählung der verschiedene Layout Modus
+    /// </summary>
+    public enum LayoutMode
+    {
+        /// <summary>
+        /// Grafik-Layout
+        /// </summary>
+        Graphics,
+
+        /// <summary>
+        /// Textdefault-Layout 
+        /// </summary>
+        TextDefault
+    }
+}

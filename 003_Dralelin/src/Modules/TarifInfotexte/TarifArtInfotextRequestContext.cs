@@ -1,0 +1,25 @@
+namespace Dralelin.Modules.TarifInfotexte;
+
+/// <summary>
+/// Key for loading the info text of one product type: product group, type code and client.
+/// </summary>
+public sealed class TarifArtInfotextRequestContext
+{
+    /// <summary>
+    /// Gets or sets the ProduktGruppeKode.
+    /// </summary>
+    /// <value>The ProduktGruppeKode.</value>
+    public int ProduktGruppeKode { get; set; }
+
+    /// <summary>
+    /// Gets or sets the ProduktArtKodeAb.
+    /// </summary>
+    /// <value>The ProduktArtKodeAb.</value>
+    public int ProduktArtKodeAb { get; set; }
+
+    /// <summary>
+    /// Gets or sets the MandantId.
+    /// </summary>
+    /// <value>The MandantId.</value>
+    public int MandantId { get; set; }
+}

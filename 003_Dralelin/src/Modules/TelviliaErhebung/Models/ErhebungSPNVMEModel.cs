@@ -1,0 +1,9 @@
+namespace Dralelin.Modules.TelviliaErhebung.Models
+{
+    /// <summary>
+    /// Modell für OPNVErhebungen.
+    /// </summary>
+    public sealed class ErhebungSPNVMEModel : ErhebungModel
+    {
+    }
+}

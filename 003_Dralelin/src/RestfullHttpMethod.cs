@@ -1,0 +1,18 @@
+namespace Dralelin
+{
+    public enum RestfullHttpMethod
+    {
+        /// <summary>
+        /// First member, so it is the default value of an uninitialised field.
+        /// </summary>
+        NotDefined,
+
+        Get,
+
+        Post,
+
+        Delete,
+
+        Put
+    }
+}

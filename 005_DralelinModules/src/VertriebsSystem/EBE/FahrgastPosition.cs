@@ -1,0 +1,11 @@
+using MessagePack;
+
+namespace Dralelin.Modules.VertriebsSystem.EBE;
+
+/// <summary>
+/// Art der Position des Fahrgasts zum Vorfallfahrgast.
+/// </summary>
+[MessagePackObject]
+public sealed class FahrgastPosition : StringCodeLongTextEntity
+{
+}

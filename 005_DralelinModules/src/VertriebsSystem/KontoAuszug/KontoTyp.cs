@@ -1,0 +1,17 @@
+using Dralelin.Modules.VertriebsSystem;
+using Dralelin.Modules.VertriebsSystem.Vorgang;
+
+namespace Dralelin.Modules.VertriebsSystem.KontoAuszug;
+
+/// <summary>
+/// Account kinds for statements; Unbekannt comes first, so it is the default value.
+/// </summary>
+public enum KontoTyp
+{
+    Unbekannt,
+    Abo,
+    Ebe,
+    VertriebsStelle,
+    SachKonto,
+    MitbuchKonto
+};

@@ -1,0 +1,105 @@
+using Briraria;
+using Briraria.Diagnostics;
+using System;
+using System.Diagnostics;
+using System.Globalization;
+
+namespace Dralelin.Infrastructure;
+
+public interface IDralelinDiagnostics
+{
+    long LastTotalGcMemory { get; set; }
+    long TotalGcMemory { get; }
+
+    void StartLogging(int logInterval = 10000);
+    void StopLogging();
+
+    string GetReport();
+    void LogReport(bool writeLog, string? header = null);
+}
+
+public sealed class DralelinDiagnostics : IDralelinDiagnostics
+{
+    private const int DefaultLogInterval = 10000;
+
+    private bool isStarted;
+
+
+    private int logCounter;
+    private readonly bool writeTrace;
+
+    public DralelinDiagnostics(bool writeTrace = false)
+    {
+        this.writeTrace = writeTrace;
+    }
+
+    public long TotalGcMemory => GC.GetTotalMemory(forceFullCollection: true);
+
+    public long LastTotalGcMemory { get; set; }
+
+    public void StartLogging(int logInterval = DefaultLogInterval)
+    {
+        isStarted = true;
+
+        TimerHelper.StartIn(logInterval, () =>
+        {
+            var writeLog = false;
+
+            if (++logCounter > 5)
+            {
+                writeLog = true;
+                logCounter = 0;
+            }
+
+            LogReport(writeLog);
+        });
+    }
+
+    public void StopLogging()
+    {
+        isStarted = false;
+    }
+
+    public string GetReport()
+    {
+        GC.Collect();
+
+        var totalGcMemory = TotalGcMemory;
+        var diffTotalGcMem = totalGcMemory - LastTotalGcMemory;
+
+        LastTotalGcMemory = totalGcMemory;
+
+        return "TotalGcMem: " + FormatLong(totalGcMemory) + " ... Diff: " + FormatLong(diffTotalGcMem);
+    }
+
+    public void LogReport(bool writeLog, string? header = null)
+    {
+        if (header == null)
+        {
+            if (writeTrace)
+                Trace.WriteLine($"### DIAGS: {DateTime.Now:dd.MM:yyy HH:mm:ss} - {GetReport()}");
+
+            if (writeLog)
+                Log.Info("### DIAGS: " + GetReport());
+
+            if (isStarted)
+                StartLogging(DefaultLogInterval);
+        }
+        else
+        {
+            var message = $"\n========== DralelinDiags ================== {header}\n{GetReport()}==========================================\n";
+            Log.Info(message);
+        }
+    }
+
+    private static string FormatLong(long number)
+    {
+        return number.ToString("#,#", new CultureInfo("de-DE"));
+    }
+
+    #region Class data
+    
+    private static readonly ILog Log = LogManager.GetLog(typeof(DralelinDiagnostics));
+
+    #endregion
+}

@@ -1,0 +1,27 @@
+using Briraria;
+using Briraria.Diagnostics;
+
+namespace Dralelin.Infrastructure.PasswordManagement.PasswordHashers;
+
+/// <inheritdoc />
+public sealed class SHA256PasswordHasher : SaltedSHAPasswordHasher
+{
+    /// <inheritdoc />
+    public override PasswordHasherType HasherType => PasswordHasherType.SHA256;
+
+
+    /// <inheritdoc />
+    public SHA256PasswordHasher(ISaltProvider saltProvider)
+        : base(saltProvider)
+    {
+    }
+
+    /// <inheritdoc />
+    protected override byte[] GetPasswordHash(byte[] secret, byte[] salt)
+    {
+        Assert.NotNull(secret, nameof(secret));
+        Assert.NotNull(salt, nameof(salt));
+
+        return CryptographyHelper.SHA256(secret, salt);
+    }
+}

@@ -1,0 +1,10 @@
+namespace Dralelin.Infrastructure.Configuration
+{
+	public interface IDralelinMandantCodeService
+	{
+		/// <summary>
+		/// Liefert den Mandant-String des Mandanten.
+		/// </summary>
+		string Mandant { get; }
+	}
+}

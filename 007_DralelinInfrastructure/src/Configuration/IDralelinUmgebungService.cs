@@ -1,0 +1,7 @@
+namespace Dralelin.Infrastructure.Configuration
+{
+	public interface IDralelinUmgebungService
+	{
+		DralelinUmgebung DralelinUmgebung { get; }
+	}
+}

@@ -1,0 +1,11 @@
+namespace Dralelin.Modules.AccessControl
+{
+    public interface IAccountOverview
+    {
+        int Id { get; }
+        string AccountName { get; }
+        string Vorname { get; }
+        string Nachname { get; }
+        string DisplayName { get; }
+    }
+}

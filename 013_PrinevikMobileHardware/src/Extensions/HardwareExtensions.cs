@@ -1,0 +1,38 @@
+using Prinevik.Mobile.Hardware.Platforms.Android.Services;
+using Prinevik.Mobile.Hardware.Services;
+using Prinevik.Mobile.Hardware.Services.Shared;
+using Prinevik.Mobile.Services.Interfaces;
+
+namespace Prinevik.Mobile.Hardware.Extensions;
+
+public static class HardwareExtensions
+{
+    public static MauiAppBuilder ConfigureHardware(this MauiAppBuilder builder)
+    {
+        // Singletons, so every consumer shares one system-info and one Bluetooth instance for the
+        // app's lifetime.
+        builder.Services.AddSingleton<ISystemInfo, SystemInfoAndroid>();
+
+        builder.Services.AddSingleton<IBluetoothService, BluetoothService>();
+
+        return builder;
+    }
+
+    public static MauiAppBuilder ConfigureNfcReader(this MauiAppBuilder builder)
+    {
+        // Transient: each resolve gets a fresh service with its own listening flag and event
+        // subscribers.
+        builder.Services.AddTransient<INfcService, NfcService>();
+
+        return builder;
+    }
+
+    public static MauiAppBuilder ConfigureHardwareForStore(this MauiAppBuilder builder)
+    {
+        // Registers the same contract as ConfigureHardware; call only one of the two per builder.
+        builder.Services.AddSingleton<ISystemInfo, Hardware.Services.SystemInfoEmpty>();
+
+        return builder;
+    }
+
+}

@@ -1,0 +1,56 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+using CustomDataTypeAttribute = Prinevik.Mobile.Module.Core.DynamicDataform.CustomAttribute.CustomDataTypeAttribute;
+using System.ComponentModel.DataAnnotations;
+using Prinevik.Mobile.Module.Core.DynamicDataform.CustomAttribute.Domain;
+using Prinevik.Mobile.Module.Core.DynamicDataform;
+
+namespace Prinevik.Mobile.Module.Abo.Features.AboVerkauf.AboAnschrift
+{
+    public partial class AboAnschriftViewModel : DynamicDataFormPropertyViewModel
+    {
+        [ObservableProperty]
+        [Display(Name = "Straße")]
+        [DataType(DataType.Text)]
+        [Required(ErrorMessage = "Eingabe erforderlich")]
+        private string strasse;
+
+        /// <summary>
+        /// A non-nullable int defaults to 0, which Required accepts, so an untouched house number
+        /// passes validation as 0.
+        /// </summary>
+        [ObservableProperty]
+        [Display(Name = "Hausnummer")]
+        [CustomDataType(CustomDataTyp.Zahl)]
+        [Required(ErrorMessage = "Eingabe erforderlich")]
+        private int hausnummer;
+
+        /// <summary>
+        /// Optional text next to the numeric house number.
+        /// </summary>
+        [ObservableProperty]
+        [Display(Name = "Hausnummernzusatz")]
+        [DataType(DataType.Text)]
+        private string hausnummernzusatz;
+
+        /// <summary>
+        /// Kept as a string so leading zeros survive, e.g. "01067" would become 1067 as an int.
+        /// </summary>
+        [ObservableProperty]
+        [Display(Name = "Postleitzahl")]
+        [DataType(DataType.PostalCode)]
+        [Required(ErrorMessage = "Eingabe erforderlich")]
+        private string postleitzahl;
+
+        [ObservableProperty]
+        [Display(Name = "Ort")]
+        [DataType(DataType.Text)]
+        [Required(ErrorMessage = "Eingabe erforderlich")]
+        private string ort;
+
+        [ObservableProperty]
+        [Display(Name = "Land")]
+        [DataType(DataType.Text)]
+        [Required(ErrorMessage = "Eingabe erforderlich")]
+        private string land;
+    }
+}

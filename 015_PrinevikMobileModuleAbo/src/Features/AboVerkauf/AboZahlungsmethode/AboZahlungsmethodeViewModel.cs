@@ -1,0 +1,56 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+using Prinevik.Mobile.Module.Tarife.Services;
+using System.ComponentModel.DataAnnotations;
+using Prinevik.Mobile.Module.Core.DynamicDataform;
+using Prinevik.Mobile.Module.Core.DynamicDataform.CustomAttribute;
+using Prinevik.Mobile.Module.Core.DynamicDataform.CustomAttribute.Domain;
+using Prinevik.Mobile.Module.Core.DynamicDataform.DataTransferObjects;
+using Prinevik.Mobile.Module.Tarife.Features.Abrechnungshistorie.Models;
+using Prinevik.Mobile.Module.Tarife.Features.Tarifwechsel.TarifwechselAbschluss;
+using Prinevik.Mobile.Services;
+using Prinevik.Mobile.CustomControls.Popups.LoadingIndicatorPopup;
+using Prinevik.Mobile.CustomControls.Popups.GenericPopup;
+using Prinevik.Mobile.Module.Core.Alert.Services;
+
+namespace Prinevik.Mobile.Module.Abo.Features.AboVerkauf.AboZahlungsmethode
+{
+    public partial class AboZahlungsmethodeViewModel : DynamicDataFormPropertyViewModel
+    {
+        /// <summary>
+        /// Only presence is checked here; Required rejects null and empty strings, but there is no
+        /// format check on the value.
+        /// </summary>
+        [ObservableProperty]
+        [Display(Name = "IBAN")]
+        [DataType(DataType.Text)]
+        [Required(ErrorMessage = "Eingabe erforderlich")]
+        private string? iban;
+
+        /// <summary>
+        /// The Display name is the full direct debit mandate text shown to the user. The \n splits
+        /// the notice onto its own line, so keep it when editing the wording.
+        /// </summary>
+        [ObservableProperty]
+        [Display(Name = "Ich ermächtige den PRIRORIO, Zahlungen von meinem Konto mittels Lastschrift einzuziehen. Zugleich weise ich mein Kreditinstitut an, die vom PRIRORIO auf mein Konto gezogenen Lastschriften einzulösen. \n Hinweis: Ich kann innerhalb von acht Wochen, beginnend mit dem Belastungsdatum, die Erstattung des belasteten Betrages verlangen. Es gelten dabei die mit meinem Kreditinstitut vereinbarten Bedingungen.")]
+        [CustomDataType(CustomDataTyp.BOOLEAN)]
+        private bool isErmaechtigungErteilt;
+
+        /// <summary>
+        /// BOOLEAN fields carry no Required attribute, so an unticked box passes annotation
+        /// validation unless the form checks it separately.
+        /// </summary>
+        [ObservableProperty]
+        [Display(Name = "Ich stimme den AGB zu.")]
+        [CustomDataType(CustomDataTyp.BOOLEAN)]
+        private bool isAgbAkzeptiert;
+
+        /// <summary>
+        /// The Display text is the label shown beside the checkbox.
+        /// </summary>
+        [ObservableProperty]
+        [Display(Name = "Ich akzeptiere die Datenschutzhinweise.")]
+        [CustomDataType(CustomDataTyp.BOOLEAN)]
+        private bool isDatenschutzAkzeptiert;
+
+    }
+}

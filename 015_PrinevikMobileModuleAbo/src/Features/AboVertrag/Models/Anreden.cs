@@ -1,0 +1,23 @@
+using Prinevik.Mobile.Module.Abo.Properties;
+using System.ComponentModel;
+using System.Diagnostics.CodeAnalysis;
+using System.Reflection;
+
+namespace Prinevik.Mobile.Module.Abo.Features.AboVertrag.Models
+{
+    [ExcludeFromCodeCoverage]
+    public enum Anreden
+    {
+        /// <summary>
+        /// Descriptions are resource keys, not display text.
+        /// </summary>
+        [Description("anrede_divers")]
+        Divers,
+
+        [Description("anrede_w")]
+        Frau,
+
+        [Description("anrede_m")]
+        Herr
+    }
+}

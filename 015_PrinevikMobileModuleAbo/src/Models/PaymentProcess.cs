@@ -1,0 +1,14 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace Prinevik.Mobile.Module.Abo.Models
+{
+    /// <summary>
+    /// Payment methods offered at checkout: PSP or SEPA direct debit.
+    /// </summary>
+    [ExcludeFromCodeCoverage]
+    public enum PaymentProcess
+    {
+        PSP,
+        SEPA
+    }
+}

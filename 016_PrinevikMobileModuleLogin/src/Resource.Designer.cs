@@ -1,0 +1,6 @@
+namespace Prinevik.Mobile.Module.Login
+{
+	public class Resource : _Microsoft.Android.Resource.Designer.Resource
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using Prinevik.Mobile.Base;
+
+
+namespace Prinevik.Mobile.Module.Tarife.Features.Checkout;
+
+
+public partial class CheckoutView : ViewBase
+{
+}

@@ -1,0 +1,17 @@
+using System.Threading.Tasks;
+
+using Dralelin.Communication;
+
+using Prinevik.Briraria;
+
+namespace Prinevik.Mobile.Services.Rpc;
+
+/// <summary>
+/// Callers get a shared client through this service rather than building their own.
+/// </summary>
+public interface IRpcService
+{
+	IDralelinRpcClient GetRpcClient();
+
+	Task SendLogs();
+}
