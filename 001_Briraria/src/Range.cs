@@ -87,6 +87,14 @@ namespace Briraria
 		}
 
 		/// <summary>
+		/// Determines if the value lies within this range, both bounds included.
+		/// </summary>
+		public bool ContainsValue(T value)
+		{
+			return Minimum.CompareTo(value) <= 0 && value.CompareTo(Maximum) <= 0;
+		}
+
+		/// <summary>
 		/// Determines if this range entirely falls in the provided range. 
 		/// </summary>
 		/// <param name="range">The range this range should be falling inside.</param>

@@ -11,6 +11,11 @@ public partial class PrinevikColor : IPrinevikColor
         skiaColor = color;
     }
 
+    public int Red => skiaColor.Red;
+    public int Green => skiaColor.Green;
+    public int Blue => skiaColor.Blue;
+    public int Alpha => skiaColor.Alpha;
+
     /// <summary>
     /// Each component must lie in 0..255, or Convert.ToByte throws OverflowException.
     /// </summary>

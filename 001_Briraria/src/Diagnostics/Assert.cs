@@ -95,6 +95,15 @@ public static class Assert
         }
     }
 
+    public static void ArgumentRange(int value, int minimum, int maximum, [CallerArgumentExpression("value")] string argumentName = "")
+    {
+        // The upper bound is exclusive, as for an index into a collection of maximum items.
+        if (value < minimum || value >= maximum)
+        {
+            Fail("{0} must be at least {1} and below {2}", argumentName, minimum, maximum);
+        }
+    }
+
     public static void InEnumDefined<TEnum>(TEnum value, [CallerArgumentExpression("value")] string argumentName = "") where TEnum : struct, Enum
     {
         if (!Enum<TEnum>.IsDefined(value))

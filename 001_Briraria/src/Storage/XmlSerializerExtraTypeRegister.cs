@@ -65,7 +65,7 @@ public sealed class XmlSerializerExtraTypeRegister : IXmlSerializerExtraTypeRegi
             {
                 foreach (var module in ServiceContainer.GetAll<IXmlSerializerExtraTypeModule>())
                 {
-                    module.RegisterExtraTypes(xmlSerializerExtraTypeRegister: this);
+                    module.RegisterExtraTypes(typeRegister: this);
                 }
             }
             else
