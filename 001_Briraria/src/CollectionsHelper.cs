@@ -59,7 +59,7 @@ public static class CollectionsHelper
     /// Compares element by element in order; two nulls are equal, one null is not, and sequences of
     /// different length are unequal.
     /// </summary>
-    public static bool ContentEqual<T>(IEnumerable<T>? sequenceA, IEnumerable<T>? sequenceB) where T : IEquatable<T>
+    public static bool ContentEqual<T>(this IEnumerable<T>? sequenceA, IEnumerable<T>? sequenceB) where T : IEquatable<T>
     {
         if (sequenceA is null && sequenceB is null) return true;
 

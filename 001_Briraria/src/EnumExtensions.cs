@@ -37,4 +37,12 @@ public static class EnumExtensions
 		// If the attribute is declared more than once, only the first one found is used.
 		return attributes[0].Description;
 	}
+
+	/// <summary>
+	/// The <see cref="EnumDisplayNameAttribute"/> name of the value, else its member name.
+	/// </summary>
+	public static string GetDisplayName(this Enum value) => EnumDisplayNameAttribute.GetDisplayName(value);
+
+	/// <inheritdoc cref="EnumCodeLongTextAttribute.GetCode{TEnum}(TEnum)"/>
+	public static string GetCode<TEnum>(this TEnum value) where TEnum : struct, Enum => EnumCodeLongTextAttribute.GetCode(value);
 }

@@ -60,4 +60,13 @@ public abstract class DbEntity
 
 public abstract class DbEntity<TId>:DbEntity
 {
+	/// <summary>
+	/// The entity's identity; entities without a single id column do not override it.
+	/// </summary>
+	public virtual TId GetId() => throw new NotSupportedException();
+
+	/// <summary>
+	/// Sets the identity, e.g. after the database assigned it; only entities with a settable id override it.
+	/// </summary>
+	public virtual void SetId(TId id) => throw new NotSupportedException();
 }

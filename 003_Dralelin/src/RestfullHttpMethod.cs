@@ -7,12 +7,12 @@ namespace Dralelin
         /// </summary>
         NotDefined,
 
-        Get,
+        GET,
 
-        Post,
+        POST,
 
-        Delete,
+        DELETE,
 
-        Put
+        PUT
     }
 }

@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
 using System.Xml.Serialization;
-using Briraria.Maybe;
 using Dralelin.Modules.AccessControl;
 using Briraria.Diagnostics;
-using Briraria.Resources;
 using Dralelin.AccessControl;
 
 namespace Dralelin.Authorization

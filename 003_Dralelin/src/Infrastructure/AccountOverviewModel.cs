@@ -2,6 +2,7 @@ using Dralelin.Modules.AccessControl;
 using Dralelin.Modules.AccessControl.Web;
 using Briraria;
 using MessagePack;
+using KeyAttribute = MessagePack.KeyAttribute;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

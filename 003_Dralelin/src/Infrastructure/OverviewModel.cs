@@ -1,4 +1,5 @@
 using MessagePack;
+using KeyAttribute = MessagePack.KeyAttribute;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

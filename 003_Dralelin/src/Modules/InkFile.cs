@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Briraria.Drawing;
 
 namespace Dralelin.Modules
 {

@@ -1,4 +1,3 @@
-using Briraria.Drawing;
 using System;
 
 namespace Dralelin.Modules

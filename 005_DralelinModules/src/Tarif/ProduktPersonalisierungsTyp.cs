@@ -46,7 +46,11 @@ public enum ProduktPersonalisierungsTyp
     [EnumCodeLongText("FB", "Fremdsystem Barcode")]
     FremdsystemBarcode,
     [EnumCodeLongText("MOTICS", "Motics Barcode in App")]
-    MoticsBarcodeInApp
+    MoticsBarcodeInApp,
+    [EnumCodeLongText("SK", "Summenkarte")]
+    Summenkarte,
+    [EnumCodeLongText("NX-MK-SB", "NX Marktkarte mit Schmuckband")]
+    NxMarktkarteMitSchmuckband
 }
 
 /// <summary>

@@ -1,5 +1,6 @@
 using Briraria;
 using System.ComponentModel;
+using DisplayNameAttribute = System.ComponentModel.DisplayNameAttribute;
 
 namespace Dralelin.Modules.VertriebsSystem;
 

@@ -1,6 +1,7 @@
 using Briraria;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
+using DisplayNameAttribute = System.ComponentModel.DisplayNameAttribute;
 
 namespace Dralelin.Modules.VertriebsSystem;
 

@@ -1,3 +1,5 @@
+using MessagePack;
+
 namespace Dralelin.Modules.VertriebsSystem;
 
 /// <summary>

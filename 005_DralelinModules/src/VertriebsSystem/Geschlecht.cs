@@ -1,4 +1,3 @@
-using Dralelin.DataTransferObjects.Util.Extension;
 using Briraria;
 
 namespace Dralelin.Modules.VertriebsSystem;

@@ -1,4 +1,3 @@
-using Dralelin.DataTransferObjects.Util;
 using Briraria;
 
 namespace Dralelin.Modules.VertriebsSystem;

@@ -1,4 +1,3 @@
-using Dralelin.Localization;
 using Dralelin.Infrastructure;
 using Dralelin.Infrastructure.Database;
 using Briraria;
@@ -67,7 +66,7 @@ namespace Dralelin.Modules.VertriebsSystem
       // The row is identified by customer number, Mandant, Buchungskreis, GueltigAb and
       // Gruppierung; changing any of these points the key at a different row. The IBAN is only the
       // display name.
-      get => new("VTS_GeschaeftsPartner_KontoVerbindung",
+      get => new SerializeableTableRowId("VTS_GeschaeftsPartner_KontoVerbindung",
         new DataParameter("GeschPartner_Id", KundeKey.KundenNummer),
         new DataParameter("Mandant_Id", KundeKey.MandantId),
         new DataParameter("BuchungsKreis_Id", KundeKey.BuchungsKreisId),

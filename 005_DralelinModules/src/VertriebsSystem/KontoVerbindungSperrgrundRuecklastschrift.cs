@@ -1,5 +1,4 @@
 using Dralelin.Infrastructure;
-using Dralelin.Localization;
 using MessagePack;
 using Briraria;
 using Briraria.Domain.Annotations;

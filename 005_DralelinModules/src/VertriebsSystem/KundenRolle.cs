@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using Dralelin.DataTransferObjects.Util.Extension;
 using Briraria;
 
 namespace Dralelin.Modules.VertriebsSystem;

@@ -1,6 +1,8 @@
 using Dralelin.Modules.Tarif;
 
 using MessagePack;
+using Briraria;
+using Version = Dralelin.Modules.Tarif.Version;
 
 namespace Dralelin.Modules.VertriebsSystem;
 

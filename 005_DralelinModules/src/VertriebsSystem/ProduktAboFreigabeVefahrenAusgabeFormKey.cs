@@ -3,7 +3,6 @@ namespace Dralelin.Modules.VertriebsSystem;
 using System;
 using System.Runtime.CompilerServices;
 using Infrastructure.Database;
-using Infrastructure.Database.Annotations;
 using MessagePack;
 
 /// <summary>

@@ -2,7 +2,6 @@ namespace Dralelin.Modules.VertriebsSystem;
 
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
-using Basis;
 using Briraria;
 using Briraria.Domain.Annotations;
 using Infrastructure.Database;

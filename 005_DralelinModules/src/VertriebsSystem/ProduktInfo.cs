@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
-using Dralelin.Collections.ObjectModel;
 using Dralelin.DataTransferObjects;
-using Dralelin.Modules.Advantage;
 using Dralelin.Modules.Tarif;
 using Briraria;
 using Briraria.Collections;

@@ -3,6 +3,8 @@ using System.ComponentModel.DataAnnotations;
 using Briraria.Domain.Annotations;
 
 using MessagePack;
+using KeyAttribute = MessagePack.KeyAttribute;
+using Briraria;
 
 namespace Dralelin.Modules.VertriebsSystem;
 

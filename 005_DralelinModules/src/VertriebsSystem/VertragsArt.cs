@@ -13,6 +13,7 @@ using Briraria.Diagnostics;
 using Briraria.Domain.Annotations;
 
 using MessagePack;
+using KeyAttribute = MessagePack.KeyAttribute;
 
 namespace Dralelin.Modules.VertriebsSystem
 {

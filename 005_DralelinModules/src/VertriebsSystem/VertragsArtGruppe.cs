@@ -2,6 +2,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Briraria;
 using Briraria.Domain.Annotations;
+using Dralelin.Infrastructure;
+using MessagePack;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Dralelin.Modules.VertriebsSystem;
 

@@ -1,4 +1,6 @@
 using Briraria.Domain.Annotations;
+using MessagePack;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Dralelin.Modules.VertriebsSystem;
 

@@ -1,3 +1,6 @@
+using MessagePack;
+using System.ComponentModel.DataAnnotations.Schema;
+
 namespace Dralelin.Modules.VertriebsSystem;
 
 [MessagePackObject]

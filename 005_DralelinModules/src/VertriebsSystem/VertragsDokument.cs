@@ -1,4 +1,5 @@
 using Dralelin.Modules.DokumentenArchiv;
+using MessagePack;
 
 namespace Dralelin.Modules.VertriebsSystem;
 

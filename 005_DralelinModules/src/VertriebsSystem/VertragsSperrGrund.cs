@@ -1,5 +1,8 @@
 using Briraria;
 using Briraria.Domain.Annotations;
+using Dralelin.Infrastructure;
+using MessagePack;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Dralelin.Modules.VertriebsSystem;
 

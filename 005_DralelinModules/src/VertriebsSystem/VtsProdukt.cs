@@ -10,6 +10,7 @@ using Briraria;
 using Briraria.Collections;
 using Briraria.Domain.Annotations;
 using DisplayAttribute = System.ComponentModel.DataAnnotations.DisplayAttribute;
+using MessagePack;
 
 namespace Dralelin.Modules.VertriebsSystem;
 

@@ -6,6 +6,10 @@ using Dralelin.Modules.Tarif;
 using Briraria.Domain.Annotations;
 
 using MessagePack;
+using Briraria;
+using Dralelin.Infrastructure;
+using System.ComponentModel.DataAnnotations.Schema;
+using KeyAttribute = MessagePack.KeyAttribute;
 
 namespace Dralelin.Modules.VertriebsSystem;
 

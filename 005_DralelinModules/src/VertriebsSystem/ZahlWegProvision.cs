@@ -7,6 +7,8 @@ using Briraria.Domain.Annotations;
 using MessagePack;
 
 using ForeignKeyAttribute = System.ComponentModel.DataAnnotations.Schema.ForeignKeyAttribute;
+using Briraria;
+using KeyAttribute = MessagePack.KeyAttribute;
 
 namespace Dralelin.Modules.VertriebsSystem;
 

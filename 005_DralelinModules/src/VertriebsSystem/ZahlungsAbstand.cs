@@ -1,6 +1,9 @@
 using System;
 using Briraria;
 using Briraria.Domain.Annotations;
+using Dralelin.Infrastructure;
+using MessagePack;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Dralelin.Modules.VertriebsSystem;
 

@@ -2,6 +2,9 @@ using System.ComponentModel.DataAnnotations;
 using Briraria.Domain.Annotations;
 
 using MessagePack;
+using Dralelin.Infrastructure;
+using System.ComponentModel.DataAnnotations.Schema;
+using KeyAttribute = MessagePack.KeyAttribute;
 
 namespace Dralelin.Modules.VertriebsSystem;
 

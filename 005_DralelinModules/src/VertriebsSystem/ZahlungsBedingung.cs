@@ -2,6 +2,10 @@ using System.ComponentModel.DataAnnotations;
 using Briraria.Domain.Annotations;
 
 using MessagePack;
+using Dralelin.Infrastructure;
+using System.ComponentModel.DataAnnotations.Schema;
+using KeyAttribute = MessagePack.KeyAttribute;
+using Briraria;
 
 namespace Dralelin.Modules.VertriebsSystem;
 

@@ -5,8 +5,8 @@ namespace Dralelin.Infrastructure.Sprache
         /// <summary>
         /// Explicit values, so the numbers stay fixed if members are reordered.
         /// </summary>
-        DE = 0,
+        Deutsch = 0,
 
-        EN = 1
+        Englisch = 1
     }
 }

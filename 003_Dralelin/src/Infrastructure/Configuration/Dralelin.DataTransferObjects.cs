@@ -62,7 +62,12 @@ namespace Dralelin.Infrastructure.Database
         [Briraria.EnumCodeLongText("U", "Update")]
         Update,
         [Briraria.EnumCodeLongText("D", "Delete")]
-        Delete
+        Delete,
+        /// <summary>
+        /// Loaded from the database and unchanged since; the first change marks it for update.
+        /// </summary>
+        [Briraria.EnumCodeLongText("S", "Select")]
+        Select
     }
 }
 
@@ -230,11 +235,11 @@ namespace Dralelin.License
 namespace Dralelin.License.LicenseSettings
 {
     /// <summary>
-    /// Returns one entry per mandant, pairing each mandant name with its password.
+    /// Returns the permission tokens, each paired with its UI group token (null when it has none).
     /// </summary>
     public interface IBerechtigungSystemConfig
     {
-        (System.String MandantName, System.String Password)[] GetConfig();
+        (System.String BerechtigungsToken, System.String UIGruppenToken)[] GetConfig();
     }
 }
 
@@ -367,7 +372,9 @@ namespace Dralelin.Modules.Allgemein
     public enum AnswerType
     {
         Ok,
-        Warning
+        Warning,
+        Successful,
+        Error
     }
     
     public enum HatOffeneForderungAuswahl

@@ -1,5 +1,4 @@
 using Dralelin.License;
-using Dralelin.ServiceConfiguration;
 using Briraria;
 using Briraria.Storage;
 using System.ComponentModel.DataAnnotations;

@@ -1,6 +1,5 @@
 using Dralelin.License;
 using System.ComponentModel.DataAnnotations;
-using Dralelin.ServiceConfiguration;
 using Briraria;
 using Briraria.Storage;
 

@@ -1,4 +1,3 @@
-using Dralelin.Infrastructure.Entities.Account;
 
 namespace Dralelin.Infrastructure.Messages
 {

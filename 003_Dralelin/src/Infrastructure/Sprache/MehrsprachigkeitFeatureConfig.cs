@@ -1,5 +1,4 @@
 using Dralelin.License;
-using Dralelin.ServiceConfiguration;
 using Briraria.Storage;
 
 namespace Dralelin.Infrastructure.Sprache

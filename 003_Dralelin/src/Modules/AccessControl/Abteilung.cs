@@ -15,16 +15,16 @@ namespace Dralelin.Modules.AccessControl;
 [MessagePackObject]
 public class Abteilung : DbEntity, IIdentifyable<int>, IEquatable<Abteilung>, ICloner<Abteilung>
 {
-    [Key(index: 2)]
+    [Key(2)]
     public int Id { get; set; }
 
-    [Key(index: 3)]
+    [Key(3)]
     public int MandantId { get; set; }
 
-    [Key(index: 4)]
+    [Key(4)]
     public string Bezeichnung { get; set; }
 
-    [Key(index: 5)]
+    [Key(5)]
     public string Beschreibung { get; set; }
 
     [XmlIgnore]

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Dralelin.AccessControl;
-using Dralelin.Extensions.Linq;
 
 using Briraria;
 using Briraria.Diagnostics;

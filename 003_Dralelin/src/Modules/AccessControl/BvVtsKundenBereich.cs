@@ -8,6 +8,7 @@ using Briraria;
 using Briraria.Domain.Annotations;
 
 using MessagePack;
+using KeyAttribute = MessagePack.KeyAttribute;
 
 namespace Dralelin.Modules.AccessControl {
     /// <summary>

@@ -6,13 +6,13 @@ public sealed class DatentransferSuccessMessage
 {
   public Mandant Mandant { get; set; }
 
-  public IDralelinSessionContext DralelinSessionContext { get; set; }
+  public IDatabaseSessionContext DralelinSessionContext { get; set; }
 
   /// <summary>
   /// Both arguments are stored as given; no null check is made.
   /// </summary>
   public DatentransferSuccessMessage(Mandant mandant,
-    IDralelinSessionContext dralelinSessionContext)
+    IDatabaseSessionContext dralelinSessionContext)
   {
     this.Mandant = mandant;
     this.DralelinSessionContext = dralelinSessionContext;

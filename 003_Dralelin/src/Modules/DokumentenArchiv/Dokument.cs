@@ -6,6 +6,7 @@ using Dralelin.Modules.Druck;
 using Briraria;
 using Briraria.Domain.Annotations;
 using MessagePack;
+using KeyAttribute = MessagePack.KeyAttribute;
 
 namespace Dralelin.Modules.DokumentenArchiv;
 

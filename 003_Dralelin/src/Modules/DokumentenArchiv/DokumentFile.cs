@@ -6,6 +6,7 @@ using Briraria;
 using Briraria.Diagnostics;
 using Briraria.Domain.Annotations;
 using MessagePack;
+using KeyAttribute = MessagePack.KeyAttribute;
 
 namespace Dralelin.Modules.DokumentenArchiv;
 

@@ -2,6 +2,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Xml.Serialization;
 using Dralelin.Modules.Druck;
 using MessagePack;
+using KeyAttribute = MessagePack.KeyAttribute;
 
 namespace Dralelin.Modules.DokumentenArchiv;
 

@@ -4,6 +4,7 @@ namespace Dralelin.Modules.DralelinStamm;
 
 using System.Collections.ObjectModel;
 using Briraria.Domain;
+using Briraria.Domain.Annotations;
 using System.ComponentModel.DataAnnotations;
 
 /// <summary>

@@ -10,7 +10,6 @@ using Briraria.Domain.Annotations;
 
 using MessagePack;
 
-using Oasa.Common;
 
 namespace Dralelin.Modules.DralelinStamm;
 

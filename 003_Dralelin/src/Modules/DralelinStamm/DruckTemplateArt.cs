@@ -12,7 +12,6 @@ using Briraria.Diagnostics;
 
 using MessagePack;
 
-using Oasa.Common.Entities;
 
 namespace Dralelin.Modules.DralelinStamm;
 

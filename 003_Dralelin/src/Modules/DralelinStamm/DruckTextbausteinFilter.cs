@@ -3,7 +3,6 @@ using System.Linq;
 
 using Dralelin.Infrastructure.Database;
 
-using Oasa.Common;
 
 namespace Dralelin.Modules.DralelinStamm;
 

@@ -6,6 +6,7 @@ using Dralelin.Infrastructure.Database;
 using Briraria.Domain.Annotations;
 
 using MessagePack;
+using KeyAttribute = MessagePack.KeyAttribute;
 
 namespace Dralelin.Modules.DralelinStamm;
 

@@ -25,12 +25,12 @@ public sealed class VerkehrsUnternehmenKaSam : DbEntity<VerkehrsUnternehmenKaSam
     [LocalizedRequired]
     [Column("VerkehrsUnternehmen_Id")]
     [LocalizedStringLength(10)]
-    [Key(index: 100)]
+    [Key(100)]
     public string VerkehrsUnternehmenId { get; set; } = string.Empty;
 
     [LocalizedRequired]
     [Column("Sam_Id")]
-    [Key(index: 101)]
+    [Key(101)]
     public uint SamId { get; set; }
 
     [LocalizedRequired]
@@ -90,13 +90,13 @@ public sealed class VerkehrsUnternehmenKaSamKey
     [Key(0)]
     public string VerkehrsUnternehmenId { get; set; } = string.Empty;
 
-    [Key(index: 1)]
+    [Key(1)]
     public int MandantId { get; set; }
 
-    [Key(index: 2)]
+    [Key(2)]
     public uint SamId { get; set; }
 
-    [Key(index: 3)]
+    [Key(3)]
     public DateTime GueltigAb { get; set; }
 
     public VerkehrsUnternehmenKaSamKey()

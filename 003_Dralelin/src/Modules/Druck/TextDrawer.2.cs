@@ -6,15 +6,8 @@ namespace Dralelin.Modules.Druck;
 
 public sealed partial class TextDrawer
 {
-    private readonly LayoutMode layoutMode;
-    private readonly Graphics graphics;
-
     private static readonly SolidBrush BrushBlack = new(Color.Black);
     private static readonly SolidBrush BrushBlue = new(Color.Blue);
-
-    private static RasterTextFont[] rasterTextFonts = null!;
-    private static string chars1252 = null!;
-    private static ImageAttributes imageAttributesBlackToBlue = null!;
 
     /// <summary>
     /// Measures text in layout pixels. An empty or null text is measured as "XXX", so an empty

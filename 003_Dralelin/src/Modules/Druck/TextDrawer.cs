@@ -2,7 +2,6 @@ using System.Buffers;
 using System.Drawing;
 using System.Drawing.Text;
 using System.Text.Unicode;
-using Dralelin.Infrastructure.Extensions;
 using Dralelin.Modules.PrintLayout;
 
 namespace Dralelin.Modules.Druck;

@@ -5,7 +5,6 @@ namespace Dralelin.Modules.FahrausweisPrueferVerwaltung
     using System.Globalization;
 
     using Dralelin.Infrastructure;
-    using Dralelin.Infrastructure.FilterExpression;
 
     using Briraria;
 

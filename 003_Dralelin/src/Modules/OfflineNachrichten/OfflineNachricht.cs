@@ -4,7 +4,6 @@ using System.Linq;
 using Dralelin.Communication;
 using Dralelin.Modules.DokumentenArchiv;
 using Briraria;
-using Briraria.Serialization;
 using MessagePack;
 
 namespace Dralelin.Modules.OfflineNachrichten;

@@ -4,7 +4,6 @@ using System.Linq;
 using Dralelin.Infrastructure.DataObjects;
 using Dralelin.Modules.AccessControl;
 using Dralelin.Modules.DatenBroadcaster;
-using Dralelin.Modules.DataObjects;
 using Dralelin.Modules.Stammdaten;
 using Briraria;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dralelin.Modules.DatenBroadcaster;
-using Dralelin.Modules.DataObjects;
 
 namespace Dralelin.Modules.Perdis;
 

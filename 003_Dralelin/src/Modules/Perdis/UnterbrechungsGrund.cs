@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Briraria;
-using Briraria.Serialization;
 using Dralelin.Infrastructure.DataObjects;
 using Dralelin.Modules.DatenBroadcaster;
 using Dralelin.Modules.Stammdaten;
@@ -12,7 +11,7 @@ namespace Dralelin.Modules.Perdis;
 /// <summary>
 /// Master-data entry for an interruption reason, loaded from the PERDIS_Unterbrechungsgrund table.
 /// </summary>
-public sealed class UnterbrechungsGrund : IStammdatenEntity, IEquatable<UnterbrechungsGrund?>, ICloner<UnterbrechungsGrund>
+public sealed class UnterbrechungsGrund : IStammdatenEntity, IDatenBroadcasterEntity, IEquatable<UnterbrechungsGrund?>, ICloner<UnterbrechungsGrund>
 {
     public string TableName => "PERDIS_Unterbrechungsgrund";
 

@@ -9,7 +9,7 @@ namespace Dralelin.Modules.Perdis;
 /// Predefined duty remark from master data; identity is the pair of Id and MandantId.
 /// </summary>
 [Serializable]
-public sealed class VordefinierteDienstBemerkung : IStammdatenEntity
+public sealed class VordefinierteDienstBemerkung : IStammdatenEntity, IDatenBroadcasterEntity
 {
     public string TableName => "PERDIS_VordefinierteDienstBemerkung";
 

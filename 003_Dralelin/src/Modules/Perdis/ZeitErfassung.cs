@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using Briraria;
 using Briraria.Collections;
-using Briraria.Serialization;
 
 namespace Dralelin.Modules.Perdis;
 
@@ -34,6 +33,17 @@ public sealed partial class ZeitErfassung : IEquatable<ZeitErfassung?>, ICloner<
     public override bool Equals(object? obj)
     {
         return obj is ZeitErfassung zeitErfassung && Equals(zeitErfassung);
+    }
+
+    /// <summary>
+    /// Same employee and the same services and completed orders in the same order.
+    /// </summary>
+    public bool Equals(ZeitErfassung? other)
+    {
+        return other is not null
+               && Equals(Mitarbeiter, other.Mitarbeiter)
+               && CollectionsHelper.ContentEqual(Dienste, other.Dienste)
+               && CollectionsHelper.ContentEqual(DurchgefuehrterAuftraege, other.DurchgefuehrterAuftraege);
     }
 
     public override int GetHashCode()

@@ -1,4 +1,3 @@
-using Dralelin.Infrastructure.DataObjects.Model;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Dralelin.Modules.PersoDru;

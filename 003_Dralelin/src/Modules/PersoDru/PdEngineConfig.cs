@@ -1,4 +1,3 @@
-using Dralelin.Infrastructure.DataObjects.Model;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

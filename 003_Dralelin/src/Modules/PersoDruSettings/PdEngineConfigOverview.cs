@@ -1,4 +1,3 @@
-using Dralelin.Infrastructure.DataObjects.Model;
 using System.ComponentModel.DataAnnotations;
 
 namespace Dralelin.Modules.PersoDruSettings;

@@ -288,7 +288,7 @@ public sealed class LayoutItem : DbEntity<int>, System.ComponentModel.INotifyPro
     {
         // Only an unchanged item is promoted to update; ignored, new or deleted items keep their
         // state.
-        if (DbOperation == DbOperation.CLEAN)
+        if (DbOperation == Dralelin.Infrastructure.Database.DmlAction.Select)
             SetForUpdate();
         PropertyChanged?.Invoke(this, args);
     }

@@ -1,5 +1,4 @@
 using Dralelin.Infrastructure.DataObjects;
-using Briraria.Forms.Models;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -223,7 +222,7 @@ public sealed class LayoutMain : DbEntity<int>, INotifyPropertyChanged {
     private void OnPropertyChanged(PropertyChangedEventArgs args) {
         // The first change to an entity loaded from the database marks it for update; new, ignored
         // or already updated entities keep their state.
-        if (DbOperation == DbEntityOperation.Select) {
+        if (DbOperation == Dralelin.Infrastructure.Database.DmlAction.Select) {
             SetForUpdate();
         }
 

@@ -13,6 +13,11 @@ namespace Dralelin.Modules.PrintLayout
         /// <summary>
         /// Textdefault-Layout 
         /// </summary>
-        TextDefault
+        TextDefault,
+
+        /// <summary>
+        /// TrueType-Layout
+        /// </summary>
+        Ttf
     }
 }

@@ -1,5 +1,4 @@
 using Dralelin.Modules.VertriebsSystem;
-using Dralelin.Modules.VertriebsSystem.Vorgang;
 
 namespace Dralelin.Modules.VertriebsSystem.KontoAuszug;
 

@@ -32,13 +32,13 @@ public sealed class DatabaseSessionContext : IDatabaseSessionContext
     /// </summary>
     [XmlIgnore]
     [IgnoreMember]
-    public Modules.AccessControl.Account Account
+    public global::Dralelin.Modules.AccessControl.Account Account
     {
         get
         {
             if (AccountId.HasValue)
             {
-                return new Modules.AccessControl.Account()
+                return new global::Dralelin.Modules.AccessControl.Account()
                 {
                     AccountName = AccountName,
                     Mandant = new Mandant()

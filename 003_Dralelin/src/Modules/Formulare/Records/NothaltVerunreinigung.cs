@@ -2,7 +2,6 @@ namespace Dralelin.Modules.Formulare.Records
 {
     using System;
 
-    using Dralelin.Infrastructure.FilterExpression;
 
     public sealed class NothaltVerunreinigung : DbEntity
     {

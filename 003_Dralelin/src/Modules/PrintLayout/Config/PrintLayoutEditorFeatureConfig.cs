@@ -1,4 +1,3 @@
-using Dralelin.Infrastructure.Configuration.Feature;
 using Dralelin.License;
 using Briraria.Storage;
 

@@ -1,5 +1,4 @@
 using System;
-using ion.DataTransferObjects;
 
 namespace Dralelin.Modules.VdvKa.Auftraege;
 

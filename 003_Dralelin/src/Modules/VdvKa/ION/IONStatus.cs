@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ion.DataTransferObjects;
 using Dralelin.Modules.VdvKa.Kose;
 
 namespace Dralelin.Modules.VdvKa.ION

@@ -24,7 +24,7 @@ public sealed class Bankfeiertag : DbEntity<string>
     [LocalizedRequired]
     [Column("Bankfeiertag_Id")]
     [Key(100)]
-    [DisplayName(nameof(Id))]
+    [DisplayName("Id")]
     public string BankfeiertagId { get; set; } = string.Empty;
 
     [Column("Mandant_Id")]

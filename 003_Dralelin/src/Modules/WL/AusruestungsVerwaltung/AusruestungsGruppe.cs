@@ -1,5 +1,6 @@
 namespace Dralelin.Modules.WL.AusruestungsVerwaltung;
 
+using Briraria;
 using System.Diagnostics.CodeAnalysis;
 
 /// <summary>

@@ -1,5 +1,6 @@
 namespace Dralelin.Modules.WL.Dienstplan;
 
+using Briraria;
 using MessagePack;
 
 using Dralelin.Modules.WL.AusruestungsVerwaltung;

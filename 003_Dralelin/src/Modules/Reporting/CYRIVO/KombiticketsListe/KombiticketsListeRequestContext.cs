@@ -1,5 +1,3 @@
-using Dralelin.Modules.Reporting.CYRIVO.Shared;
-using Dralelin.Platform.Plugins.RequestHandling;
 using System;
 
 namespace Dralelin.Modules.Reporting.CYRIVO.KombiticketsListe

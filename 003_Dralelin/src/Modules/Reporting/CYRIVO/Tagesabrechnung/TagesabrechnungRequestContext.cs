@@ -1,4 +1,3 @@
-using Dralelin.CYRIVO.Models;
 
 namespace Dralelin.Modules.Reporting.CYRIVO.Tagesabrechnung;
 

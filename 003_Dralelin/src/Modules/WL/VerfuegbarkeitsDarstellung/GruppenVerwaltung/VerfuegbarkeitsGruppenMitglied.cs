@@ -1,10 +1,8 @@
 using Dralelin.Infrastructure.Database;
-using Dralelin.Infrastructure.Database.DbExpressions;
 using Dralelin.Modules.DatenBroadcaster;
 using Dralelin.Modules.WL.VerfuegbarkeitsDarstellung.TagVerwaltung;
 using System;
 using System.Data.Common;
-using Dralelin.Extensions;
 using Dralelin.Modules.AccessControl;
 
 namespace Dralelin.Modules.WL.VerfuegbarkeitsDarstellung.GruppenVerwaltung

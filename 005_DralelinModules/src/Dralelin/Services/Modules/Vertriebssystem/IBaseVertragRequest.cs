@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using Dralelin.Modules.Vertrag;
 using Dralelin.Modules.VertriebsSystem;
 using Newtonsoft.Json;
 

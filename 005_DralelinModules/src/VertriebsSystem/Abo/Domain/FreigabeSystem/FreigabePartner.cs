@@ -1,5 +1,3 @@
-using Dralelin.DataTransferObjects.Util;
-using Dralelin.DataTransferObjects.Util.Extension;
 using Briraria;
 
 namespace Dralelin.Modules.VertriebsSystem.Abo.Domain.FreigabeSystem
