@@ -77,7 +77,7 @@ namespace Dralelin.Maas.Service.Accounts {
       // descriptor construction fail here, in the static constructor, and the type is then
       // unusable.
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
-          new pbr::FileDescriptor[] { global::Google.Protobuf.WellKnownTypes.EmptyReflection.Descriptor, global::Google.Protobuf.WellKnownTypes.WrappersReflection.Descriptor, global::Google.Protobuf.WellKnownTypes.TimestampReflection.Descriptor, global::Dralelin.Maas.Service.Accounts.PersonBaseReflection.Descriptor, },
+          new pbr::FileDescriptor[] { global::Google.Protobuf.WellKnownTypes.EmptyReflection.Descriptor, global::Google.Protobuf.WellKnownTypes.WrappersReflection.Descriptor, global::Google.Protobuf.WellKnownTypes.TimestampReflection.Descriptor, global::Dralelin.Maas.PersonBaseReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(null, null, new pbr::GeneratedClrTypeInfo[] {
             new pbr::GeneratedClrTypeInfo(typeof(global::Dralelin.Maas.Service.Accounts.LoginRequest), global::Dralelin.Maas.Service.Accounts.LoginRequest.Parser, new[]{ "UserName", "Password" }, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Dralelin.Maas.Service.Accounts.LoginResponse), global::Dralelin.Maas.Service.Accounts.LoginResponse.Parser, new[]{ "AccountId" }, null, null, null, null),

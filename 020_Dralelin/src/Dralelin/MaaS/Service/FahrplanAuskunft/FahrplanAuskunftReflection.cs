@@ -210,7 +210,7 @@ namespace Dralelin.MaaS.Service.FahrplanAuskunft {
             "TW9kZRgDIAEoCzIpLmF0Lm1vYmlsZS5mYWhycGxhbmF1c2t1bmZ0LlRyYW5z",
             "cG9ydE1vZGUSGQoRUHVibGlzaGVkTGluZU5hbWUYBCABKAkSNgoLT3BlcmF0",
             "b3JSZWYYBSABKAsyHC5nb29nbGUucHJvdG9idWYuU3RyaW5nVmFsdWVIAIgB",
-            "ARI7ChCyriVo3V0ZURlc2NyaXB0aW9uGAYgASgLMhwuZ29vZ2xlLnByb3RvYnVm",
+            "ARI7ChBSb3V0ZURlc2NyaXB0aW9uGAYgASgLMhwuZ29vZ2xlLnByb3RvYnVm",
             "LlN0cmluZ1ZhbHVlSAGIAQESOAoDVmlhGAcgAygLMisuYXQubW9iaWxlLmZh",
             "aHJwbGFuYXVza3VuZnQuU2VydmljZVZpYVBvaW50Qg4KDF9PcGVyYXRvclJl",
             "ZkITChFfUm91dGVEZXNjcmlwdGlvbiIvChBTZXJ2aWNlQXR0cmlidXRlEg0K",

@@ -221,14 +221,14 @@ namespace Dralelin.MaaS.Service.PaymentProvider {
             "ASgJEhgKEFJlcXVlc3RUaW1lc3RhbXAYAiABKAkSFgoOUmVzcG9uc2VQaHJh",
             "c2UYAyABKAkSCwoDVXJsGAQgASgJEhoKElJlc3BvbnNlU3RhdHVzQ29kZRgF",
             "IAEoBRIQCghEdXJhdGlvbhgGIAEoARIRCglBcGlNZXRob2QYByABKAkSEgoK",
-            "UHJvdmlkZXJJZBgIIAEoCRJDCgtQcm92aWRUeXAYCSABKA4yLi5hdC5tb2Jp",
-            "bGUucGF5bWVudHByb3ZpZGVyLlBheW1lbnRQcm92aWRlclR5cGUSFQoNQ29y",
-            "cmVsYXRpb25JZBgKIAEoCRJGCg5IaXN0b3J5Q29udGVudBgLIAEoCzIpLmF0",
-            "Lm1vYmlsZS5wYXltZW50cHJvdmlkZXIuSGlzdG9yeUNvbnRlbnRIAIgBAUIR",
-            "Cg9fSGlzdG9yeUNvbnRlbnQiTAoOSGlzdG9yeUNvbnRlbnQSDwoHQ29udGVu",
-            "dBgBIAEoCRIVCg1Db250ZW50U291cmNlGAIgASgJEhIKCk1ldGhvZE5hbWUY",
-            "AyABKAlCJqoCI0F0cml1bS5NYWFTLlNlcnZpY2UuUGF5bWVudFByb3ZpZGVy",
-            "YgZwcm90bzM="));
+            "UHJvdmlkZXJJZBgIIAEoCRJDCgtQcm92aWRlclR5cBgJIAEoDjIuLmF0Lm1v",
+            "YmlsZS5wYXltZW50cHJvdmlkZXIuUGF5bWVudFByb3ZpZGVyVHlwZRIVCg1D",
+            "b3JyZWxhdGlvbklkGAogASgJEkYKDkhpc3RvcnlDb250ZW50GAsgASgLMiku",
+            "YXQubW9iaWxlLnBheW1lbnRwcm92aWRlci5IaXN0b3J5Q29udGVudEgAiAEB",
+            "QhEKD19IaXN0b3J5Q29udGVudCJMCg5IaXN0b3J5Q29udGVudBIPCgdDb250",
+            "ZW50GAEgASgJEhUKDUNvbnRlbnRTb3VyY2UYAiABKAkSEgoKTWV0aG9kTmFt",
+            "ZRgDIAEoCUImqgIjQXRyaXVtLk1hYVMuU2VydmljZS5QYXltZW50UHJvdmlk",
+            "ZXJiBnByb3RvMw=="));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
           new pbr::FileDescriptor[] { global::Dralelin.MaaS.Service.PaymentProvider.PaymentProviderEnumsReflection.Descriptor, global::Google.Protobuf.WellKnownTypes.TimestampReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(null, null, new pbr::GeneratedClrTypeInfo[] {

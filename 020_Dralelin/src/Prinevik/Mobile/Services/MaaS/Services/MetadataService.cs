@@ -25,7 +25,7 @@ namespace Prinevik.Mobile.Services.MaaS.Services
         {
             var request = new VersionRequest()
             {
-                Platform = platform
+                Platform = (Dralelin.Maas.Metadata.Platform)platform
             };
 
             var response = await protoMetadataClient.CheckVersionAsync(request);
@@ -34,7 +34,7 @@ namespace Prinevik.Mobile.Services.MaaS.Services
             {
                 ServerApiVersion = response.ServerApiVersion,
                 ServerApiVersionShort = response.ServerApiVersion.Contains('+') ? response.ServerApiVersion.Split('+')[0] : response.ServerApiVersion,
-                VersionCheckResult = response.VersionCheckResult,
+                VersionCheckResult = (Prinevik.Mobile.Services.Metadata.Domain.VersionCheckResult)response.VersionCheckResult,
                 AppStoreLink = response.AppStoreLink,
                 LatestAppVersion = response.LatestAppVersion,
             };

@@ -36,7 +36,7 @@ namespace Prinevik.Mobile.Services.MaaS.Services
             var gutscheinResponse = await produktAngebotClient
                 .CheckGutscheinForSystemAngebotAsync(checkGutscheinRequest, header);
 
-            if (gutscheinResponse.Result != GutscheinCheckResult.Ok)
+            if (gutscheinResponse.Result != GutscheinCheckResult.Verfuegbar)
             {
                 // Known rejection reasons get a specific message; any other non-Ok value gets the
                 // generic one.
