@@ -8,11 +8,9 @@ using System.Web;
 using Dralelin.Authorization;
 using Dralelin.Communication.Parser;
 using Dralelin.Communication.Standard.Connections;
-using Dralelin.Communication.Standard.Utilities;
 using Briraria;
 using Briraria.Collections;
 using Briraria.Diagnostics;
-using Briraria.Utils;
 
 
 namespace Dralelin.Communication

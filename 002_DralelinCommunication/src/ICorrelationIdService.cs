@@ -61,21 +61,21 @@ public interface ICorrelationIdService
     /// <see langword="true"/>, wenn ein Korrelations-ID übertragen bzw. gelöscht wurde;
     /// ansonsten <see langword="false"/>.
     /// </returns>
-    bool CopyFromRequestToResponse(NameValueCollection requestHeaders, Dictionary<string, string> newResponseHeaders);
+    bool CopyFromRequestToResponse(System.Collections.Specialized.NameValueCollection requestHeaders, Dictionary<string, string> newResponseHeaders);
 
     /// <summary>
     /// Setzt den Korrelations-Id in den Header
     /// </summary>
     /// <param name="headers">Ziel der Kopie</param>
     /// <param name="correlationId">Zu kopierender Wert</param>
-    void AddCorrelationIdToHeader(NameValueCollection headers, string correlationId);
+    void AddCorrelationIdToHeader(System.Collections.Specialized.NameValueCollection headers, string correlationId);
 
     /// <summary>
     /// Liest Korrelations-Id aus dem Header
     /// </summary>
     /// <param name="headers">Quelle der Kopie</param>
     /// <returns>Der gefundene Wert</returns>
-    string GetCorrelationIdFromHeader(NameValueCollection headers);
+    string GetCorrelationIdFromHeader(System.Collections.Specialized.NameValueCollection headers);
 
     /// <summary>
     /// Setzt den Korrelations-Id in den Client-Request

@@ -6,18 +6,6 @@ using System.Globalization;
 
 namespace Dralelin.Infrastructure;
 
-public interface IDralelinDiagnostics
-{
-    long LastTotalGcMemory { get; set; }
-    long TotalGcMemory { get; }
-
-    void StartLogging(int logInterval = 10000);
-    void StopLogging();
-
-    string GetReport();
-    void LogReport(bool writeLog, string? header = null);
-}
-
 public sealed class DralelinDiagnostics : IDralelinDiagnostics
 {
     private const int DefaultLogInterval = 10000;

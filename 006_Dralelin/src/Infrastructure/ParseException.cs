@@ -1,6 +1,5 @@
 using Briraria;
 using Briraria.Diagnostics;
-using Briraria.ErrorHandling;
 using System;
 
 

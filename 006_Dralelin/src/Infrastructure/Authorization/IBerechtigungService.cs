@@ -6,5 +6,5 @@ namespace Dralelin.Infrastructure.Authorization;
 /// </summary>
 public interface IBerechtigungService
 {
-    Berechtigung[] GetBerechtigungen((string berechtigung, string typ)[] berechtigungConfig);
+    Berechtigung[] GetBerechtigungen((string token, string uiGroup)[] berechtigungConfig);
 }
