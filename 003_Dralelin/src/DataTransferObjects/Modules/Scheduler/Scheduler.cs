@@ -613,12 +613,10 @@ namespace Dralelin.DataTransferObjects.Modules.Scheduler
             {
                 throw new Exception("Fehler Monatstag für Intervall nicht definiert");
             }
-            // The current month comes from DateTime.Now, not from callTime, so the result depends
-            // on the clock when callTime lies in another month.
-            int daysInMonth = DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month);
+            int daysInMonth = DateTime.DaysInMonth(callTime.Year, callTime.Month);
             // The day is clamped to the month length; DayOfMonth 31 in a 30-day month runs on the
             // 30th. Seconds are always 0.
-            DateTime nextCallDayOfMonth = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DayOfMonth > daysInMonth ? daysInMonth : DayOfMonth, DayOfMonthStartTime.Hour, DayOfMonthStartTime.Minute, 0);
+            DateTime nextCallDayOfMonth = new DateTime(callTime.Year, callTime.Month, DayOfMonth > daysInMonth ? daysInMonth : DayOfMonth, DayOfMonthStartTime.Hour, DayOfMonthStartTime.Minute, 0);
             // A call time equal to the planned slot returns that slot, not the following month.
             if (callTime <= nextCallDayOfMonth)
             {
