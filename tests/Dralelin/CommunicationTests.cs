@@ -1,0 +1,59 @@
+using System.Net;
+using System.Net.Security;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using Briraria.Storage;
+using Dralelin.Communication;
+using Dralelin.Communication.Standard.Connections;
+using Xunit;
+
+namespace Tests.Dralelin;
+
+public class CommunicationTests
+{
+    private static ReceivedDataContext Answer<T>(global::Dralelin.ServiceAnswer<T> answer)
+    {
+        var body = new MemoryStream();
+        XmlSerializerInstanceHolder.Get(typeof(global::Dralelin.ServiceAnswer<T>)).Serialize(new StreamWriter(body, Encoding.UTF8), answer);
+        var content = new ByteArrayContent(body.ToArray());
+        content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/xml");
+        var response = new HttpResponseMessage(HttpStatusCode.OK)
+        {
+            Content = content,
+            RequestMessage = new HttpRequestMessage(HttpMethod.Get, "http://127.0.0.1/Abo/GetStammdaten"),
+        };
+        response.Headers.Add("Wrapper", "ServiceAnswer`1");
+        response.Headers.Add("PayloadType", typeof(T).Name);
+        return ReceivedDataContext.ReadFromHttpResponse(response);
+    }
+
+    [Fact]
+    public void AServiceAnswerEnvelopeRoundTripsAndAFailureBecomesItsException()
+    {
+        var parser = new ServiceAnswerXmlParser();
+
+        Assert.Equal("Kunde 4711", parser.Parse<string>(Answer(new global::Dralelin.ServiceAnswer<string>("Kunde 4711"))));
+
+        var denied = new global::Dralelin.ServiceAnswer<string> { OperationSuccessfull = false, ServiceMessage = "Keine Berechtigung", StatusCode = HttpStatusCode.Forbidden };
+        Assert.Throws<AccessDeniedException>(() => parser.Parse<string>(Answer(denied)));
+    }
+
+    private sealed class Thumbprints(params string[] thumbprints) : IThumbprintService
+    {
+        public string[] GetThumbprints() => thumbprints;
+    }
+
+    [Fact]
+    public void AnUntrustedCertificateIsAcceptedOnlyWithItsPinnedThumbprint()
+    {
+        using var key = RSA.Create(2048);
+        var request = new CertificateRequest("CN=127.0.0.1", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+        using var certificate = request.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddYears(1));
+
+        Assert.True(new HttpsRequestHelperService(new Thumbprints(certificate.GetCertHashString().ToLowerInvariant()))
+            .ValidateRemoteCertificate(this, certificate, null, SslPolicyErrors.RemoteCertificateChainErrors));
+        Assert.False(new HttpsRequestHelperService(new Thumbprints(new string('A', 40)))
+            .ValidateRemoteCertificate(this, certificate, null, SslPolicyErrors.RemoteCertificateChainErrors));
+    }
+}
