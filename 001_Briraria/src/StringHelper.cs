@@ -143,5 +143,10 @@ namespace Briraria
 
 			return password;
 		}
+
+		/// <summary>
+		/// Decodes a Base64 text as UTF-8; an empty text gives an empty string.
+		/// </summary>
+		public static string ConvertFromBase64(string base64) => System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(base64));
 	}
 }

@@ -206,6 +206,66 @@ namespace Dralelin.Communication
         ///     Kennzeichnung der Plattform des Betriebssystems.
         /// </summary>
         [Description("Platform")]
-        Platform
+        Platform,
+
+        /// <summary>
+        ///     Kennzeichnung des Login-Namens bei der Anmeldung im Body-Header.
+        /// </summary>
+        [Description("Authorization")]
+        Authorization,
+
+        /// <summary>
+        ///     Kennzeichnung der Authentifizierungsart des Benutzerprofils im Body-Header.
+        /// </summary>
+        [Description("Authentication")]
+        Authentication,
+
+        /// <summary>
+        ///     Kennzeichnung des Benutzerprofil-Namens im Body-Header.
+        /// </summary>
+        [Description("UserProfileName")]
+        UserProfileName,
+
+        /// <summary>
+        ///     Kennzeichnung des Benutzerprofil-Passworts im Body-Header.
+        /// </summary>
+        [Description("UserProfilePassword")]
+        UserProfilePassword,
+
+        /// <summary>
+        ///     Kennzeichnung der MandantId des Benutzerprofils im Body-Header.
+        /// </summary>
+        [Description("UserProfileMandantId")]
+        UserProfileMandantId,
+
+        /// <summary>
+        ///     Kennzeichnung der BuchungskreisId des Benutzerprofils im Body-Header.
+        /// </summary>
+        [Description("UserProfileBuchungskreisId")]
+        UserProfileBuchungskreisId,
+
+        /// <summary>
+        ///     Kennzeichnung, ob das Passwort verschlüsselt ist, im Body-Header.
+        /// </summary>
+        [Description("PasswordIsEncrypted")]
+        PasswordIsEncrypted,
+
+        /// <summary>
+        ///     Kennzeichnung der Gerätekennung für Benachrichtigungen im Body-Header.
+        /// </summary>
+        [Description("NTFY_DEVICE_IDENTIFIER")]
+        NTFY_DEVICE_IDENTIFIER,
+
+        /// <summary>
+        ///     Kennzeichnung der Instanz des Clients im Body-Header.
+        /// </summary>
+        [Description("InstanceId")]
+        InstanceId,
+
+        /// <summary>
+        ///     Kennzeichnung des Login-Namens im Body-Header.
+        /// </summary>
+        [Description("LoginName")]
+        LoginName
     }
 }

@@ -4,12 +4,12 @@ using Microsoft.Maui.Controls;
 
 namespace Prinevik.Mobile.CustomControls
 {
-    public sealed class ImageBase64 : Image
+    public sealed class Base64Image : Image
     {
         public static readonly BindableProperty Base64SourceProperty = BindableProperty.Create(
             "Base64Source",
             typeof(string),
-            typeof(ImageBase64),
+            typeof(Base64Image),
             string.Empty,
             BindingMode.OneWay,
             propertyChanged:OnBase64SourceChanged);

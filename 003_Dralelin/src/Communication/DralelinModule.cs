@@ -854,6 +854,14 @@ namespace Dralelin.Communication
         /// <summary>
         ///     <para>GPS-Art der Position</para>
         /// </summary>
-        Gps
+        Gps,
+
+        /// <summary>
+        ///     <para>Module der App-Aufrufe: der Name ist der Pfadteil im Aufruf.</para>
+        /// </summary>
+        Updater,
+        Benutzerverwaltung,
+        Vertriebsystem_Benutzerverwaltung,
+        Vertriebssystem_Abo_Online_App
     }
 }

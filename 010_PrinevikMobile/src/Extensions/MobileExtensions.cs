@@ -1,5 +1,6 @@
 namespace Prinevik.Mobile.Extensions;
 
+using Briraria.Storage;
 using Prinevik.Mobile.Features.Config;
 using Prinevik.Mobile.Services;
 
@@ -38,5 +39,6 @@ public static class MobileExtensions
         // Both are singletons, so one instance of each is shared for the app's lifetime.
         builder.Services.AddSingleton<TransNummerRepository>();
         builder.Services.AddSingleton<IAccountDataProvider, AccountDataProvider>();
+        builder.Services.AddSingleton<IDataProvider, DataProvider>();
     }
 }

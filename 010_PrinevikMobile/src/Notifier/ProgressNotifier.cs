@@ -1,5 +1,6 @@
 using Briraria;
 using Prinevik.DralelinConnection;
+using ErrorEventHandler = Briraria.ErrorEventHandler;
 
 namespace Prinevik.Mobile.Notifier;
 

@@ -8,6 +8,6 @@ namespace Prinevik.Mobile.Services
         /// <summary>
         /// The result pairs a success flag with a message for the user.
         /// </summary>
-        Task<(bool succesful, string message)> StartUpdaterWithAccount(bool isUpdaterVisible = true);
+        Task<(bool IsOk, string Message)> StartUpdaterWithAccount(bool isUpdaterVisible = true);
     }
 }

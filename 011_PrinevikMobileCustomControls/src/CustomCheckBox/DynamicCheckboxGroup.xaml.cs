@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Reflection;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Microsoft.Maui.Controls;
-using Prinevik.Event;
 using Prinevik.Helpers;
 using Telerik.Maui.Controls;
 using CheckBox = Microsoft.Maui.Controls.CheckBox;

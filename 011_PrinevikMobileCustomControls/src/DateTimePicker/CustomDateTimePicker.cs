@@ -98,7 +98,7 @@ namespace Prinevik.Mobile.CustomControls.DateTimePicker
                     // The day comes from the footer DatePicker, not from SelectedDate, so a day
                     // chosen with the arrows or the date field is taken over only when this runs;
                     // datePicker is set only once the footer template has been built.
-                    DateTime onlyDate = datePicker.Date.Date;
+                    DateTime onlyDate = datePicker.Date.Value.Date;
                     TimeSpan timeSpan = Time.Value;
                     DateTime newDateTime = onlyDate.Add(timeSpan);
 
@@ -377,14 +377,14 @@ namespace Prinevik.Mobile.CustomControls.DateTimePicker
             // or beyond the one-year limit; both handlers rely on the footer having been built.
             if (datePicker!.Date > DateTime.Today)
             {
-                datePicker!.Date = datePicker!.Date.AddDays(-1);
+                datePicker!.Date = datePicker!.Date.Value.AddDays(-1);
             }
         }
         private void OnNextDayTapped()
         {
             if (datePicker!.Date < DateTime.Now.AddYears(1))
             {
-                datePicker!.Date = datePicker!.Date.AddDays(1);
+                datePicker!.Date = datePicker!.Date.Value.AddDays(1);
             }
         }
 

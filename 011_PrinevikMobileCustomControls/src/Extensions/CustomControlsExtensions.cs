@@ -1,4 +1,5 @@
 using CommunityToolkit.Maui;
+using CommunityToolkit.Maui.Core;
 using Microsoft.Maui.Handlers;
 using Microsoft.Maui.Platform;
 using SimpleToolkit.SimpleShell;
@@ -43,14 +44,18 @@ public static class CustomControlsExtensions
                     // underline, since the background tint becomes transparent.
                     EntryHandler.Mapper.AppendToMapping("SetUpEntry", (handler, view) =>
                     {
+#if ANDROID
                         handler.PlatformView.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Colors.Transparent.ToPlatform());
+#endif
                     });
                     break;
                 case "DatePicker":
                     // Same global change for every DatePicker.
                     DatePickerHandler.Mapper.AppendToMapping("SetUpDatePicker", (handler, view) =>
                     {
+#if ANDROID
                         handler.PlatformView.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Colors.Transparent.ToPlatform());
+#endif
                     });
                     break;
 

@@ -1,6 +1,5 @@
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
-using Prinevik.Mobile.CustomControls.VDoc;
 using System;
 using System.Threading.Tasks;
 using Microsoft.Extensions.DependencyInjection;

@@ -1,4 +1,6 @@
+#if ANDROID
 using Prinevik.Mobile.Hardware.Platforms.Android.Services;
+#endif
 using Prinevik.Mobile.Hardware.Services;
 using Prinevik.Mobile.Hardware.Services.Shared;
 using Prinevik.Mobile.Services.Interfaces;
@@ -11,9 +13,13 @@ public static class HardwareExtensions
     {
         // Singletons, so every consumer shares one system-info and one Bluetooth instance for the
         // app's lifetime.
+#if ANDROID
         builder.Services.AddSingleton<ISystemInfo, SystemInfoAndroid>();
 
         builder.Services.AddSingleton<IBluetoothService, BluetoothService>();
+#else
+        builder.Services.AddSingleton<ISystemInfo, SystemInfoEmpty>();
+#endif
 
         return builder;
     }
@@ -22,7 +28,9 @@ public static class HardwareExtensions
     {
         // Transient: each resolve gets a fresh service with its own listening flag and event
         // subscribers.
+#if ANDROID
         builder.Services.AddTransient<INfcService, NfcService>();
+#endif
 
         return builder;
     }

@@ -8,6 +8,7 @@ namespace Prinevik.Mobile.Module.Models
 		Einstellungen,
 		More,
 		Profile,
-		Checkout
+		Checkout,
+		Sonstiges
 	}
 }

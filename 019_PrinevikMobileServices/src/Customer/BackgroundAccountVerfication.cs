@@ -1,6 +1,7 @@
 using CommunityToolkit.Mvvm.Messaging;
 using CommunityToolkit.Mvvm.Messaging.Messages;
 using Briraria;
+using Briraria.Diagnostics;
 using Prinevik.Mobile.Messages;
 using Prinevik.Mobile.Models;
 using Prinevik.Mobile.Services.Customer.Domain;

@@ -56,4 +56,10 @@ public sealed class CustomerRpcService : ICustomerService
             Country = "DE"
         };
     }
+
+    /// <summary>
+    /// The RPC interface only reads the customer; saving goes through the MaaS account service.
+    /// </summary>
+    public Task SaveCustomerDataAsync(CustomerData customerData, Account account)
+        => throw new NotSupportedException("Kundendaten können über RPC nicht gespeichert werden.");
 }

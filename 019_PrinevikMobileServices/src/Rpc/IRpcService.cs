@@ -2,7 +2,6 @@ using System.Threading.Tasks;
 
 using Dralelin.Communication;
 
-using Prinevik.Briraria;
 
 namespace Prinevik.Mobile.Services.Rpc;
 

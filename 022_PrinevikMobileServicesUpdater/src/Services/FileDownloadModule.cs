@@ -39,7 +39,7 @@ public sealed class FileDownloadModule : UpdaterRpcModule
 				NameValueCollection headers = await GetBaseHeaders();
 				using FileStream writeStream = new(tempFilePath, FileMode.Create, FileAccess.Write);
 				FastMultiMap<string, string>? responseHeaders = null;
-				using var downloadStream = Client.Download<string>(DralelinModule.Updater, "DownloadFileStream", headers, updateFileInfo.Request, ref responseHeaders, 1000);
+				using var downloadStream = Client.Download<string>(DralelinModule.Updater, "DownloadFileStream", headers, updateFileInfo.Request, out responseHeaders, 1000);
 
 				WriteBufferToFile(downloadStream, writeStream, tracker, updateFileInfo.DralelinMD5, updater);
 				return new DralelinFileInfo(new FileInfo(tempFilePath));

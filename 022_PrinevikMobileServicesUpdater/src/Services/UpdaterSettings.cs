@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Briraria;
+using Briraria.Storage;
 using Prinevik.Helpers;
 
 namespace Prinevik.Mobile.Services.Updater.Services;

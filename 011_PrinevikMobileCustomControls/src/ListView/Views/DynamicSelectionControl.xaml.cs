@@ -2,7 +2,6 @@ using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Controls.Shapes;
 using Microsoft.Maui.Controls;
 using System.Reflection;
-using Prinevik.Interfaces;
 using Prinevik.Helpers;
 using System;
 using System.Linq;

@@ -6,6 +6,7 @@ using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Primitives;
 using Prinevik.Helpers;
 using System.Windows.Input;
+using LayoutAlignment = Microsoft.Maui.Primitives.LayoutAlignment;
 
 namespace Prinevik.Mobile.CustomControls.Popups.CustomAusloggenPopup;
 

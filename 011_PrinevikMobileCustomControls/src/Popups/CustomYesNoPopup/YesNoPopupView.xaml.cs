@@ -1,4 +1,3 @@
-using CommunityToolkit.Maui.Extensions;
 using CommunityToolkit.Maui.Views;
 
 namespace Prinevik.Mobile.CustomControls.Popups.CustomYesNoPopup

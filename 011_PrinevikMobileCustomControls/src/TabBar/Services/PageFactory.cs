@@ -1,6 +1,4 @@
 using Microsoft.Extensions.DependencyInjection;
-using Prinevik.Mobile.CustomControls.TabBar.ViewModels;
-using Prinevik.Mobile.CustomControls.TabBar.Views.Tabs;
 
 namespace Prinevik.Mobile.CustomControls.TabBar.Services
 {

@@ -1,3 +1,5 @@
+using Prinevik.Mobile.Base;
+
 namespace Prinevik.Mobile.Module.Features.Einstellungen;
 
 public partial class EinstellungenView : ViewBase

@@ -1,4 +1,8 @@
 using CommunityToolkit.Mvvm.Messaging;
+using Prinevik.Mobile.Messages;
+using Prinevik.Mobile.Module.Base;
+using Prinevik.Mobile.Module.Models;
+using Prinevik.Mobile.Module.Services;
 
 namespace Prinevik.Mobile.Module.Features.Einstellungen;
 

@@ -1,3 +1,5 @@
+using Prinevik.Mobile.Base;
+
 namespace Prinevik.Mobile.Module.Features.Favoriten;
 
 public partial class FavoritenProfilView : ViewBase

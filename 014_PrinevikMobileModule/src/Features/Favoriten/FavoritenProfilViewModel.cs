@@ -1,3 +1,9 @@
+using Briraria.Diagnostics;
+using Prinevik.Mobile.Base;
+using Prinevik.Mobile.Models;
+using Prinevik.Mobile.Module.Services;
+using Prinevik.Mobile.Services;
+
 namespace Prinevik.Mobile.Module.Features.Favoriten;
 
 public class FavoritenProfilViewModel : ViewModelBase

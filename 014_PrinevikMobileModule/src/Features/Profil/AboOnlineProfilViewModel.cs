@@ -6,7 +6,6 @@ using Briraria.Diagnostics;
 using Prinevik.Mobile.CustomControls.Popups.CustomPopup;
 using Prinevik.Mobile.CustomControls.Popups.CustomYesNoPopup;
 using Prinevik.Mobile.Messages;
-using Prinevik.Mobile.Module.Features.AboVerknupfen;
 using Prinevik.Mobile.Module.Models;
 using Prinevik.Mobile.Module.Services;
 using Prinevik.Mobile.Services;
@@ -114,7 +113,7 @@ public partial class AboOnlineProfilViewModel : BaseProfilViewModel
     [RelayCommand]
     private async Task AboVerknuepfen()
     {
-        await Shell.Current.GoToAsync(nameof(AboVerknuepfenView));
+        await Shell.Current.GoToAsync("AboVerknuepfenView");
     }
 
     [RelayCommand]

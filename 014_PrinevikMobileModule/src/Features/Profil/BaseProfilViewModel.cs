@@ -23,6 +23,7 @@ public partial class BaseProfilViewModel : ViewModelBase, IRecipient<CurrentAcco
 {
 	private readonly IAppConfig appConfig;
 	private readonly IDataProvider dataProvider;
+	private static readonly ILog Log = LogManager.GetLog(typeof(BaseProfilViewModel));
 
 	[ObservableProperty]
 	private string? name;

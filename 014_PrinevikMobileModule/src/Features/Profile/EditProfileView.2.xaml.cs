@@ -6,11 +6,10 @@ namespace Prinevik.Mobile.Module.Features.Profile;
 
 public partial class EditProfileView : ViewBase
 {
-    public EditProfileView()
+    public EditProfileView(EditProfileViewModel viewModel) : base(viewModel)
     {
-        // Set first so the XAML bindings find the view model while InitializeComponent creates
-        // them.
-        BindingContext = new EditProfileViewModel(this);
+        // Set first so the bindings find the view model while InitializeComponent creates them.
+        BindingContext = viewModel;
         InitializeComponent();
     }
 

@@ -18,14 +18,6 @@ public partial class EditProfileView : ViewBase
     private RadDataForm EditProfileDataForm;
 
     /// <summary>
-    /// Initializes a new instance of the <see cref="EditProfileView"/> class.
-    /// </summary>
-    public EditProfileView()
-    {
-        InitializeComponent();
-    }
-
-    /// <summary>
     /// Builds the view in code; the busy indicator and content grid share one cell and swap
     /// visibility on IsBusy.
     /// </summary>
@@ -191,5 +183,43 @@ public partial class EditProfileView : ViewBase
                 EditorTemplate = new ControlTemplate(loadTemplate)
             };
         }
+    }
+
+    private object LoadBirthDateEditor()
+    {
+        var datePicker = new DatePicker();
+        datePicker.SetBinding(DatePicker.DateProperty, new Binding("Value", BindingMode.TwoWay, source: RelativeBindingSource.TemplatedParent));
+        return datePicker;
+    }
+
+    /// <summary>
+    /// The editor's Value is the country list; the chosen entry goes to SelectedCountry.
+    /// </summary>
+    private object LoadCountryEditor()
+    {
+        var countrySelection = new DynamicSelectionControl();
+        countrySelection.SetValue(DynamicSelectionControl.DisplayMemberPathProperty, "Bezeichnung");
+        countrySelection.SetValue(DynamicSelectionControl.HeaderTextProperty, "Land");
+        countrySelection.SetBinding(DynamicSelectionControl.ItemSourceProperty, new Binding("Value", source: RelativeBindingSource.TemplatedParent));
+        countrySelection.SetBinding(DynamicSelectionControl.SelectedItemProperty, new Binding("SelectedCountry", BindingMode.TwoWay));
+        return countrySelection;
+    }
+
+    private object LoadCityEditor() => CreateEntryEditor("Stadt");
+
+    private object LoadPostalCodeEditor() => CreateEntryEditor("Postleitzahl");
+
+    private object LoadStreetEditor() => CreateEntryEditor("Straße");
+
+    private object LoadHouseNumberEditor() => CreateEntryEditor("Hausnummer");
+
+    private object LoadHouseNumberSuffixEditor() => CreateSupplementEntryTemplate().CreateContent();
+
+    private static OutlinedEntryControl CreateEntryEditor(string placeholder)
+    {
+        var entry = new OutlinedEntryControl();
+        entry.SetValue(OutlinedEntryControl.PlaceholderValueProperty, placeholder);
+        entry.SetBinding(OutlinedEntryControl.SelectedValueProperty, new Binding("Value", BindingMode.TwoWay, source: RelativeBindingSource.TemplatedParent));
+        return entry;
     }
 }

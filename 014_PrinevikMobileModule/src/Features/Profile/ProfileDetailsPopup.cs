@@ -1,6 +1,7 @@
 using CommunityToolkit.Maui.Views;
 using Microsoft.Maui.Devices;
 using Microsoft.Maui.Primitives;
+using LayoutAlignment = Microsoft.Maui.Primitives.LayoutAlignment;
 using static Prinevik.Helpers.ResourceHelper;
 
 namespace Prinevik.Mobile.Module.Features.Profile

@@ -32,7 +32,7 @@ namespace Prinevik.Mobile.Module.Features.Profile
     /// - Logout, AGB/Datenschutz/Lizenzen
     /// - Reaktion auf Login/Logout via Messenger
     /// </summary>
-    public class ProfileViewModel : BaseOptionsViewModel,
+    public partial class ProfileViewModel : BaseOptionsViewModel,
         IRecipient<CurrentAccountChangedMessage>,
         IRecipient<AccountVerifiedMessage>
     {

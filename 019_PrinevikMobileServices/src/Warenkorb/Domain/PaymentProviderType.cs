@@ -7,4 +7,7 @@ public enum PaymentProviderType
 {
 	LogPay = 0,
 	TeleCash = 1,
+	Payone = 2,
+	Evopayments = 3,
+	Unknown = 4,
 }

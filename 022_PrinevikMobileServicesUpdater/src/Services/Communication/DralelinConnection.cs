@@ -794,7 +794,7 @@ public sealed class DralelinConnection : IDralelinConnection, IProgressNotifier
                 using (var fs = File.Create(fullpath))
                 {
                     stream.Position = 0;
-                    stream.Copy(fs);
+                    StreamHelper.Copy(stream, fs);
                 }
             }
             catch (Exception ex)

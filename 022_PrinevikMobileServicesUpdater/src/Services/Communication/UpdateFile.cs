@@ -12,7 +12,6 @@ public class UpdateFile
 {
     private static readonly ILog Log = LogManager.GetLog(typeof (UpdateFile));
     private readonly IDataPaths paths;
-    private readonly Prinevik.Helpers.IMD5Helper md5Helper;
 
     public ImportFileInfo ImportFileInfo { get; private set; }
     public string LocalPath { get; private set; }
@@ -27,7 +26,7 @@ public class UpdateFile
         var localMd5 = GetStoredFileProperty(GetPropertyFilePath(ImportFileInfo.Name + ".md5"));
         if (localMd5.IsNullOrEmpty())
         {
-            localMd5 = md5Helper.CalculateFile(LocalPath);
+            localMd5 = MD5Helper.CalculateFromFile(LocalPath);
             StoreMd5(localMd5);
         }
         return localMd5;
@@ -58,7 +57,6 @@ public class UpdateFile
         this.paths = paths;
         ImportFileInfo = importFileInfo;
         LocalPath = Path.Combine(this.paths.DataFolder, importFileInfo.Name);
-        md5Helper = new Prinevik.Helpers.MD5Helper();
     }
 
     /// <summary>

@@ -7,7 +7,6 @@ using Prinevik.Mobile.Hardware.Services;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
 using Prinevik.Mobile.Services.Interfaces;
-using Prinevik.Common.Handler;
 using Briraria;
 using static Android.Provider.Telephony.Mms;
 using Android.Bluetooth.LE;

@@ -5,13 +5,12 @@ using CommunityToolkit.Mvvm.Messaging;
 using Briraria;
 using Java.Lang;
 using Microsoft.Maui.Controls;
-using Prinevik.Common.Header;
 using static Android.Nfc.NfcAdapter;
 using Exception = System.Exception;
 
 namespace Prinevik.Mobile.Hardware.Platforms.Android.Services
 {
-	public sealed class NfcService : INfcService, IReader
+	public sealed partial class NfcService : INfcService, Hardware.Services.IReader
 	{
 		public event EventHandler<TagInfo>? OnTagDetected;
 		public event EventHandler? PopupClosing;
@@ -69,11 +68,6 @@ namespace Prinevik.Mobile.Hardware.Platforms.Android.Services
 					isNdef);
 				OnTagDetected.Raise(this, tagInfo);
 			}
-		}
-
-		public void RaiseNfcScanCanceled()
-		{
-			OnNfcScanCanceled?.Invoke();
 		}
 
 		private global::Android.OS.Bundle GetExtras()

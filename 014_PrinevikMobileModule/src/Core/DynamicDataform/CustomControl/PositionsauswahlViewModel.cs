@@ -2,7 +2,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;
-using CommunityToolkit.Maui.Core.Extensions;
 using Briraria.Diagnostics;
 using Microsoft.Extensions.DependencyInjection;
 using Prinevik.Mobile.Base;

@@ -6,6 +6,7 @@ using Prinevik.Mobile.Module.Core.DynamicDataform.CustomAttribute;
 using Prinevik.Mobile.Module.Core.DynamicDataform.Domain;
 using Microsoft.Extensions.DependencyInjection;
 using System.Data;
+using Prinevik.Mobile.Module.Model;
 
 namespace Prinevik.Mobile.Module.Core.DynamicDataform.Services;
 

@@ -4,7 +4,6 @@ using Dralelin.Communication.Standard.Connections;
 using Dralelin.Infrastructure.Authentication;
 using CommunityToolkit.Mvvm.Messaging;
 using Briraria.Diagnostics;
-using Prinevik.Mobile.Logging;
 using Prinevik.Mobile.Messages;
 using Prinevik.Mobile.Models;
 using Prinevik.Mobile.Services.Interfaces;

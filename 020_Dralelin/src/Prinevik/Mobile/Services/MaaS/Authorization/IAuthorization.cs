@@ -13,5 +13,5 @@ public interface IAuthorization
     /// </summary>
     /// <param name="account">The account this header is generated for.</param>
     /// <returns>A completed created encrypted header client request.</returns>
-    Task<Metadata> CreateHeaderAsync(Account account);
+    Task<Grpc.Core.Metadata> CreateHeaderAsync(Account account);
 }

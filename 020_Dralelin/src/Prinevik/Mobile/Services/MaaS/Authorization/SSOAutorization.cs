@@ -16,12 +16,12 @@ public sealed class SSOAutorization : IAuthorization
         this.tokenService = tokenService;
     }
 
-    public async Task<Grpc.Core.Metadata> CreateHeaderAsync(Models.Account account)
+    public async Task<Grpc.Core.Metadata> CreateHeaderAsync(Prinevik.Mobile.Models.Account account)
     {
         return await CreateHeaderFromTokenAsync(account);
     }
 
-    private async Task<Grpc.Core.Metadata> CreateHeaderFromTokenAsync(Models.Account account)
+    private async Task<Grpc.Core.Metadata> CreateHeaderFromTokenAsync(Prinevik.Mobile.Models.Account account)
     {
         // The token counts as expired from the exact expiry instant onward, with no leeway before
         // it.
@@ -38,12 +38,12 @@ public sealed class SSOAutorization : IAuthorization
         };
     }
 
-    private bool IsTokenExpired(Models.Account account)
+    private bool IsTokenExpired(Prinevik.Mobile.Models.Account account)
     {
         return DateTimeOffset.UtcNow >= account.AccessTokenExpiration;
     }
 
-    private async Task<string> RefreshTokenAsync(Models.Account account)
+    private async Task<string> RefreshTokenAsync(Prinevik.Mobile.Models.Account account)
     {
         var newTokenAccount = await tokenService.RefreshToken(account);
         return account.AccessToken;

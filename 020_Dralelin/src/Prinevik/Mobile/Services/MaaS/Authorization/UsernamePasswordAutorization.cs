@@ -12,18 +12,18 @@ namespace Prinevik.Mobile.Services.MaaS.Authorization;
 public sealed class UsernamePasswordAutorization : IAuthorization
 {
 
-    public async Task<Metadata> CreateHeaderAsync(Account account)
+    public async Task<Grpc.Core.Metadata> CreateHeaderAsync(Account account)
     {
         // The header is built on a thread-pool thread and awaited, so callers always get an
         // asynchronous result.
         return await Task.Run(() => CreateHeaderFromUsernamePassword(account.LoginName, account.ClearPassword));
     }
 
-    private Metadata CreateHeaderFromUsernamePassword(string loginName, string password)
+    private Grpc.Core.Metadata CreateHeaderFromUsernamePassword(string loginName, string password)
     {
         var authHeader = GetBasicAuthHeader(loginName, password);
         // Each call returns a new Metadata instance holding only the Authorization entry.
-        var metadata = new Metadata
+        var metadata = new Grpc.Core.Metadata
         {
             { "Authorization", authHeader }
         };

@@ -83,7 +83,7 @@ namespace Prinevik.Mobile.Services.MaaS.Services
                     CustomerData customerData = new CustomerData
                     {
                         Kundennummer = getUserProfileResponse.Person.CustomerId.Value,
-                        Gender = getUserProfileResponse.Person.Gender,
+                        Gender = (CustomerGender)getUserProfileResponse.Person.Gender,
                         FirstName = getUserProfileResponse.Person.FirstName,
                         LastName = getUserProfileResponse.Person.LastName,
                         BirthDate = getUserProfileResponse.Person.BirthDay.ToDateTime().ToLocalTime(),

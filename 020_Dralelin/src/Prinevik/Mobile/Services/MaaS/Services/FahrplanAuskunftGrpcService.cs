@@ -43,8 +43,8 @@ public sealed class FahrplanAuskunftGrpcService : ILocationService
         {
             Text = request.Text,
             IncludeAddress = request.IncludeTypes.Contains(LocationType.Address),
-            IncludeStop = request.IncludeTypes.Contains(LocationType.Stop),
-            IncludePoi = request.IncludeTypes.Contains(LocationType.Poi),
+            IncludeStop = request.IncludeTypes.Contains(LocationType.Station),
+            IncludePoi = request.IncludeTypes.Contains(LocationType.PointOfInterest),
             MaxResults = request.MaxResults,
         };
 
@@ -63,7 +63,7 @@ public sealed class FahrplanAuskunftGrpcService : ILocationService
             {
                 Id = x.Id,
                 Name = x.Name,
-                Type = x.Kind,
+                Type = (LocationType)x.Kind,
                 IsGlobalId = x.IsGlobalId,
             }).ToList();
         }
@@ -89,13 +89,13 @@ public sealed class FahrplanAuskunftGrpcService : ILocationService
         {
             switch (item)
             {
-                case LocationType.Stop:
+                case LocationType.Station:
                     maasRequest.IncludeStop = true;
                     break;
                 case LocationType.Address:
                     maasRequest.IncludeAddress = true;
                     break;
-                case LocationType.Poi:
+                case LocationType.PointOfInterest:
                     maasRequest.IncludePoi = true;
                     break;
             }
@@ -116,7 +116,7 @@ public sealed class FahrplanAuskunftGrpcService : ILocationService
             {
                 Id = x.Id,
                 Name = x.Name,
-                Type = x.Kind,
+                Type = (LocationType)x.Kind,
             }).ToList();
         }
 

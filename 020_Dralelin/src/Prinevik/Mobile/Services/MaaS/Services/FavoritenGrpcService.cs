@@ -35,7 +35,7 @@ public sealed class FavoritenGrpcService : IFavoritenGrpcService
         this.authorization = authorization;
     }
 
-    public async Task<CreateVerbindungFavoritResponse> CreateVerbindungFavorit(Models.Account account, string alias, int sortOrder, TripRequest verbindung)
+    public async Task<CreateVerbindungFavoritResponse> CreateVerbindungFavorit(Prinevik.Mobile.Models.Account account, string alias, int sortOrder, TripRequest verbindung)
     {
         var headers = await authorization.CreateHeaderAsync(account);
 
@@ -67,7 +67,7 @@ public sealed class FavoritenGrpcService : IFavoritenGrpcService
     /// Looks in the cache first and falls back to the server on a miss; what the server returns is
     /// not added to the cache.
     /// </summary>
-    public async Task<VerbindungFavorit?> GetVerbindungFavorit(Models.Account account, string alias)
+    public async Task<VerbindungFavorit?> GetVerbindungFavorit(Prinevik.Mobile.Models.Account account, string alias)
     {
         VerbindungFavorit? response = null;
         if (!verbindungFavoritenCache.IsNullOrEmpty())
@@ -85,7 +85,7 @@ public sealed class FavoritenGrpcService : IFavoritenGrpcService
         return response;
     }
 
-    public async Task<List<VerbindungFavorit>> GetAllVerbindungFavoriten(Models.Account account)
+    public async Task<List<VerbindungFavorit>> GetAllVerbindungFavoriten(Prinevik.Mobile.Models.Account account)
     {
         if (account != null)
         {
@@ -106,7 +106,7 @@ public sealed class FavoritenGrpcService : IFavoritenGrpcService
         return new List<VerbindungFavorit>();
     }
 
-    public async Task<BoolResponse> UpdateVerbindungFavorit(Models.Account account, string alias, int sortOrder, TripRequest verbindung)
+    public async Task<BoolResponse> UpdateVerbindungFavorit(Prinevik.Mobile.Models.Account account, string alias, int sortOrder, TripRequest verbindung)
     {
         var headers = await authorization.CreateHeaderAsync(account);
 
@@ -140,7 +140,7 @@ public sealed class FavoritenGrpcService : IFavoritenGrpcService
         return response;
     }
 
-    public async Task<BoolResponse> DeleteVerbindungFavorit(Models.Account account, string alias)
+    public async Task<BoolResponse> DeleteVerbindungFavorit(Prinevik.Mobile.Models.Account account, string alias)
     {
         var headers = await authorization.CreateHeaderAsync(account);
         var request = new StringValue() { Value = alias };

@@ -10,6 +10,7 @@ using Prinevik.Mobile.Services.Payment.Domain;
 using PaymentMethod = Dralelin.MaaS.Service.PaymentProvider.PaymentMethod;
 using Gender = Dralelin.MaaS.Service.PaymentProvider.Gender;
 using Address=Dralelin.MaaS.Service.PaymentProvider.Address;
+using Contact = Dralelin.MaaS.Service.PaymentProvider.Contact;
 using StringValue = Dralelin.MaaS.Service.PaymentProvider.StringValue;
 
 namespace Prinevik.Mobile.Services.MaaS.Services
@@ -76,7 +77,7 @@ namespace Prinevik.Mobile.Services.MaaS.Services
         /// Returns only payment methods whose state is exactly "ACTIVE"; other states are skipped,
         /// so the list can be empty.
         /// </summary>
-        public async Task<List<Domain.Payment>> GetPaymentMethods(Account account)
+        public async Task<List<Payment.Domain.Payment>> GetPaymentMethods(Account account)
         {
             // Kundennummer is required because it is the customer id sent to the service.
             Assert.NotNullOrEmpty(account.Kundennummer, nameof(account.Kundennummer));
@@ -94,7 +95,7 @@ namespace Prinevik.Mobile.Services.MaaS.Services
             var customer = new StringValue { Value = account.Kundennummer.ToString() };
             var response = await client.GetPaymentMethodsAllAsync(customer, headers);
 
-            List<Domain.Payment> paymentMethods = [];
+            List<Payment.Domain.Payment> paymentMethods = [];
 
             // A false result throws before any methods are read, so callers never get a partial
             // list.
@@ -109,12 +110,12 @@ namespace Prinevik.Mobile.Services.MaaS.Services
                 {
                     if (method.StateType == "ACTIVE")
                     {
-                        paymentMethods.Add(new Domain.Payment
+                        paymentMethods.Add(new Payment.Domain.Payment
                         {
                             Id = method.Id,
-                            PaymentMethodTyp = method.Type,
+                            PaymentMethodTyp = (Payment.Domain.PaymentMethodType)method.Type,
                             Identification = method.Identification,
-                            IsIdentificationSet = !StringExtensions.IsNullOrEmpty(method.Identification)
+                            IsIdentificationSet = !Briraria.StringExtensions.IsNullOrEmpty(method.Identification)
                         });
                     }
                 }

@@ -60,7 +60,7 @@ namespace Prinevik.Mobile.Services.MaaS.Services
                 UebergeordneterVertrag = new UebergeordneterVertrag
                 {
                     FirmenName = gutscheinResponse.UebergeordneterVertrag.FirmenName,
-                    Typ = gutscheinResponse.UebergeordneterVertrag.Typ,
+                    Typ = (ProduktAngebot.Domain.UebergeordneterVertragsTyp)gutscheinResponse.UebergeordneterVertrag.Typ,
                     ZahlungsAnteil = gutscheinResponse.UebergeordneterVertrag.ZahlungsAnteil,
                 }
             };

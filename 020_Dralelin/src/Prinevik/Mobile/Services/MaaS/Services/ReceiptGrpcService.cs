@@ -64,7 +64,7 @@ namespace Prinevik.Mobile.Services.MaaS.Services
                         Preisstufe = "eu38",
                         VerbindungStart =  "55000 Münster",
                         VerbindungZiel =  "55000 Münster",
-                        ReceiptStatus = p.ReceiptStatus,
+                        ReceiptStatus = (ReceiptStatus)p.ReceiptStatus,
                     });
                 }
             }
@@ -83,7 +83,7 @@ namespace Prinevik.Mobile.Services.MaaS.Services
             request.CartId = cartId;
 
             var response = await client.RequestReceiptAsync(request, headers);
-            return response.Status;
+            return (ReceiptStatus)response.Status;
         }
     }
 }

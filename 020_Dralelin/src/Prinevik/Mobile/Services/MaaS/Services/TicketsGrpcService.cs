@@ -8,7 +8,7 @@ using Google.Protobuf.WellKnownTypes;
 
 using Grpc.Core;
 
-using Models;
+using Prinevik.Mobile.Models;
 
 using Prinevik.Mobile.Services.Ticket;
 

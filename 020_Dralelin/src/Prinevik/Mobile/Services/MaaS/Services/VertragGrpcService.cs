@@ -10,7 +10,7 @@ using Google.Protobuf.WellKnownTypes;
 
 using Grpc.Core;
 
-using Models;
+using Prinevik.Mobile.Models;
 
 using Payment.Domain;
 
@@ -92,7 +92,7 @@ public sealed class VertragGrpcService
 						Id = payment.Id,
 						Identification = payment.Identification,
 						ProviderType = Dralelin.MaaS.Service.PaymentProvider.PaymentProviderType.LogPay,
-						Type = payment.PaymentMethodTyp,
+						Type = (Dralelin.MaaS.Service.PaymentProvider.PaymentMethodType)payment.PaymentMethodTyp,
 					}
 				},
 				KundenNummer = int.Parse(account.Kundennummer),

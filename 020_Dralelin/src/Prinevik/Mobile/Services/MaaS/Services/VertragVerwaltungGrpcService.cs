@@ -4,7 +4,7 @@ using Dralelin.Maas.Service.Abo.Vertrag;
 
 using Authorization;
 
-using Models;
+using Prinevik.Mobile.Models;
 
 /// <summary>
 /// Provides methods to interact with the Vertrag Verwaltung gRPC service.

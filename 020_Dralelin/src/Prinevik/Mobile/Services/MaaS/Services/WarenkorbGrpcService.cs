@@ -75,7 +75,7 @@ public sealed class WarenkorbGrpcService : IWarenkorbService
                     FahrgastVorname = item.FahrgastVorname.Trim(),
                     FahrgastNachname = item.FahrgastNachname.Trim(),
                     FahrgastGeburtsdatum = Timestamp.FromDateTime(item.FahrgastGeburtsdatum.ToUniversalTime()),
-                    FahrgastGeschlecht = item.FahrgastGeschlecht,
+                    FahrgastGeschlecht = (Dralelin.Maas.Service.Tickets.VdvKaGeschlecht)item.FahrgastGeschlecht,
                     AboProduktAngebotId = item.AboProduktAngebotId,
                     PersonalisierungsTyp = Dralelin.Maas.Service.Tickets.TicketPersonalizationType.UicBarcodeAlsElektronischesTicket
                 }) }
@@ -96,8 +96,8 @@ public sealed class WarenkorbGrpcService : IWarenkorbService
                     Psp = new Dralelin.MaaS.Service.Warenkorb.WarenkorbPaymentPsp
                     {
                         PaymentMethodId = psp.PaymentMethodId,
-                        PaymentMethodType = psp.PaymentProviderType,
-                        PaymentProviderType = psp.PaymentProviderType
+                        PaymentMethodType = (Dralelin.MaaS.Service.PaymentProvider.PaymentMethodType)psp.PaymentMethodType,
+                        PaymentProviderType = (Dralelin.MaaS.Service.PaymentProvider.PaymentProviderType)psp.PaymentProviderType
                     }
                 },
                 { WarenkorbPaymentSepa: { } sepa } => new Dralelin.MaaS.Service.Warenkorb.WarenkorbPayment
@@ -206,7 +206,7 @@ public sealed class WarenkorbGrpcService : IWarenkorbService
                     FahrgastVorname = item.FahrgastVorname.Trim(),
                     FahrgastNachname = item.FahrgastNachname.Trim(),
                     FahrgastGeburtsdatum = Timestamp.FromDateTime(item.FahrgastGeburtsdatum.ToUniversalTime()),
-                    FahrgastGeschlecht = item.FahrgastGeschlecht,
+                    FahrgastGeschlecht = (Dralelin.Maas.Service.Tickets.VdvKaGeschlecht)item.FahrgastGeschlecht,
                     AboProduktAngebotId = item.AboProduktAngebotId,
                     PersonalisierungsTyp = Dralelin.Maas.Service.Tickets.TicketPersonalizationType.VdvBarcodeAlsElektronischesTicket
                 }) }
@@ -227,8 +227,8 @@ public sealed class WarenkorbGrpcService : IWarenkorbService
                     Psp = new Dralelin.MaaS.Service.Warenkorb.WarenkorbPaymentPsp
                     {
                         PaymentMethodId = psp.PaymentMethodId,
-                        PaymentMethodType = psp.PaymentProviderType,
-                        PaymentProviderType = psp.PaymentProviderType
+                        PaymentMethodType = (Dralelin.MaaS.Service.PaymentProvider.PaymentMethodType)psp.PaymentMethodType,
+                        PaymentProviderType = (Dralelin.MaaS.Service.PaymentProvider.PaymentProviderType)psp.PaymentProviderType
                     }
                 },
                 { WarenkorbPaymentSepa: { } sepa } => new Dralelin.MaaS.Service.Warenkorb.WarenkorbPayment
