@@ -67,4 +67,6 @@ public enum VertragsTyp
     VerkehrsUnternehmen,
     [EnumCodeLongText("M", "Mobilität")]
     Mobilitaet,
+    [EnumCodeLongText("FT", "FlexTicket")]
+    FlexTicket,
 }

@@ -3,6 +3,7 @@ using System.Linq;
 
 using CommunityToolkit.Maui;
 
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Hosting;
 
 using Prinevik.Mobile.Extensions;

@@ -5,7 +5,6 @@ namespace Prinevik.Mobile.Module.Abo.Models
     /// <summary>
     /// Payment methods offered at checkout: PSP or SEPA direct debit.
     /// </summary>
-    [ExcludeFromCodeCoverage]
     public enum PaymentProcess
     {
         PSP,

@@ -44,7 +44,7 @@ public sealed class AboOnlineService
 
             // The RPC client call is synchronous, so it runs on the thread pool to keep the UI
             // thread free; the timeout is 15000 ms, that is 15 seconds.
-            var result = await Task.Run(() => this.client.Get<AboOnlineAppAccountKundenVertragsDaten>(DralelinModule.VertriebsSystem_Abo_Online_App, "GetKundenUndVertragsDatenByAccount", headers, 15000));
+            var result = await Task.Run(() => this.client.Get<AboOnlineAppAccountKundenVertragsDaten>(DralelinModule.Vertriebssystem_Abo_Online_App, "GetKundenUndVertragsDatenByAccount", headers, 15000));
 
             if (result == null || result.AccountKundeKey == null)
             {
@@ -77,7 +77,7 @@ public sealed class AboOnlineService
             // Same headers as the read call plus a fixed Buchungskreis id of 8.
             headers.Set(DralelinHeaderKey.UserProfileBuchungskreisId.ToString(), 8.ToString());
 
-            return await Task.Run(() => this.client.Post<AboOnlineAppVertragKuendigenContext, bool>(DralelinModule.VertriebsSystem_Abo_Online_App, "KuendigeVertrag", headers, vertrag, 15000));
+            return await Task.Run(() => this.client.Post<AboOnlineAppVertragKuendigenContext, bool>(DralelinModule.Vertriebssystem_Abo_Online_App, "KuendigeVertrag", headers, vertrag, 15000));
         }
         catch (ServerException ex)
         {

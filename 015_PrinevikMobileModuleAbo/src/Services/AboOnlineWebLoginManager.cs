@@ -32,7 +32,7 @@ public sealed class AboOnlineWebLoginManager : IRecipient<CurrentAccountChangedM
     private CookieContainer cookieContainer { get; set; }
 
     private IDataProvider dataProvider;
-    public WebLoginStatus Status = WebLoginStatus.UnDefined;
+    public WebLoginStatus Status = WebLoginStatus.Initial;
     bool initialized = false;
 
     private HttpClient httpClient;
@@ -53,9 +53,11 @@ public sealed class AboOnlineWebLoginManager : IRecipient<CurrentAccountChangedM
 
         // Android-only call; the WebView cookie store is emptied at start so no old portal session
         // is reused.
+#if ANDROID
         var cookieManager = Android.Webkit.CookieManager.Instance;
         cookieManager.SetAcceptCookie(true);
         cookieManager.RemoveAllCookies(null);
+#endif
     }
 
     /// <summary>
@@ -122,7 +124,7 @@ public sealed class AboOnlineWebLoginManager : IRecipient<CurrentAccountChangedM
         {
             if (await Login())
             {
-                Status = WebLoginStatus.Logged;
+                Status = WebLoginStatus.LoggedIn;
             }
             else
             {

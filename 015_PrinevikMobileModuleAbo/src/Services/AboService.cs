@@ -129,6 +129,36 @@ public sealed class AboService : ITicketHandler
     public void DeleteAllDataFromDevice() => this.ticketRepository.DeleteAllDataFromDevice();
 
     /// <summary>
+    /// The contracts of the account with their still valid tickets.
+    /// </summary>
+    public Task<IList<AboDaten>> GetAboDaten(Account account) => this.GetGueltigeVertraegeForAccount(account);
+
+    /// <summary>
+    /// Purchased tickets as shown in the ticket list; expired tickets are left out.
+    /// </summary>
+    public IList<AboTicket> ConvertTickets(List<TicketResult> tickets) => tickets.Where(t => t.BerGueltigkeitsEnde >= DateTime.Now).Select(t => new AboTicket
+    {
+        Vorname = t.TicketHolder?.Vorname,
+        Nachname = t.TicketHolder?.Nachname,
+        GeburtsDatum = t.TicketHolder?.Geburtsdatum,
+        BerGueltigkeitsBeginn = t.BerGueltigkeitsBeginn,
+        BerGueltigkeitsEnde = t.BerGueltigkeitsEnde,
+        BarcodeImagePngBase64 = Convert.ToBase64String(t.StaticTicketData.BarcodeImagePngBase64),
+        ProduktBezeichnung = t.ProduktBezeichnung,
+        ProduktArtBezeichnung = t.ProduktArtBezeichnung,
+        PreisInEuroCent = t.PreisInCent,
+        Preisstufe = t.PreisStufe,
+        GekauftAm = t.Verkaufszeitpunkt,
+        Vertragsnummer = t.Vertragsnummer,
+    }).ToList();
+
+    /// <summary>
+    /// Stores the tickets on the device under the account, each in a contract of its own.
+    /// </summary>
+    public void AddTickets(Account account, IList<AboTicket> tickets) => this.ticketRepository.Insert(
+        [new AboDaten { AboKunde = new AboKunde { Vertraege = tickets.Select(t => new AboVertrag { AboVertragId = t.Vertragsnummer.GetValueOrDefault(), Tickets = [t] }).ToList() } }], account);
+
+    /// <summary>
     /// Builds new customer and contract objects instead of changing the input, keeping only tickets
     /// whose end is now or later.
     /// </summary>

@@ -33,7 +33,7 @@ public sealed class AboStammdatenService : IAboStammdatenService
             if (storedStammdaten?.Einstellungen == null)
             {
                 // Lade die Stammdaten vom Server
-                var result = await Task.Run(() => this.client.Get<AboOnlineAppStammdaten>(DralelinModule.VertriebsSystem_Abo_Online_App, "GetStammdaten", 15000));
+                var result = await Task.Run(() => this.client.Get<AboOnlineAppStammdaten>(DralelinModule.Vertriebssystem_Abo_Online_App, "GetStammdaten", 15000));
                 // The server result is stored even when it is null or incomplete, so the next call
                 // will ask the server again.
                 await this.dataProvider.SetStoredData(result); // Speichere die Stammdaten lokal

@@ -1,10 +1,8 @@
 using System.Data;
 using Briraria;
-using Briraria.Data;
 using Briraria.Diagnostics;
 using Microsoft.Data.Sqlite;
 using Prinevik.Mobile.Module.Tarife.Domain;
-using Prinevik.Mobile.Module.Tarife.Extensions;
 using Prinevik.Mobile.Services;
 using Prinevik.Mobile.Services.Services.SqliteCipher;
 

@@ -13,11 +13,6 @@ public partial class AboCheckoutView : ViewBase
 {
     private static readonly Color AccentColor = Color.FromRgb(0x00, 0x69, 0x3C);
 
-    public AboCheckoutView()
-    {
-        InitializeComponent();
-    }
-
     private void InitializeComponent()
     {
         var euroCentToEuroConverter = new EuroCentToEuroConverter();

@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using System.Diagnostics.CodeAnalysis;
-using Dralelin.DataTransferObjects.VertriebsSystem.Basis.TarifTypen;
 using CommunityToolkit.Maui.Views;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
@@ -18,7 +17,6 @@ using Prinevik.Mobile.Module.Services;
 using Prinevik.Mobile.Module.Tarife.Features.Checkout;
 using Prinevik.Mobile.Services;
 using Prinevik.Mobile.Services.MaaS;
-using Prinevik.Mobile.Services.MaaS.Online.Grpc;
 using Prinevik.Mobile.Services.ProduktAngebot.Domain;
 using Prinevik.Mobile.Services.Warenkorb;
 using Prinevik.Mobile.Services.Warenkorb.Domain;
@@ -61,7 +59,7 @@ namespace Prinevik.Mobile.Module.Abo.Features.AboCheckout
         /// </summary>
         public bool CanPurchase => IsPaymentProcessPSP || (IsAGBChecked && IsTarifbestimmungenChecked && IsDatenschutzChecked && HasSelectedSepaPayment);
         public bool HasSelectedSepaPayment => SepaPayment != null;
-        public bool HasGutschein => GutscheinResponse != null! && GutscheinResponse.Result == GutscheinCheckResult.Ok;
+        public bool HasGutschein => GutscheinResponse != null! && GutscheinResponse.Result == GutscheinCheckResult.Verfuegbar;
 
         /// <summary>
         /// Is true only for a rest price of exactly 0. A missing GutscheinResponse yields null,
@@ -89,7 +87,7 @@ namespace Prinevik.Mobile.Module.Abo.Features.AboCheckout
         public override Task Init()
         {
             //SET Payment Eligible from Config
-            var config = Extensions.ModulConfigService.GetFeatureConfig("AboVerkauf") as AboModuleFeatureConfig;
+            var config = ModulConfigService.GetFeatureConfig("AboVerkauf") as AboModuleFeatureConfig;
             // A missing config or any other PaymentProcess value selects the SEPA direct-debit
             // path.
             IsPaymentProcessPSP = config?.PaymentProcess is PaymentProcess.PSP;
@@ -172,7 +170,7 @@ namespace Prinevik.Mobile.Module.Abo.Features.AboCheckout
             {
                 var selectedPayment = await GetSelectedPspPaymentMethod();
 
-                // If the popup is closed without choosing PurchaseSelected, the payment is
+                // If the popup is closed without choosing PurchaseTicket, the payment is
                 // returned without a PSP part and the purchase still continues with it.
                 if (selectedPayment is not null)
                 {
@@ -250,7 +248,7 @@ namespace Prinevik.Mobile.Module.Abo.Features.AboCheckout
             
             // Only an explicit purchase action counts as a selection. Any other way of closing the
             // popup yields null.
-            return checkoutPopupViewModel.Action == CheckoutPopupAction.PurchaseSelected 
+            return checkoutPopupViewModel.Action == CheckoutPopupAction.PurchaseTicket 
                 ? checkoutPopupViewModel.SelectedPayment 
                 : null;
         }

@@ -21,6 +21,8 @@ using Prinevik.Services.Background;
 
 namespace Prinevik.Mobile.Module.Abo.Features.AboTicket;
 
+using AboTicket = Prinevik.Mobile.Module.Abo.Models.AboTicket;
+
 public partial class AboTicketUebersichtViewModel : ValidatorViewModelBase, IRecipient<CurrentAccountChangedMessage>,
     IRecipient<TicketsToRefreshMessage>, IRecipient<TicketRefreshIfNeededMessage>, IRecipient<TicketPurchasedMessage>,
     IBackgroundInitializable

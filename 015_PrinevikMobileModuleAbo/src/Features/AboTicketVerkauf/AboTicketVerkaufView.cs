@@ -1,8 +1,5 @@
 using CommunityToolkit.Maui.Views;
-using Prinevik.Mobile.Mvvm.ViewModels;
 using Prinevik.Mobile.Base;
-using Prinevik.Mobile.Definitions.Configuration;
-using Prinevik.Mobile.Definitions.Services;
 using Prinevik.Models;
 using Telerik.Maui.Controls;
 using Prinevik.Mobile.CustomControls.ListView;

@@ -23,6 +23,7 @@ using Prinevik.Mobile.Services.ProduktAngebot.Domain;
 using Prinevik.Mobile.Services.Repositories;
 using Prinevik.Models;
 using Telerik.Maui.Controls;
+using OrderWindow = Dralelin.DataTransferObjects.VertriebsSystem.Abo.Online.App.AboOnlineAppEinstellung;
 
 namespace Prinevik.Mobile.Module.Abo.Features.AboTicketVerkauf;
 
@@ -262,7 +263,7 @@ public partial class AboTicketVerkaufViewModel : ValidatorViewModelBase, IQueryA
 
 				gutscheinResponse = await produktAngebotService.ValidateGutscheincode(gutschein, CurrentAccount);
 
-				if (gutscheinResponse.Result != GutscheinResult.Ok)
+				if (gutscheinResponse.Result != GutscheinCheckResult.Verfuegbar)
 				{
 					await alertService.DisplayPopup("Fehler", gutscheinResponse.ErrorMessage ?? "Es ist ein Fehler mit dem Gutschein aufgetreten.");
 					return;
@@ -286,7 +287,7 @@ public partial class AboTicketVerkaufViewModel : ValidatorViewModelBase, IQueryA
 				navigationParameter.Add("Gutscheincode", Gutscheincode);
 			}
 
-			await Shell.Current.GoToAsync(nameof(Views.AboCheckoutView), navigationParameter);
+			await Shell.Current.GoToAsync(nameof(AboCheckout.AboCheckoutView), navigationParameter);
 		}
 		catch (Exception ex)
 		{
@@ -405,7 +406,7 @@ public partial class AboTicketVerkaufViewModel : ValidatorViewModelBase, IQueryA
 		{
 			// Runs even after a failure, so the status always reflects what was loaded: no
 			// account, account without customer number, or fully logged in.
-			AccountStatus = CurrentAccount == null ? AccountStatus.NotLoggedIn : CurrentAccount.Kundennummer.IsNullOrEmpty() ? AccountStatus.NoCustomerAssigned : AccountStatus.LoggedIn;
+			AccountStatus = CurrentAccount == null ? AccountStatus.NotLoggedIn : CurrentAccount.Kundennummer.IsNullOrEmpty() ? AccountStatus.LoggedInAndNotVerified : AccountStatus.LoggedInAndVerified;
 		}
 	}
 

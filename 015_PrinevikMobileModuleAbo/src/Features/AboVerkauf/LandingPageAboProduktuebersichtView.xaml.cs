@@ -27,13 +27,13 @@ public partial class LandingPageAboProduktuebersichtView : ViewBase
     private async void OnTicketsTapped(object sender, TappedEventArgs e)
     {
         await Navigation.PopToRootAsync(false);
-        await Shell.Current.GoToAsync(nameof(Features.AboTickets.AboTicketUebersichtView));
+        await Shell.Current.GoToAsync(nameof(Features.AboTicket.AboTicketUebersichtView));
     }
 
     private async void OnTicketarchivTapped(object sender, TappedEventArgs e)
     {
         await Navigation.PopToRootAsync(false);
-        await Shell.Current.GoToAsync(nameof(Features.TicketArchiv.TicketArchivUebersichtView));
+        await Shell.Current.GoToAsync(nameof(Features.AboTicket.TicketArchivUebersichtView));
     }
 
     /// <summary>

@@ -2,7 +2,6 @@ using System.Threading.Tasks;
 using Briraria.Diagnostics;
 using Microsoft.Maui.Controls;
 using Prinevik.Mobile.Base;
-using Prinevik.Mobile.Features.Settings;
 using Prinevik.Mobile.Module.Services;
 
 namespace Prinevik.Mobile.Module.Abo.Features.AboVertrag;

@@ -2,7 +2,7 @@ namespace Prinevik.Mobile.Module.Abo.Features.AboVertrag;
 
 using System.Collections.ObjectModel;
 using System.Linq;
-using Base;
+using Mobile.Base;
 using CommunityToolkit.Maui.Views;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
@@ -17,7 +17,6 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Networking;
 using Models;
 using Module.Abo.Models;
-using Personal;
 using Services;
 using Prinevik.Mobile.Services;
 using Prinevik.Mobile.Services.Customer;

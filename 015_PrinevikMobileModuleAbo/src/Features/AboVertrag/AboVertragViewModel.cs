@@ -11,7 +11,7 @@ using Prinevik.Mobile.Services;
 
 namespace Prinevik.Mobile.Module.Abo.Features.AboVertrag;
 
-public partial class AboVertragViewModel : Base.ViewModelBase, IQueryAttributable
+public partial class AboVertragViewModel : Mobile.Base.ViewModelBase, IQueryAttributable
 {
     [ObservableProperty]
     private Models.AboVertragAnzeige aboVertragAnzeige;
@@ -200,7 +200,7 @@ public partial class AboVertragViewModel : Base.ViewModelBase, IQueryAttributabl
             // The short delay before navigating runs before the ticket page is pushed.
             await Task.Delay(100);
 
-            await Shell.Current.GoToAsync(nameof(AboTicketView), navigationParameter);
+            await Shell.Current.GoToAsync(nameof(AboTicket.AboTicketView), navigationParameter);
         }
         catch (Exception ex)
         {
@@ -232,7 +232,7 @@ public partial class AboVertragViewModel : Base.ViewModelBase, IQueryAttributabl
 
                 switch (response.Result)
                 {
-                    case Dralelin.Maas.Service.Abo.Vertrag.KuendigungResultStatus.Erfolg:
+                    case Dralelin.Maas.Service.Abo.Vertrag.KuendigungResultStatus.Erfolgreich:
                         // On success, locally stored ticket data is removed first. The messages
                         // are then sent so other screens reload the account and the contracts
                         // before the confirmation popup is shown.
@@ -254,22 +254,22 @@ public partial class AboVertragViewModel : Base.ViewModelBase, IQueryAttributabl
                         await Shell.Current.GoToAsync("..");
                         break;
 
-                    case Dralelin.Maas.Service.Abo.Vertrag.KuendigungResultStatus.Fehlgeschlagen:
+                    case Dralelin.Maas.Service.Abo.Vertrag.KuendigungResultStatus.KuendigungFehlgeschlagen:
                         await alertService.DisplayPopup("Kündigung fehlgeschlagen", "Die Kündigung ist fehlgeschlagen, bitte wenden Sie sich an unseren Kundenservice.");
                         await Shell.Current.GoToAsync("..");
                         break;
 
-                    case Dralelin.Maas.Service.Abo.Vertrag.KuendigungResultStatus.KeinVertragVorhanden:
+                    case Dralelin.Maas.Service.Abo.Vertrag.KuendigungResultStatus.VertragNichtVorhanden:
                         await alertService.DisplayPopup("Kein Vertrag vorhanden", "Der Vertrag, der gekündigt werden soll, ist nicht vorhanden.");
                         await Shell.Current.GoToAsync("..");
                         break;
 
-                    case Dralelin.Maas.Service.Abo.Vertrag.KuendigungResultStatus.KeineBerechtigung:
+                    case Dralelin.Maas.Service.Abo.Vertrag.KuendigungResultStatus.NichtBerechtigtFuerVertrag:
                         await alertService.DisplayPopup("Keine Berechtigung", "Sie haben keine Berechtigung, den Vertrag zu kündigen.");
                         await Shell.Current.GoToAsync("..");
                         break;
 
-                    case Dralelin.Maas.Service.Abo.Vertrag.KuendigungResultStatus.KuendigungRueckwirkend:
+                    case Dralelin.Maas.Service.Abo.Vertrag.KuendigungResultStatus.KuendigungRueckwirkendNichtMoeglich:
                         await alertService.DisplayPopup("Kündigung rückwirkend", "Eine rückwirkende Kündigung ist nicht möglich.");
                         await Shell.Current.GoToAsync("..");
 
@@ -285,7 +285,7 @@ public partial class AboVertragViewModel : Base.ViewModelBase, IQueryAttributabl
                         await Shell.Current.GoToAsync("..");
                         break;
 
-                    case Dralelin.Maas.Service.Abo.Vertrag.KuendigungResultStatus.Fehler:
+                    case Dralelin.Maas.Service.Abo.Vertrag.KuendigungResultStatus.UnerwarteterFehler:
                         await alertService.DisplayPopup("Unerwarteter Fehler", "Bitte wenden Sie sich an unseren Kundenservice.");
                         await Shell.Current.GoToAsync("..");
                         break;

@@ -3,6 +3,7 @@ using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Devices;
 using Microsoft.Maui.Graphics;
+using LayoutAlignment = Microsoft.Maui.Primitives.LayoutAlignment;
 using Prinevik.Helpers;
 using System;
 using System.Collections.ObjectModel;

@@ -73,8 +73,10 @@ public abstract partial class WebViewPage : ContentPage, IRecipient<WebLoginStat
 	{
 		// Third-party cookies must be accepted on the native Android view, or the embedded site
 		// will not see the session cookie.
+#if ANDROID
 		var androidWebView = this.AOWebView.Handler!.PlatformView as Android.Webkit.WebView;
 		Android.Webkit.CookieManager.Instance!.SetAcceptThirdPartyCookies(androidWebView, true);
+#endif
 
 		this.AOWebView.Navigated += this.OnNavigated;
 		this.AOWebView.Cookies = new System.Net.CookieContainer();
@@ -88,14 +90,14 @@ public abstract partial class WebViewPage : ContentPage, IRecipient<WebLoginStat
 	{
 		switch (message.Value)
 		{
-			case WebLoginStatus.Authenticated:
+			case WebLoginStatus.LoggedIn:
 				this.FailureMessage.IsVisible = false;
 
 				this.Reload();
 				break;
 			// Clears both the MAUI container and the Android cookie store, so the next login's
 			// cookie is the only one sent.
-			case WebLoginStatus.Initializing:
+			case WebLoginStatus.LoggedOut:
 				this.ResetCookies();
 
 				AOWebView.IsVisible = false;
@@ -153,7 +155,9 @@ public abstract partial class WebViewPage : ContentPage, IRecipient<WebLoginStat
 	private void ResetCookies()
 	{
 		this.AOWebView.Cookies = new System.Net.CookieContainer();
+#if ANDROID
 		Android.Webkit.CookieManager.Instance!.RemoveAllCookies(null);
+#endif
 	}
 
 	private void SetSource()

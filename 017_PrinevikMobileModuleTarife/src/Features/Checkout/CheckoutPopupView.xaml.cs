@@ -5,10 +5,14 @@ namespace Prinevik.Mobile.Module.Tarife.Features.Checkout;
 
 public partial class CheckoutPopupView : Popup
 {
-    public CheckoutPopupView()
+    public CheckoutPopupView(CheckoutPopupViewModel viewModel)
     {
         // The XAML bindings are compiled against CheckoutPopupViewModel, so BindingContext must be
         // one.
         InitializeComponent();
+        paymentCollection.ItemTemplate = new DataTemplate(new eb().LoadDataTemplate);
+        paymentCollection.FooterTemplate = CreateAddPaymentMethodTemplate();
+        BindingContext = viewModel;
+        viewModel.Popup = this;
     }
 }

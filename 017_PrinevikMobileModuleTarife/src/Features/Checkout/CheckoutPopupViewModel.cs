@@ -5,7 +5,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 
 using Briraria.Collections;
-using Briraria.Db;
 using Briraria.Diagnostics;
 
 using Microsoft.Extensions.DependencyInjection;
@@ -72,6 +71,8 @@ public partial class CheckoutPopupViewModel : ObservableObject
         this.dataProvider = dataProvider;
         this.paymentHandler = paymentHandler;
         this.appConfig = appConfig;
+        this.PopupWidth = Convert.ToInt32(Math.Round(DeviceDisplay.MainDisplayInfo.Width / DeviceDisplay.MainDisplayInfo.Density));
+        this.PopupHeight = Convert.ToInt32(Math.Round(DeviceDisplay.MainDisplayInfo.Height / DeviceDisplay.MainDisplayInfo.Density * 0.5));
 
         // The constructor does not await this load, so the popup can open before the account and
         // payments arrive; IsBusy stays true until the load ends, and failures are only logged.

@@ -1,6 +1,5 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using Prinevik.Mobile.Base;
-using Prinevik.Mobile.Data;
 using Prinevik.Mobile.Module.Tarife.Domain;
 using System.Threading.Tasks;
 

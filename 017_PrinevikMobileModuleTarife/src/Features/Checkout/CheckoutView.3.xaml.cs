@@ -9,6 +9,8 @@ public partial class CheckoutView : ViewBase
 {
 	private sealed partial class em
 	{
+		internal object[] parentValues = [];
+
 		internal object LoadDataTemplate()
 		{
 			StackLayout stackLayout = new StackLayout

@@ -8,6 +8,7 @@ public partial class CheckoutView : ViewBase
     public CheckoutView(CheckoutViewModel viewModel) : base(viewModel)
     {
         InitializeComponent();
+        checkoutCollection.ItemTemplate = new DataTemplate(new em { parentValues = [this] }.LoadDataTemplate);
         // Binding context is set after InitializeComponent, so XAML bindings resolve against this
         // view model.
         this.BindingContext = viewModel;

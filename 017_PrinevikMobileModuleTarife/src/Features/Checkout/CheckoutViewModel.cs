@@ -1,4 +1,5 @@
 using Briraria.Diagnostics;
+using Briraria.Storage;
 using Microsoft.Maui.ApplicationModel;
 using Prinevik.Mobile.Base;
 using Prinevik.Mobile.CustomControls.TabBar.Domain;
@@ -54,6 +55,7 @@ namespace Prinevik.Mobile.Module.Tarife.Features.Checkout
 		public int WarenkorbItemIndexToChange { get; set; }
 		public WarenkorbPersonBearbeitenPopupViewModel PopupViewModel { get; set; }
 		public WarenkorbPersonBearbeitenPopup Popup { get; set; }
+		public Func<ObservableObject, Task> ScrollIntoViewAction { get; set; }
 
 		public CheckoutViewModel(IAppConfig appConfig, IDataProvider dataProvider, IWarenkorbService warenkorbService, PaymentHandler paymentHandler, IAlertService alertService)
 		{
@@ -118,7 +120,7 @@ namespace Prinevik.Mobile.Module.Tarife.Features.Checkout
 
 				// MandantId falls back to 100 when it is not configured; int.Parse throws on a
 				// non-numeric value or customer number, which is also reported through the catch.
-				Warenkorb warenkorb = new Warenkorb
+				var warenkorb = new Prinevik.Mobile.Services.Warenkorb.Domain.Warenkorb
 				{
 					MandantId = int.Parse(((IDefaultsAppConfig)appConfig).Get("MandantId", "100")),
 					KundenNummer = int.Parse(account.Kundennummer),

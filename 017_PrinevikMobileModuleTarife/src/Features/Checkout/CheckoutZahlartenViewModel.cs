@@ -42,7 +42,7 @@ namespace Prinevik.Mobile.Module.Tarife.Features.Checkout
             {
                 IsBusy = true;
 
-                account = await dataProvider.GetStoredData<Models.Account>();
+                account = await dataProvider.GetStoredData<Account>();
                 await this.LoadPayments();
             }
             catch (Exception ex)

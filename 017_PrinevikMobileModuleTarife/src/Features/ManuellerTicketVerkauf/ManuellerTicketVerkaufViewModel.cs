@@ -100,12 +100,12 @@ namespace Prinevik.Mobile.Module.Tarife.Features.ManuellerTicketVerkauf
         /// <summary>
         /// Checkout needs a product, a fare zone and a complete account with a customer number.
         /// </summary>
-        public bool IsCheckoutVisible => SelectedProduct != null && SelectedGebiet != null && AccountStatus == AccountStatus.Complete;
+        public bool IsCheckoutVisible => SelectedProduct != null && SelectedGebiet != null && AccountStatus == AccountStatus.LoggedInAndVerified;
         /// <summary>
         /// The zone error is only shown to users with a complete account. Otherwise the account
         /// prompt takes its place.
         /// </summary>
-        public bool IsTarifgebietErrorVisible => SelectedGebiet == null && AccountStatus == AccountStatus.Complete;
+        public bool IsTarifgebietErrorVisible => SelectedGebiet == null && AccountStatus == AccountStatus.LoggedInAndVerified;
 
         private Account currentAccount;
         private TarifVersion latestValidVersion;
@@ -323,7 +323,7 @@ namespace Prinevik.Mobile.Module.Tarife.Features.ManuellerTicketVerkauf
                     FahrgastGeschlecht = VdvKaGeschlecht.Unbekannt,
                 };
 
-                Warenkorb warenkorb =
+                Prinevik.Mobile.Services.Warenkorb.Domain.Warenkorb warenkorb =
                     new()
                     {
                         MandantId = int.Parse(appConfig.Get("MandantId", "100")),
@@ -334,7 +334,7 @@ namespace Prinevik.Mobile.Module.Tarife.Features.ManuellerTicketVerkauf
                             {
                                 PaymentMethodId = checkoutPopupViewModel.SelectedPayment.Id,
                                 PaymentMethodType = checkoutPopupViewModel.SelectedPayment.PaymentMethodTyp,
-                                PaymentProviderType = PaymentProviderType.Unknown
+                                PaymentProviderType = PaymentProviderType.LogPay
                             }
                         },
                         WarenkorbItems = new List<WarenkorbItem>
@@ -422,7 +422,7 @@ namespace Prinevik.Mobile.Module.Tarife.Features.ManuellerTicketVerkauf
                 // number means incomplete.
                 AccountStatus = currentAccount == null
                 ? AccountStatus.NotLoggedIn
-                : currentAccount.Kundennummer.IsNullOrEmpty() ? AccountStatus.Incomplete : AccountStatus.Complete;
+                : currentAccount.Kundennummer.IsNullOrEmpty() ? AccountStatus.LoggedInAndNotVerified : AccountStatus.LoggedInAndVerified;
             }
         }
 

@@ -1,3 +1,4 @@
+using Briraria.Diagnostics;
 using CommunityToolkit.Maui.Alerts;
 
 using CommunityToolkit.Mvvm.ComponentModel;

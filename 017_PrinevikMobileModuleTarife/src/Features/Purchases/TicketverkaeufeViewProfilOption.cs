@@ -1,10 +1,8 @@
 using Briraria.Diagnostics;
-using Briraria.Radoro.Domain.Contracts;
 using Microsoft.Extensions.Localization;
 using Prinevik.Mobile.Base;
 using Prinevik.Mobile.Models;
 using Prinevik.Mobile.Module.Services;
-using Prinevik.Mobile.Resources.Localization;
 using Prinevik.Mobile.Services;
 
 namespace Prinevik.Mobile.Module.Tarife.Features.Purchases;

@@ -5,6 +5,7 @@ using Briraria.Diagnostics;
 using Prinevik.Mobile.Base;
 using Prinevik.Mobile.Module.Tarife.Services;
 using Prinevik.Mobile.Services.Location.Domain;
+using Location = Prinevik.Mobile.Services.Location.Domain.Location;
 
 namespace Prinevik.Mobile.Module.Tarife.Features.TicketAuswahl;
 

@@ -9,6 +9,9 @@ public partial class TicketSelectionView : ContentView
 {
 	private sealed partial class cn
 	{
+		private INameScope _scope26, _scope21, _scope18, _scope16, _scope0;
+		private object[] parentValues = [];
+
 		internal object LoadDataTemplate()
 		{
 			// The chip's own BindingContext is the filter option, so page-level values

@@ -24,7 +24,7 @@ public partial class TicketSelectionView : ContentView
             // The group itself is the items source, so each group must enumerate its tickets and
             // also expose Key for the heading.
             slideView.SetBinding(RadSlideView.ItemsSourceProperty, ".");
-            slideView.ItemTemplate = CreateTicketItemTemplate();
+            slideView.ItemTemplate = CreateProductPairTemplate();
             layout.Children.Add(slideView);
 
             return layout;

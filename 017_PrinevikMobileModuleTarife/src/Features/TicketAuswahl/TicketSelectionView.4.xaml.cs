@@ -3,12 +3,10 @@ namespace Prinevik.Mobile.Module.Tarife.Features.TicketAuswahl;
 
 using CommunityToolkit.Maui.Views;
 
-using Briraria.Mobile.Module.Tarife;
 
 using Microsoft.Maui.Controls.Shapes;
 
 using Prinevik.Mobile.Behaviors;
-using Prinevik.Mobile.Module.Tarife.Features.TicketAuswahl.ViewModels;
 
 /// <summary>
 /// View zur Auswahl von Tickets.

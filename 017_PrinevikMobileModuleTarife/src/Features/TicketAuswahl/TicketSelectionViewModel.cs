@@ -9,6 +9,7 @@ using Prinevik.Mobile.Module.Tarife.Services;
 using Microsoft.Maui.Controls;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Prinevik.Mobile.Services.Location.Domain;
+using Location = Prinevik.Mobile.Services.Location.Domain.Location;
 using Prinevik.Mobile.Module.Tarife.Domain;
 
 namespace Prinevik.Mobile.Module.Tarife.Features.TicketAuswahl
@@ -230,10 +231,10 @@ namespace Prinevik.Mobile.Module.Tarife.Features.TicketAuswahl
                     // The dictionary keys are the property names of the target view model, which
                     // Shell navigation uses to pass the parameters.
                     var navigationParameter = new Dictionary<string, object> {
-                                { nameof(TicketSelection.ViewModels.AboTicketViewModel.SelectedProduct), produkt }
+                                { "SelectedProduct", produkt }
                             };
 
-                    await Shell.Current.GoToAsync(nameof(TicketSelection.Views.AboTicketVerkaufView), navigationParameter);
+                    await Shell.Current.GoToAsync("AboTicketVerkaufView", navigationParameter);
                 }
                 else
                 {
@@ -242,23 +243,23 @@ namespace Prinevik.Mobile.Module.Tarife.Features.TicketAuswahl
                     if (HasPreisStufe == true)
                     {
                         var navigationParameter = new Dictionary<string, object> {
-                                { nameof(TicketSelection.ViewModels.TicketVerkaufViewModel.Produkt), produkt },
-                                { nameof(TicketSelection.ViewModels.TicketVerkaufViewModel.SelectedStart), SelectedStart },
-                                { nameof(TicketSelection.ViewModels.TicketVerkaufViewModel.SelectedDestination), SelectedDestination },
-                                { nameof(TicketSelection.ViewModels.TicketVerkaufViewModel.ValidFrom), ValidFrom },
-                                { nameof(TicketSelection.ViewModels.TicketVerkaufViewModel.ViaTarigebietNummern), ViaTarigebietNummern}
+                                { "Produkt", produkt },
+                                { nameof(TicketVerkauf.TicketVerkaufViewModel.SelectedStart), SelectedStart },
+                                { nameof(TicketVerkauf.TicketVerkaufViewModel.SelectedDestination), SelectedDestination },
+                                { nameof(TicketVerkauf.TicketVerkaufViewModel.ValidFrom), ValidFrom },
+                                { nameof(TicketVerkauf.TicketVerkaufViewModel.ViaTarigebietNummern), ViaTarigebietNummern}
                             };
 
-                        await Shell.Current.GoToAsync(nameof(TicketSelection.Views.TicketVerkaufView), navigationParameter);
+                        await Shell.Current.GoToAsync(nameof(TicketVerkauf.TicketVerkaufView), navigationParameter);
                     }
                     else
                     {
                         // Without a price level, there is no route. The manual screen gets the
                         // product and a ProduktArt built from the product's kind name and id.
                         var navigationParameter = new Dictionary<string, object> {
-                                { nameof(ManuellerTicketVerkaufViewModel.SelectedProduct), produkt }, 
+                                { nameof(ManuellerTicketVerkauf.ManuellerTicketVerkaufViewModel.SelectedProduct), produkt }, 
                                 {
-                                    nameof(ManuellerTicketVerkaufViewModel.SelectedProductType),  new ProduktArt()
+                                    nameof(ManuellerTicketVerkauf.ManuellerTicketVerkaufViewModel.SelectedProductType),  new ProduktArt()
                                     {
                                         Bezeichnung = produkt.ProduktArtBezeichnung,
                                         Id = produkt.ProduktArtId
@@ -266,7 +267,7 @@ namespace Prinevik.Mobile.Module.Tarife.Features.TicketAuswahl
                                 }
                             };
 
-                        await Shell.Current.GoToAsync(nameof(TicketSelection.Views.ManuellerTicketVerkaufView), navigationParameter);
+                        await Shell.Current.GoToAsync(nameof(ManuellerTicketVerkauf.ManuellerTicketVerkaufView), navigationParameter);
                     }
                 }
             }

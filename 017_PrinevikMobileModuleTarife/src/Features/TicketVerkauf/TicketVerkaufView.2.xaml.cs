@@ -7,7 +7,6 @@ using Microsoft.Maui.Graphics;
 using Prinevik.Mobile.Base;
 using Prinevik.Mobile.Converter;
 using Prinevik.Mobile.CustomControls.TitleView;
-using Prinevik.Mobile.Module.Tarife.Features.TicketVerkauf.Popups;
 using Prinevik.Models;
 using Telerik.Maui.Controls;
 
@@ -17,36 +16,6 @@ public partial class TicketVerkaufView : ViewBase
 {
     private RadDataForm TicketDataForm;
 
-    public TicketVerkaufView(TicketVerkaufViewModel ticketVerkaufVmParam, CheckoutPopup checkoutPopup)
-    {
-        InitializeComponent();
-        Loaded += (s,e) =>
-        {
-            // Runs on every Loaded event. TicketDataForm already exists by then, because
-            // InitializeComponent runs first.
-            TicketDataForm.ItemContent.BackgroundColor = Colors.Transparent;
-         };
-
-        // The popup is injected, so this handler lives as long as the popup does. Nothing happens
-        // unless the user stepped forward.
-        checkoutPopup.CheckoutPopupClosed += async (s, e) =>
-        {
-            if (e.StepForwardTriggered)
-            {
-                
-                // Only the PayPal reference name takes the validate-then-order path. Every other
-                // payment method creates the order directly.
-                if (e.PaymentMethod.ReferenceName == Konstanten.PaypalRefName)
-                {
-                    await ticketVerkaufVmParam.ValidateAndCreatePayPalOrder(e);
-                }
-                else
-                {
-                    await ticketVerkaufVmParam.CreateOrder(e);
-                }
-            }
-        };
-    }
 
     private void InitializeComponent()
     {
@@ -214,17 +183,17 @@ public partial class TicketVerkaufView : ViewBase
         TicketDataForm.Items.Add(new DataFormCustomEditor
         {
             PropertyName = "Vorname",
-            EditorTemplate = new ControlTemplate(LoadVornameEditorTemplate)
+            EditorTemplate = new ControlTemplate(CreateVornameEntryTemplate().CreateContent)
         });
         TicketDataForm.Items.Add(new DataFormCustomEditor
         {
             PropertyName = "Nachname",
-            EditorTemplate = new ControlTemplate(LoadNachnameEditorTemplate)
+            EditorTemplate = new ControlTemplate(CreateNachnameTemplate().CreateContent)
         });
         TicketDataForm.Items.Add(new DataFormCustomEditor
         {
             PropertyName = "Geburtsdatum",
-            EditorTemplate = new ControlTemplate(LoadGeburtsdatumEditorTemplate)
+            EditorTemplate = new ControlTemplate(CreateGeburtsdatumTemplate().CreateContent)
         });
         passengerStack.Children.Add(TicketDataForm);
         detailsStack.Children.Add(passengerStack);

@@ -6,10 +6,6 @@ namespace Prinevik.Mobile.Module.Tarife.Features.TicketVerkauf;
 
 public partial class TicketVerkaufView : ViewBase
 {
-    public TicketVerkaufView()
-    {
-        InitializeComponent();
-    }
 
     private static DataTemplate CreateGeburtsdatumTemplate()
     {

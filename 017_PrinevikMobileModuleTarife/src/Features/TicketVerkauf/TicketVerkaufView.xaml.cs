@@ -12,5 +12,7 @@ public partial class TicketVerkaufView : ViewBase
         InitializeComponent();
         // Set after InitializeComponent so XAML bindings resolve against this view model.
         BindingContext = viewModel;
+        // TicketDataForm already exists by then, because InitializeComponent runs first.
+        Loaded += (s, e) => TicketDataForm.ItemContent.BackgroundColor = Colors.Transparent;
     }
 }

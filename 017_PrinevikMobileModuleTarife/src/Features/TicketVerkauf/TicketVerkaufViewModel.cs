@@ -15,14 +15,15 @@ using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
 using Prinevik.Models;
 using Prinevik.Mobile.Base;
-using Prinevik.Mobile.CustomControls.TabBar.Attributes;
 using Prinevik.Mobile.CustomControls.TabBar.Domain;
 using Prinevik.Mobile.CustomControls.TabBar.Helpers;
 using Prinevik.Mobile.Messages;
 using Prinevik.Mobile.Models;
+using Prinevik.Mobile.Module.Features.Profile;
 using Prinevik.Mobile.Module.Services;
 using Prinevik.Mobile.Module.Tarife.Domain;
 using Prinevik.Mobile.Module.Tarife.Features.Checkout;
+using Prinevik.Mobile.Module.Tarife.Features.Warenkorb;
 using Prinevik.Mobile.Module.Tarife.Services;
 using Prinevik.Mobile.Services;
 using Prinevik.Mobile.Services.Customer;
@@ -32,6 +33,7 @@ using Prinevik.Mobile.Services.Payment.Domain;
 using Prinevik.Mobile.Services.Warenkorb;
 using Prinevik.Mobile.Services.Warenkorb.Domain;
 using Account = Prinevik.Mobile.Models.Account;
+using Location = Prinevik.Mobile.Services.Location.Domain.Location;
 
 namespace Prinevik.Mobile.Module.Tarife.Features.TicketVerkauf;
 
@@ -261,7 +263,7 @@ public partial class TicketVerkaufViewModel : ValidatorViewModelBase, IQueryAttr
                     {
                         PaymentMethodId = checkoutPopupViewModel.SelectedPayment.Id,
                         PaymentMethodType = checkoutPopupViewModel.SelectedPayment.PaymentMethodTyp,
-                        PaymentProviderType = Prinevik.Mobile.Services.Warenkorb.Domain.PaymentProviderType.Evopayments
+                        PaymentProviderType = Prinevik.Mobile.Services.Warenkorb.Domain.PaymentProviderType.LogPay
                     }
                 },
                 WarenkorbItems = []
@@ -346,7 +348,7 @@ public partial class TicketVerkaufViewModel : ValidatorViewModelBase, IQueryAttr
         {
             // Runs even after a failure: no stored account means not registered, an account
             // without customer number means not verified.
-            AccountStatus = currentAccount == null ? AccountStatus.NotRegistered : (currentAccount.Kundennummer.IsNullOrEmpty() ? AccountStatus.NotVerified : AccountStatus.Registered);
+            AccountStatus = currentAccount == null ? AccountStatus.NotLoggedIn : (currentAccount.Kundennummer.IsNullOrEmpty() ? AccountStatus.LoggedInAndNotVerified : AccountStatus.LoggedInAndVerified);
         }
     }
 

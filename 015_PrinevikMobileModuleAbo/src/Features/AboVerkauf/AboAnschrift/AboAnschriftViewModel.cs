@@ -20,7 +20,7 @@ namespace Prinevik.Mobile.Module.Abo.Features.AboVerkauf.AboAnschrift
         /// </summary>
         [ObservableProperty]
         [Display(Name = "Hausnummer")]
-        [CustomDataType(CustomDataTyp.Zahl)]
+        [CustomDataType(CustomDataTyp.Integer)]
         [Required(ErrorMessage = "Eingabe erforderlich")]
         private int hausnummer;
 

@@ -15,7 +15,7 @@ namespace Prinevik.Mobile.Module.Abo.Features.AboVerkauf.AboInhaber
         /// </summary>
         [ObservableProperty]
         [Display(Name = "Anrede")]
-        [CustomDataType(CustomDataTyp.Picklist)]
+        [CustomDataType(CustomDataTyp.Enum)]
         [Required(ErrorMessage = "Eingabe erforderlich")]
         private Anreden anrede;
 
@@ -55,7 +55,7 @@ namespace Prinevik.Mobile.Module.Abo.Features.AboVerkauf.AboInhaber
         /// </summary>
         [ObservableProperty]
         [Display(Name = "Ich möchte für eine andere Person bestellen.")]
-        [CustomDataType(CustomDataTyp.Label)]
+        [CustomDataType(CustomDataTyp.Boolean)]
         private bool bestellungFuerAnderePerson = false;
     }
 }

@@ -1,12 +1,8 @@
 using CommunityToolkit.Mvvm.ComponentModel;
-using Prinevik.Mobile.CustomControls.Popups.GenericPopup;
-using Prinevik.Mobile.CustomControls.Popups.LoadingIndicatorPopup;
 using Prinevik.Mobile.Module.Abo.Features.AboVertrag.Models;
-using Prinevik.Mobile.Module.Core.Alert.Services;
 using Prinevik.Mobile.Module.Core.DynamicDataform;
 using Prinevik.Mobile.Module.Core.DynamicDataform.CustomAttribute;
 using Prinevik.Mobile.Module.Core.DynamicDataform.CustomAttribute.Domain;
-using Prinevik.Mobile.Module.Core.DynamicDataform.DataTransferObjects;
 using System.ComponentModel.DataAnnotations;
 
 namespace Prinevik.Mobile.Module.Abo.Features.AboVerkauf.AboTicketnutzer
@@ -19,7 +15,7 @@ namespace Prinevik.Mobile.Module.Abo.Features.AboVerkauf.AboTicketnutzer
         /// </summary>
         [ObservableProperty]
         [Display(Name = "Anrede")]
-        [CustomDataType(CustomDataTyp.PICKER)]
+        [CustomDataType(CustomDataTyp.Enum)]
         [Required(ErrorMessage = "Eingabe erforderlich")]
         private Anreden anrede;
 

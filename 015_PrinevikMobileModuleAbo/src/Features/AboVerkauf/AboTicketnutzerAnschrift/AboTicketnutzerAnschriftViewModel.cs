@@ -2,7 +2,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using Prinevik.Mobile.Module.Core.DynamicDataform;
 using Prinevik.Mobile.Module.Core.DynamicDataform.CustomAttribute;
 using Prinevik.Mobile.Module.Core.DynamicDataform.CustomAttribute.Domain;
-using Prinevik.Mobile.Module.Core.DynamicDataform.DataTransferObjects;
 using System.ComponentModel.DataAnnotations;
 
 namespace Prinevik.Mobile.Module.Abo.Features.AboVerkauf.AboTicketnutzerAnschrift
@@ -21,7 +20,7 @@ namespace Prinevik.Mobile.Module.Abo.Features.AboVerkauf.AboTicketnutzerAnschrif
         /// </summary>
         [ObservableProperty]
         [Display(Name = "Hausnummer")]
-        [CustomDataType(CustomDataTyp.INT)]
+        [CustomDataType(CustomDataTyp.Integer)]
         [Required(ErrorMessage = "Eingabe erforderlich")]
         private int hausnummer;
 

@@ -4,13 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using Prinevik.Mobile.Module.Core.DynamicDataform;
 using Prinevik.Mobile.Module.Core.DynamicDataform.CustomAttribute;
 using Prinevik.Mobile.Module.Core.DynamicDataform.CustomAttribute.Domain;
-using Prinevik.Mobile.Module.Core.DynamicDataform.DataTransferObjects;
-using Prinevik.Mobile.Module.Tarife.Features.Abrechnungshistorie.Models;
-using Prinevik.Mobile.Module.Tarife.Features.Tarifwechsel.TarifwechselAbschluss;
 using Prinevik.Mobile.Services;
-using Prinevik.Mobile.CustomControls.Popups.LoadingIndicatorPopup;
-using Prinevik.Mobile.CustomControls.Popups.GenericPopup;
-using Prinevik.Mobile.Module.Core.Alert.Services;
 
 namespace Prinevik.Mobile.Module.Abo.Features.AboVerkauf.AboZahlungsmethode
 {
@@ -32,7 +26,7 @@ namespace Prinevik.Mobile.Module.Abo.Features.AboVerkauf.AboZahlungsmethode
         /// </summary>
         [ObservableProperty]
         [Display(Name = "Ich ermächtige den PRIRORIO, Zahlungen von meinem Konto mittels Lastschrift einzuziehen. Zugleich weise ich mein Kreditinstitut an, die vom PRIRORIO auf mein Konto gezogenen Lastschriften einzulösen. \n Hinweis: Ich kann innerhalb von acht Wochen, beginnend mit dem Belastungsdatum, die Erstattung des belasteten Betrages verlangen. Es gelten dabei die mit meinem Kreditinstitut vereinbarten Bedingungen.")]
-        [CustomDataType(CustomDataTyp.BOOLEAN)]
+        [CustomDataType(CustomDataTyp.Boolean)]
         private bool isErmaechtigungErteilt;
 
         /// <summary>
@@ -41,7 +35,7 @@ namespace Prinevik.Mobile.Module.Abo.Features.AboVerkauf.AboZahlungsmethode
         /// </summary>
         [ObservableProperty]
         [Display(Name = "Ich stimme den AGB zu.")]
-        [CustomDataType(CustomDataTyp.BOOLEAN)]
+        [CustomDataType(CustomDataTyp.Boolean)]
         private bool isAgbAkzeptiert;
 
         /// <summary>
@@ -49,7 +43,7 @@ namespace Prinevik.Mobile.Module.Abo.Features.AboVerkauf.AboZahlungsmethode
         /// </summary>
         [ObservableProperty]
         [Display(Name = "Ich akzeptiere die Datenschutzhinweise.")]
-        [CustomDataType(CustomDataTyp.BOOLEAN)]
+        [CustomDataType(CustomDataTyp.Boolean)]
         private bool isDatenschutzAkzeptiert;
 
     }

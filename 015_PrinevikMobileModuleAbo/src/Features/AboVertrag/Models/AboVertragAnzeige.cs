@@ -1,16 +1,13 @@
 namespace Prinevik.Mobile.Module.Abo.Features.AboVertrag.Models;
 
 using Dralelin.Modules.VertriebsSystem;
-using Dralelin.DataTransferObjects.VertriebsSystem.Basis;
-using Dralelin.DataTransferObjects.VertriebsSystem.Common;
 using Briraria;
 using Briraria.Diagnostics;
 using Mobile;
 using Mobile.Models;
 using Module.Abo.Models;
-using Module.Tarife.Models;
 using Services;
-using Services.Payment.Domain;
+using Mobile.Services.Payment.Domain;
 
 public sealed class AboVertragAnzeige
 {

@@ -1,11 +1,9 @@
-using Prinevik.Mobile.Module.Abo.Properties;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
 
 namespace Prinevik.Mobile.Module.Abo.Features.AboVertrag.Models
 {
-    [ExcludeFromCodeCoverage]
     public enum Anreden
     {
         /// <summary>
