@@ -226,7 +226,8 @@ public class AuthenticatingDralelinRpcClient : IDralelinRpcClient
     /// </summary>
     public async Task<TResponsePayload> PostAsync<TResponsePayload>(DralelinModule module, string methodName, NameValueCollection headers, Stream uploadData, Action<long, long> progressCallbackAction, int? customTimeout = null)
     {
-        return await client.PostAsync<TResponsePayload>(module, methodName, uploadData, progressCallbackAction, customTimeout);
+        AttachHeaders(headers);
+        return await client.PostAsync<TResponsePayload>(module, methodName, headers, uploadData, progressCallbackAction, customTimeout);
     }
 
     /// <summary>

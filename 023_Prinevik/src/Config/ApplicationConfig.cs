@@ -31,7 +31,7 @@ public class ApplicationConfig : IAppConfig, IDefaultsAppConfig
     /// </summary>
     public virtual string? Get(string key) => settings.FirstOrDefault(setting => setting.Key == key).Value;
 
-    public IEnumerable<string> GetAll(string key) => settings.Where(setting => setting.Key == key).Select(setting => setting.Value);
+    public virtual IEnumerable<string> GetAll(string key) => settings.Where(setting => setting.Key == key).Select(setting => setting.Value);
 
     public string Get(string key, string defaultValue) => Get(key) ?? defaultValue;
 

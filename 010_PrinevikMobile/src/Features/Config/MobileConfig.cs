@@ -77,6 +77,8 @@ namespace Prinevik.Mobile.Features.Config
         /// </summary>
         /// <param name="key">Der Name des Parameters, dessen Wert geholt werden soll</param>
         /// <returns>Der Wert des Parameters oder <code>null</code>.</returns>
+        public override IEnumerable<string> GetAll(string key) => deviceConfig?.GetAll(key) ?? base.GetAll(key);
+
         public override string Get(string key)
         {
             // Lookup order: the copied device file first, then the base configuration.
