@@ -7,7 +7,7 @@ public partial class TicketsMainView : Prinevik.Mobile.Base.ViewBase
     /// <summary>
     /// Header and footer bind through BindingContext.AboTicket, so the view model must expose it.
     /// </summary>
-    public TicketsMainView(TicketsMainViewModel viewModel)
+    public TicketsMainView(Features.Tickets.TicketUebersichtViewModel viewModel)
         : base(viewModel)
     {
         InitializeComponent();

@@ -11,6 +11,7 @@ using Services;
 using Prinevik.Mobile.Extensions;
 using Prinevik.Mobile.Module.Features.Favoriten;
 using Prinevik.Mobile.Module.Features.Zahlungsmethode;
+using Prinevik.Mobile.Module.Services;
 using Prinevik.Mobile.Module.Tarife.Features.Checkout;
 using Prinevik.Mobile.Module.Tarife.Features.ManuellerTicketVerkauf;
 using Prinevik.Mobile.Module.Tarife.Features.Purchases;
@@ -36,7 +37,7 @@ public static class VerkaufExtensions
         {
             // Registrations below happen only when ModulName equals "Verkauf"; other names only
             // get the background service.
-            case Token:
+            case VerkaufModuleToken.Verkauf.Token:
                 // Abo-Tickets
                 builder.Services.AddSingletonWithShellRoute<TicketUebersichtView, TicketUebersichtViewModel>(
                     nameof(TicketUebersichtView));

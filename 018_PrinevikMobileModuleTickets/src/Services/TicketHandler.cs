@@ -13,7 +13,6 @@ using Prinevik.Mobile.Module.Abo.Services;
 using Prinevik.Mobile.Services.MaaS.Services;
 using Prinevik.Mobile.Services.Payment.Domain;
 using Prinevik.Mobile.Services.Ticket;
-using Briraria.Security;
 using Dralelin.Maas.Service.Abo.Vertrag;
 using Microsoft.Maui.Networking;
 using PaymentMethodType = Prinevik.Mobile.Services.Payment.Domain.PaymentMethodType;
@@ -41,7 +40,7 @@ public sealed class TicketHandler : ITicketHandler
         this.config = config;
     }
     
-    public async Task<IList<AboDaten>> GetAboDaten(Models.Account account)
+    public async Task<IList<AboDaten>> GetAboDaten(Prinevik.Mobile.Models.Account account)
     {
         amountOnlineTickets = 0;
         amountOfflineTickets = 0;
@@ -89,7 +88,7 @@ public sealed class TicketHandler : ITicketHandler
         return aboDaten;
     }
     
-    private void InsertAboDataInDatabase(List<AboDaten> aboData, Models.Account account)
+    private void InsertAboDataInDatabase(List<AboDaten> aboData, Prinevik.Mobile.Models.Account account)
     {
         try
         {
@@ -109,7 +108,7 @@ public sealed class TicketHandler : ITicketHandler
     /// Rebuilds aboDaten and data from scratch on every call, so earlier results and tickets added
     /// through AddTickets are dropped. The lookForInactiveTickets parameter is not read here.
     /// </summary>
-    public async Task<IList<AboDaten>> GetBerechtigungenForAccount(Models.Account account, bool lookForInactiveTickets = false)
+    public async Task<IList<AboDaten>> GetBerechtigungenForAccount(Prinevik.Mobile.Models.Account account, bool lookForInactiveTickets = false)
     {
         try
         {
@@ -254,7 +253,7 @@ public sealed class TicketHandler : ITicketHandler
     /// Relies on data and aboDaten from an earlier GetBerechtigungenForAccount call; before that
     /// call data is null, the resulting exception is caught and logged, and nothing is stored.
     /// </summary>
-    public void AddTickets(Models.Account account, IList<AboTicket> tickets)
+    public void AddTickets(Prinevik.Mobile.Models.Account account, IList<AboTicket> tickets)
     {
         try
         {
@@ -281,7 +280,7 @@ public sealed class TicketHandler : ITicketHandler
         }
     }
     
-    public async Task<IList<AboDaten>> GetGueltigeVertraegeForAccount(Models.Account account)
+    public async Task<IList<AboDaten>> GetGueltigeVertraegeForAccount(Prinevik.Mobile.Models.Account account)
     {
         try
         {
@@ -319,7 +318,7 @@ public sealed class TicketHandler : ITicketHandler
                     aboVertrag.Payment = new Payment
                     {
                         Id = vertragDetails.AktuellesZahlungsmittel.Psp.PaymentMethod.Id,
-                        PaymentMethodTyp = vertragDetails.AktuellesZahlungsmittel.Psp.PaymentMethod.Type,
+                        PaymentMethodTyp = (PaymentMethodType)vertragDetails.AktuellesZahlungsmittel.Psp.PaymentMethod.Type,
                         Identification = vertragDetails.AktuellesZahlungsmittel.Psp.PaymentMethod.Identification,
                         IsIdentificationSet = !vertragDetails.AktuellesZahlungsmittel.Psp.PaymentMethod.Identification.IsNullOrEmpty()
                     };
@@ -329,7 +328,7 @@ public sealed class TicketHandler : ITicketHandler
                     aboVertrag.Payment = new Payment
                     {
                         Id = "SEPA",
-                        PaymentMethodTyp = PaymentMethodType.Sepa,
+                        PaymentMethodTyp = PaymentMethodType.SEPA,
                         Identification = vertragDetails.AktuellesZahlungsmittel.Sepa.Iban,
                         IsIdentificationSet = !vertragDetails.AktuellesZahlungsmittel.Sepa.Iban.IsNullOrEmpty()
                     };
@@ -347,7 +346,7 @@ public sealed class TicketHandler : ITicketHandler
         return aboDaten;
     }
     
-    private async Task CheckIfOfflineTicketNeedUpdate(Models.Account account)
+    private async Task CheckIfOfflineTicketNeedUpdate(Prinevik.Mobile.Models.Account account)
     {
         // A value of zero, a negative value or a missing value turns the offline expiry check off.
         // For example, 7 means the account must have been online within the last 7 days.
