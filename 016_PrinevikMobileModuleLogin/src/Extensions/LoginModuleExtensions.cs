@@ -52,7 +52,8 @@ public static class LoginModuleExtensions
                                 // Account login is registered without a shell route, unlike the
                                 // other login types; only the password change screen gets a route,
                                 // and its name must match the one the view model navigates to.
-                                builder.Services.AddTransient<OnlineAccountLoginView, OnlineAccountLoginViewModel>();
+                                builder.Services.AddTransient<OnlineAccountLoginView>();
+                                builder.Services.AddTransient<OnlineAccountLoginViewModel>();
                                 builder.Services.AddSingleton<IOnlineLoginService, OnlineLoginService>();
                                 builder.Services.AddSingleton<MobilePasswordPolicy>();
                                 builder.Services.AddTransientWithShellRoute<ChangePasswordView, ChangePasswordViewModel>("ChangePasswordView");
@@ -75,7 +76,8 @@ public static class LoginModuleExtensions
                 // Auto login is independent of the login type and does not read the feature
                 // config.
                 case LoginModuleToken.Login.Features.AutoLogin:
-                    builder.Services.AddTransient<AutoLoginView, AutoLoginViewModel>();
+                    builder.Services.AddTransient<AutoLoginView>();
+                    builder.Services.AddTransient<AutoLoginViewModel>();
                     break;
             }
         }

@@ -1,10 +1,8 @@
 using System;
 using System.Threading.Tasks;
 using Dralelin.Communication;
-using Dralelin.Communication.Wcf;
 using Dralelin.Modules.Benutzerverwaltung;
 using Briraria.Diagnostics;
-using Briraria.Utils;
 using Prinevik.Mobile.Models;
 using Prinevik.Mobile.Services.Rpc;
 

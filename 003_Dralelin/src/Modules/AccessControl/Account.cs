@@ -30,6 +30,12 @@ namespace Dralelin.Modules.AccessControl
 
         public List<BenutzerGruppe> Gruppen { get; set; } = new List<BenutzerGruppe>();
 
+        public int? MandantId { get; set; }
+
+        public bool ChangePasswordAtNextLogin { get; set; }
+
+        public DateTime? PasswortAblaufDatum { get; set; }
+
         /// <summary>
         /// Copies the client, the department and every group, so changes to the copy never reach
         /// this instance.
@@ -45,7 +51,10 @@ namespace Dralelin.Modules.AccessControl
                 ExterneReferenzNummer = ExterneReferenzNummer,
                 Mandant = Mandant?.Copy(),
                 Abteilung = Abteilung?.DeepClone(),
-                Gruppen = Gruppen?.ConvertAll(gruppe => gruppe.DeepClone())
+                Gruppen = Gruppen?.ConvertAll(gruppe => gruppe.DeepClone()),
+                MandantId = MandantId,
+                ChangePasswordAtNextLogin = ChangePasswordAtNextLogin,
+                PasswortAblaufDatum = PasswortAblaufDatum
             };
         }
 

@@ -32,7 +32,7 @@ namespace Prinevik.Mobile.Module.Login.Features.AutoLogin
             {
                 // The stored account decides the route: none means login, otherwise the ticket
                 // overview.
-                var userName = await dataProvider.GetStoredData<Models.Account>();
+                var userName = await dataProvider.GetStoredData<Prinevik.Mobile.Models.Account>();
 
                 if (userName is null)
                 {

@@ -5,7 +5,6 @@ using Briraria;
 using Briraria.Diagnostics;
 using Microsoft.Maui.ApplicationModel;
 using Prinevik.Mobile.Base;
-using Prinevik.Mobile.Core.Features.AppViewModel;
 using Prinevik.Mobile.Module.Abo.Features.AboVerkauf.Models;
 using Prinevik.Mobile.Messages;
 using Prinevik.Mobile.Models;

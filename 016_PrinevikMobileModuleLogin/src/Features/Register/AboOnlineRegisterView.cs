@@ -1,6 +1,8 @@
 using System.Diagnostics.CodeAnalysis;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
+using Prinevik.Mobile.CustomControls.Entry;
+using Prinevik.Mobile.CustomControls.Password;
 using Prinevik.Mobile.CustomControls.TitleView;
 using Telerik.Maui.Controls;
 
@@ -8,6 +10,15 @@ namespace Prinevik.Mobile.Module.Login.Features.Register;
 
 public partial class AboOnlineRegisterView : ContentPage
 {
+	RadDataForm RegisterForm;
+	RadButton Register;
+
+	public AboOnlineRegisterView(AboOnlineRegisterViewModel viewModel)
+	{
+		InitializeComponent();
+		BindingContext = viewModel;
+	}
+
 	/// <summary>
 	/// Assigns RegisterForm and Register, which the register button passes and exposes; attributes
 	/// let callers treat them as non-null.
@@ -153,7 +164,7 @@ public partial class AboOnlineRegisterView : ContentPage
 			},
 		};
 		var agbTap = new TapGestureRecognizer();
-		agbTap.SetBinding(TapGestureRecognizer.CommandProperty, static (AboOnlineRegisterViewModel vm) => vm.OpenAGBCommand);
+		agbTap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding(nameof(AboOnlineRegisterViewModel.OpenAGBCommand)));
 		agbLabel.GestureRecognizers.Add(agbTap);
 		agbStack.Children.Add(agbLabel);
 		consentGrid.Children.Add(agbStack);
@@ -179,7 +190,7 @@ public partial class AboOnlineRegisterView : ContentPage
 			},
 		};
 		var datenschutzTap = new TapGestureRecognizer();
-		datenschutzTap.SetBinding(TapGestureRecognizer.CommandProperty, static (AboOnlineRegisterViewModel vm) => vm.OpenDatenschutzCommand);
+		datenschutzTap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding(nameof(AboOnlineRegisterViewModel.OpenDatenschutzCommand)));
 		datenschutzLabel.GestureRecognizers.Add(datenschutzTap);
 		datenschutzStack.Children.Add(datenschutzLabel);
 		consentGrid.Children.Add(datenschutzStack);
@@ -193,7 +204,7 @@ public partial class AboOnlineRegisterView : ContentPage
 			Text = "REGISTRIEREN",
 			StyleId = "Register",
 		};
-		Register.SetBinding(Button.CommandProperty, static (AboOnlineRegisterViewModel vm) => vm.RegisterCommand);
+		Register.SetBinding(Button.CommandProperty, new Binding(nameof(AboOnlineRegisterViewModel.RegisterCommand)));
 		Register.SetBinding(VisualElement.IsEnabledProperty, static (AboOnlineRegisterViewModel vm) => vm.CanPurchase);
 		contentStack.Children.Add(Register);
 
@@ -217,4 +228,33 @@ public partial class AboOnlineRegisterView : ContentPage
 		};
 		Content = scrollView;
 	}
+
+	/// <summary>
+	/// Editor template of the form: an outlined entry (or password box) bound two-way to the editor's value.
+	/// </summary>
+	class EditorTemplate(string placeholder, Keyboard keyboard, bool isPassword = false)
+	{
+		public AboOnlineRegisterView root;
+
+		public object LoadDataTemplate()
+		{
+			var value = new Binding("Value", BindingMode.TwoWay, source: RelativeBindingSource.TemplatedParent);
+			if (isPassword)
+			{
+				var password = new OutlinedPasswordControl { PlaceholderValue = placeholder };
+				password.SetBinding(OutlinedPasswordControl.SelectedPasswordProperty, value);
+				return password;
+			}
+			var entry = new OutlinedEntryControl { PlaceholderValue = placeholder, KeyboardType = keyboard };
+			entry.SetBinding(OutlinedEntryControl.SelectedValueProperty, value);
+			return entry;
+		}
+	}
+
+	sealed class EmailEditorTemplate() : EditorTemplate("Email", Keyboard.Email);
+	sealed class VornameEditorTemplate() : EditorTemplate("Vorname", Keyboard.Text);
+	sealed class NachnameEditorTemplate() : EditorTemplate("Nachname", Keyboard.Text);
+	sealed class RegistrierungscodeEditorTemplate() : EditorTemplate("Registrierungscode", Keyboard.Text);
+	sealed class PasswortEditorTemplate() : EditorTemplate("Passwort", Keyboard.Text, true);
+	sealed class PasswortwiederholungEditorTemplate() : EditorTemplate("Passwort wiederholen", Keyboard.Text, true);
 }

@@ -136,7 +136,7 @@ public  partial class AboOnlineRegisterViewModel : ValidatorViewModelBase
             // If the server reports that the user name already exists, the form switches to
             // registration-code mode. Through OnIsToggledRegistrierungChanged this also clears
             // Vorname, Nachname and Registrierungscode.
-            if (se.ExceptionCode is WebKundeBenutzerException code && code == WebKundeBenutzerException.BenutzernameVorhanden)
+            if (se.ExceptionCode is WebKundeBenutzerException code && code == WebKundeBenutzerException.BenutzerSchonVorhanden)
             {
                 IsToggledRegistrierung = true;
             }

@@ -5,7 +5,6 @@ using Briraria;
 using Briraria.Diagnostics;
 using Microsoft.Maui.Graphics;
 using Prinevik.Mobile.Base;
-using Prinevik.Mobile.Core.Features.AppViewModel;
 using Prinevik.Mobile.CustomControls.Popups.CustomPopup;
 using Prinevik.Mobile.Module.Services;
 using System.ComponentModel.DataAnnotations;

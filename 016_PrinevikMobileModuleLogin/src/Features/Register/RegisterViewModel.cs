@@ -5,9 +5,9 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Briraria;
 using Briraria.Diagnostics;
-using Prinevik.Mobile.Features.CustomPopup;
+using Prinevik.Mobile.CustomControls.Popups.CustomPopup;
 using Prinevik.Mobile.Module.Services;
-using Prinevik.Mobile.ViewModels;
+using Prinevik.Mobile.Base;
 
 namespace Prinevik.Mobile.Module.Login.Features.Register;
 
@@ -130,11 +130,11 @@ public partial class RegisterViewModel : ValidatorViewModelBase
                 }
                 else if (!this.IsToggledRegistrierung)
                 {
-                    accountRegistered = await this.loginService.RegisterAccount( this.Email, this.Vorname, this.Nachname, this.Passwort );
+                    accountRegistered = await this.loginService.RegisterAboOnlineAccount( this.Email, this.Vorname, this.Nachname, this.Passwort );
                 }
                 else
                 {
-                    accountRegistered = await this.loginService.RegisterAccount( this.Email, this.Passwort, this.Registrierungscode );
+                    accountRegistered = await this.loginService.RegisterAboOnlineAccount( this.Email, this.Passwort, this.Registrierungscode );
                 }
             }
             catch (Exception ex)

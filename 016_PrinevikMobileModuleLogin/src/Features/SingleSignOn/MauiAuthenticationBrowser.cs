@@ -7,7 +7,7 @@ namespace Prinevik.Mobile.Module.Login.Features.SingleSignOn;
 /// <summary>
 /// Implementation of IBrowser that uses the system web authenticator.
 /// </summary>
-public sealed class MauiAuthenticationBrowser : IBrowser
+public sealed class MauiAuthenticationBrowser : IdentityModel.OidcClient.Browser.IBrowser
 {
     /// <summary>
     /// Invokes the browser.

@@ -14,7 +14,7 @@ public sealed class MauiClient
     private readonly IAppConfig appConfig;
     private readonly OidcClient oidcClient;
     private readonly ITokenService tokenService;
-    public IBrowser Browser
+    public IdentityModel.OidcClient.Browser.IBrowser Browser
     {
         get => oidcClient.Options.Browser;
         set => oidcClient.Options.Browser = value;

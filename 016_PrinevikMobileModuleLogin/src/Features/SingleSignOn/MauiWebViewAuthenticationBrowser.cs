@@ -5,7 +5,7 @@ namespace Prinevik.Mobile.Module.Login.Features.SingleSignOn;
 /// <summary>
 /// Implementation of IBrowser that uses a WebView to perform the authentication.
 /// </summary>
-public sealed class MauiWebViewAuthenticationBrowser : IBrowser
+public sealed class MauiWebViewAuthenticationBrowser : IdentityModel.OidcClient.Browser.IBrowser
 {
 
     /// <summary>

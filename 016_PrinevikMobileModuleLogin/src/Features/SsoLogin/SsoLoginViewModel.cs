@@ -1,4 +1,5 @@
 using Dralelin.DataTransferObjects;
+using Dralelin.Maas;
 using CommunityToolkit.Mvvm.Messaging;
 using Briraria.Diagnostics;
 using IdentityModel.OidcClient;
@@ -8,7 +9,6 @@ using Prinevik.Mobile.Base;
 using Prinevik.Mobile.Messages;
 using Prinevik.Mobile.Module.Login.Features.SingleSignOn;
 using Prinevik.Mobile.Module.Services;
-using Prinevik.Mobile.Services.Navigation.Urls;
 using Prinevik.Mobile.Services.Token;
 using Prinevik.Mobile.Services;
 using Prinevik.Services.Background;
