@@ -4,6 +4,7 @@ using System.Reflection;
 using CommunityToolkit.Maui.Alerts;
 using CommunityToolkit.Maui.Views;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui.Animations;
 using Microsoft.Maui.Networking;
 
 namespace PhoneHost;
@@ -61,7 +62,9 @@ public sealed class Phone : IPlatformApplication
             IPlatformApplication.Current = phone;
             phone.mauiApp = (createApp ?? PhoneApp.Create)();
             phone.app = (Application)phone.Services.GetRequiredService<IApplication>();
-            phone.window = (Window)((IApplication)phone.app).CreateWindow(new ActivationState(new MauiContext(phone.Services)));
+            var context = new MauiContext(new HostServices(phone.Services, new AnimationManager(new LoopTicker(phone.loop))));
+            phone.window = (Window)((IApplication)phone.app).CreateWindow(new ActivationState(context));
+            phone.window.Handler = new WindowHandler(context);
             ((IWindow)phone.window).Created();
             ((IWindow)phone.window).Activated();
         });
