@@ -90,12 +90,12 @@ public partial class App: Application
         try
         {
             var currentPlatform = DeviceInfo.Platform.ToString();
-            // Platforms other than Android and iOS fall back to the ServerApiVersion value.
+            // Platforms other than Android and iOS fall back to Unknown.
             var platform = currentPlatform switch
             {
                 "Android" => Prinevik.Mobile.Services.Metadata.Domain.Platform.Android,
-                "iOS" => Prinevik.Mobile.Services.Metadata.Domain.Platform.Ios,
-                _ => Prinevik.Mobile.Services.Metadata.Domain.Platform.ServerApiVersion
+                "iOS" => Prinevik.Mobile.Services.Metadata.Domain.Platform.IOS,
+                _ => Prinevik.Mobile.Services.Metadata.Domain.Platform.Unknown
             };
 
             versionCheckInfo = await metadataService.CheckVersion(platform);
@@ -103,7 +103,7 @@ public partial class App: Application
             // awaits this task; leaving it unset would keep the updater screen up indefinitely.
             versionCheckCompleted.SetResult(true); // Versionscheck abgeschlossen
 
-            return versionCheckInfo.VersionCheckResult == VersionCheckResult.Ok;
+            return versionCheckInfo.VersionCheckResult == VersionCheckResult.VCR_Valid;
         }
         catch (Exception ex)
         {
@@ -154,9 +154,9 @@ public partial class App: Application
 
     private async Task HandleVersionCheck()
     {
-        // Only AppIsOutdated stops the user here; any other result, or no result because the check
+        // Only VCR_Outdated stops the user here; any other result, or no result because the check
         // threw, leads to the main page.
-        if (versionCheckInfo?.VersionCheckResult == VersionCheckResult.AppIsOutdated)
+        if (versionCheckInfo?.VersionCheckResult == VersionCheckResult.VCR_Outdated)
         {
             await alertService.DisplayPopup("App veraltet", "Die App ist veraltet und kann nicht mehr verwendet werden. Bitte aktualisieren Sie die App.");
             // When the store link is null an empty string is passed, and the main page is not set

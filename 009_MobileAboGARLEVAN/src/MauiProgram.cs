@@ -32,6 +32,7 @@ using Plugin.Maui.ScreenSecurity;
 
 using Prinevik.Mobile.Module.Abo.Services;
 using Prinevik.Mobile.Module.Tickets.Services;
+using Prinevik.Services.Background;
 
 namespace MobileAboGARLEVAN
 {
@@ -77,7 +78,7 @@ namespace MobileAboGARLEVAN
                 FeatureTokens = ["Payment", "Customer", "Warenkorb", "Tickets", "Vertraege", "Produktangebot", "Metadata"],
                 FeatureConfig = new MaaSFeatureConfig
                 {
-                    AuthenticationType = AuthenticationType.Basic
+                    AuthenticationType = AuthenticationType.UsernamePassword
                 }
             });
 
@@ -87,7 +88,7 @@ namespace MobileAboGARLEVAN
                 FeatureTokens = ["OnlineLogin", "AutoLogin"],
                 FeatureConfig = new LoginModuleFeatureConfig
                 {
-                    LoginType = LoginType.Form
+                    LoginType = LoginType.EmailLogin
                 }
             });
 
@@ -116,7 +117,7 @@ namespace MobileAboGARLEVAN
                         FeatureTokens = ["TicketVerkauf"],
                         FeatureConfig = new AboModuleFeatureConfig
                         {
-                            PaymentProcess = PaymentProcess.WKTunnel73,
+                            PaymentProcess = PaymentProcess.SEPA,
                             TariffName = "FENTATIA Tarif",
                         }
                     }
@@ -139,7 +140,7 @@ namespace MobileAboGARLEVAN
 
             // Transient, so each resolution of AppShell gets a new view model and therefore a
             // freshly built set of tabs.
-            builder.Services.AddTransient<AppShell, AppShellViewModel>();
+            builder.Services.AddTransient<AppShell>().AddTransient<AppShellViewModel>();
             builder.Services.AddSingleton<IPageResolver, PageResolver>();
 
 
@@ -158,6 +159,7 @@ namespace MobileAboGARLEVAN
             builder.Services.AddSingleton(new AboOnlineWebLoginManager());
 
             builder.Services.AddSingleton<ITicketHandler, TicketHandler>();
+            builder.Services.AddSingleton<BackgroundInitializationService>();
 
             return builder.Build();
         }

@@ -2,6 +2,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Briraria.Diagnostics;
+using Briraria.Storage;
 using Prinevik;
 using Prinevik.Mobile.Base;
 using Prinevik.Mobile.Messages;

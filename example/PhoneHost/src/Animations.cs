@@ -5,8 +5,13 @@ using Microsoft.Maui.Animations;
 
 namespace PhoneHost;
 
-sealed class WindowHandler(IMauiContext context) : IElementHandler
+sealed class WindowHandler(IMauiContext context) : IViewHandler
 {
+    IView? IViewHandler.VirtualView => VirtualView as IView;
+    public bool HasContainer { get => false; set { } }
+    public object? ContainerView => null;
+    public Size GetDesiredSize(double widthConstraint, double heightConstraint) => Size.Zero;
+    public void PlatformArrange(Rect frame) { }
     public IMauiContext? MauiContext => context;
     public object? PlatformView => null;
     public IElement? VirtualView { get; private set; }

@@ -65,6 +65,9 @@ public sealed class Phone : IPlatformApplication
             var context = new MauiContext(new HostServices(phone.Services, new AnimationManager(new LoopTicker(phone.loop))));
             phone.window = (Window)((IApplication)phone.app).CreateWindow(new ActivationState(context));
             phone.window.Handler = new WindowHandler(context);
+            // on a phone the app and the shown page have a handler too; the app's view models find their services through it
+            phone.app.Handler = new WindowHandler(context);
+            phone.window.PropertyChanged += (_, e) => { if (phone.window.Page is { Handler: null } page) page.Handler = new WindowHandler(context); };
             ((IWindow)phone.window).Created();
             ((IWindow)phone.window).Activated();
         });
