@@ -60,6 +60,8 @@ public sealed class Phone : IPlatformApplication
         await phone.Do(() =>
         {
             IPlatformApplication.Current = phone;
+            // Shell's routes are process-wide: those of an app started before in this process (a test's) go
+            typeof(Routing).GetMethod("Clear", BindingFlags.Static | BindingFlags.NonPublic)!.Invoke(null, null);
             phone.mauiApp = (createApp ?? PhoneApp.Create)();
             phone.app = (Application)phone.Services.GetRequiredService<IApplication>();
             var context = new MauiContext(new HostServices(phone.Services, new AnimationManager(new LoopTicker(phone.loop))));
@@ -136,6 +138,9 @@ public sealed class Phone : IPlatformApplication
         }
         input.SetValue(isFocused, false);
     });
+
+    /// <summary>The pull-to-refresh gesture on the list on screen.</summary>
+    public Task Refresh() => Do(() => (new ScreenText(window).Refreshable ?? throw new InvalidOperationException("nothing to pull")).IsRefreshing = true);
 
     /// <summary>The back button: closes the top popup, else goes to the page before.</summary>
     public Task Back() => Do(() =>

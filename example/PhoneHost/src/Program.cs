@@ -1,6 +1,6 @@
 // The phone's stand-in: the user at the console. Shows the screen, reads a command, does it, shows the screen again.
 //   dotnet run --project example/PhoneHost -- [--data <folder>] [--package <folder>] [--version <x.y.z>]
-//   commands: tap <text> | type <field> <value> | back | resume | online | offline | screen | quit
+//   commands: tap <text> | type <field> <value> | back | refresh | resume | online | offline | screen | quit
 using PhoneHost;
 
 var options = new PhoneOptions();
@@ -33,11 +33,12 @@ while (Console.ReadLine() is { } line)
                 await phone.Type(field[0], field.Length > 1 ? field[1].Trim() : "");
                 break;
             case "back": await phone.Back(); break;
+            case "refresh": await phone.Refresh(); break;
             case "resume": await phone.Resume(); break;
             case "online": phone.Online = true; await phone.Settle(); break;
             case "offline": phone.Online = false; await phone.Settle(); break;
             case "screen": await phone.Settle(); break;
-            default: Console.WriteLine("commands: tap <text> | type <field> <value> | back | resume | online | offline | screen | quit"); continue;
+            default: Console.WriteLine("commands: tap <text> | type <field> <value> | back | refresh | resume | online | offline | screen | quit"); continue;
         }
     }
     catch (Exception e)

@@ -25,6 +25,9 @@ sealed class ScreenText
     /// <summary>Fields a user can type into, with the names they answer to (number, AutomationId, x:Name, placeholder, header).</summary>
     public readonly List<(string[] Names, View Input)> Inputs = new();
 
+    /// <summary>The list on screen that a pull refreshes.</summary>
+    public RefreshView? Refreshable;
+
     public ScreenText(Window window)
     {
         if (Popup.OpenPopups.Count > 0)
@@ -106,6 +109,9 @@ sealed class ScreenText
                 var number = "#" + (Tappables.Count(t => t.Text.StartsWith('#')) + 1);
                 Tappable(number, element, (on ? "[x] " : "[ ] ") + number);
                 return;
+            case RefreshView refresh:
+                Refreshable = refresh;
+                break;
             case ItemsView list:
                 Items(list);
                 return;

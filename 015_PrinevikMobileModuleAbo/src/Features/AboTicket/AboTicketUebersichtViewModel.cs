@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using CommunityToolkit.Maui.Views;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
@@ -249,6 +250,7 @@ public partial class AboTicketUebersichtViewModel : ValidatorViewModelBase, IRec
                     PopupTitel = "Internetverbindung notwendig",
                     Message = "Ihre Tickets müssen mit einer aktiven Internetverbindung aktualisiert werden.",
                 });
+                await Shell.Current.ShowPopupAsync(popup);
             }
             else
             {

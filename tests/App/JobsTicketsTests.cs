@@ -1,0 +1,155 @@
+extern alias server;
+using Google.Protobuf.WellKnownTypes;
+using Newtonsoft.Json;
+using Prinevik.Mobile.CustomControls;
+using Prinevik.Mobile.Models;
+using Prinevik.Mobile.Module.Abo.Features.AboTicket;
+using Xunit;
+using DralelinServerHost = server::DralelinServer.DralelinServerHost;
+using S = server::DralelinServer;
+
+namespace Tests.App;
+
+/// <summary>
+/// The Tickets tab against the stand-in server: the account's tickets (a pull fetches them anew, the device keeps them
+/// for offline use), the login it offers logged out, a ticket's detail, and the product catalogue of the tariff database.
+/// </summary>
+public class JobsTicketsTests
+{
+    const string Login = "erika@example.org", Passwort = "Geheim1!";
+    static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+
+    [Fact]
+    public async Task TheTabListsTheAccountsTicketsAndAPullFetchesTheNewOnes()
+    {
+        await using var server = await ServerWithContract();
+        await using var app = await RunningApp.StartAsync(server, signedIn: (Login, Passwort));
+        Assert.True(await app.Phone.WaitFor("Erika Mustermann", Wait), app.Phone.Screen());
+        var heute = DateTime.Today;
+        Assert.Contains($"Deutschland-Ticket\n  Erika Mustermann\n  {heute:01.MM.yyyy} - {S.Abo.MonatsEnde(heute):dd.MM.yyyy}", Tickets(app));
+
+        AddContract(server, server.State.Accounts[0], 103, "Schülerabo");
+        Assert.DoesNotContain("Schülerabo", Tickets(app));
+        await app.Phone.Refresh();
+
+        Assert.Contains("Schülerabo\n  Erika Mustermann", Tickets(app));
+        Assert.Contains("Deutschland-Ticket", Tickets(app));
+    }
+
+    [Fact]
+    public async Task OfflineTheTicketsComeFromTheDeviceUntilTheConfiguredDaysWithoutConnectionHavePassed()
+    {
+        var server = await ServerWithContract();
+        await using var app = await RunningApp.StartAsync(server, signedIn: (Login, Passwort));
+        Assert.True(await app.Phone.WaitFor("Erika Mustermann", Wait), app.Phone.Screen());
+        await server.DisposeAsync();
+        app.Phone.Online = false;
+
+        await app.Phone.Refresh();
+        Assert.Contains("Deutschland-Ticket\n  Erika Mustermann", Tickets(app));
+
+        // the app's setting DaysAfterReloginRequired is 30: a month offline, the tickets on the device are no longer shown
+        SetLastOnline(app, DateTime.Now.AddDays(-31));
+        await app.Phone.Refresh();
+        Assert.Contains("Internetverbindung notwendig", app.Phone.Screen());
+        await app.Phone.Back();
+        Assert.DoesNotContain("Erika Mustermann", Tickets(app));
+    }
+
+    [Fact]
+    public async Task LoggedOutTheTabOffersTheLoginAfterWhichItListsTheTickets()
+    {
+        await using var server = await ServerWithContract();
+        await using var app = await RunningApp.StartAsync(server, waitFor: "Ohne Anmeldung fortfahren");
+        await app.Phone.Tap("Ohne Anmeldung fortfahren");
+        Assert.DoesNotContain("Erika Mustermann", app.Phone.Screen());
+
+        await app.Phone.Tap("Anmelden oder Registrieren");
+        await app.Phone.Type("1", Login);
+        await app.Phone.Type("2", Passwort);
+        await app.Phone.Tap("ANMELDEN");
+
+        Assert.True(await app.Phone.WaitFor("Erika Mustermann", Wait), app.Phone.Screen());
+        Assert.DoesNotContain("Anmelden oder Registrieren", app.Phone.Screen());
+    }
+
+    [Fact]
+    public async Task ATappedTicketOpensWithItsBarcodeItsTitleAndThePriceVisibilityOfTheSettings()
+    {
+        await using var server = await ServerWithContract();
+        await using var app = await RunningApp.StartAsync(server, signedIn: (Login, Passwort));
+        Assert.True(await app.Phone.WaitFor("Erika Mustermann", Wait), app.Phone.Screen());
+
+        await app.Phone.Tap("Erika Mustermann");
+
+        Assert.StartsWith("== Fahrschein ==\nErika Mustermann\nDeutschland-Ticket", app.Phone.Screen());
+        var page = Assert.IsType<AboTicketView>(Shell.Current.CurrentPage);
+        var barcode = S.Abo.CurrentTicket(server.State, server.State.Contracts[0], DateTime.Now)!.StaticTicketData.BarcodeImagePng.ToBase64();
+        Assert.Equal(barcode, Assert.Single(page.GetVisualTreeDescendants().OfType<Base64Image>()).Base64Source);
+        Assert.True(((AboTicketViewModel)page.BindingContext).IsPreisVisible);
+        await app.Phone.Back();
+        Assert.Contains("Deutschland-Ticket\n  Erika Mustermann", Tickets(app));
+    }
+
+    [Fact]
+    public async Task TheCatalogueShowsTheSubscriptionsOfTheTariffDatabaseByFilterAndOneTappedOpensItsSale()
+    {
+        await using var app = await RunningApp.StartAsync(waitFor: "Ohne Anmeldung fortfahren");
+        await app.Phone.Tap("Ohne Anmeldung fortfahren");
+        Assert.True(await app.Phone.WaitFor("Schülerabo", Wait), app.Phone.Screen());
+
+        await app.Phone.Tap("Abonnements");
+
+        var katalog = app.Phone.Screen();
+        Assert.All(app.Server.State.Produkte.Values.Where(p => p.Abo), p => Assert.Contains("  " + p.Bezeichnung + "\n", katalog));
+        Assert.Contains("Schülerabo\n  € 38,00", katalog);
+        var ziele = new List<string>();
+        Shell.Current.Navigating += (_, e) => ziele.Add(e.Target.Location.OriginalString);
+        await app.Phone.Tap("Schülerabo");
+        // (the sale page itself is the sale's job; here only that its route is called)
+        Assert.Equal(["AboTicketVerkaufView"], ziele);
+    }
+
+    /// <summary>The ticket list of the tab (the catalogue follows it from "Tickets kaufen" on).</summary>
+    static string Tickets(RunningApp app)
+    {
+        var screen = app.Phone.Screen();
+        return screen[..screen.IndexOf("Tickets kaufen")];
+    }
+
+    /// <summary>A server whose account Erika has a running Deutschland-Ticket contract.</summary>
+    static async Task<DralelinServerHost> ServerWithContract()
+    {
+        var server = await DralelinServerHost.StartAsync(0, 0);
+        // the app's earlier login (RunningApp's signedIn) adds the same login again: the server finds this first one
+        var account = new S.ServerAccount { Id = server.State.NextId(), LoginName = Login, Password = Passwort, Aktiviert = true, Kundennummer = 7 };
+        server.State.Accounts.Add(account);
+        AddContract(server, account, 101, "Deutschland-Ticket");
+        return server;
+    }
+
+    /// <summary>A contract as the server's purchase (AccomplishWarenkorbKauf) makes it, running since two months.</summary>
+    static void AddContract(DralelinServerHost server, S.ServerAccount account, int produktId, string produkt)
+    {
+        lock (server.State)
+            server.State.Contracts.Add(new S.ServerContract
+            {
+                VertragId = server.State.NextVertragId(), AccountId = account.Id, Kundennummer = account.Kundennummer!.Value,
+                Beginn = DateTime.Today.AddMonths(-2), RestPreisInCent = 5800,
+                Item = new() { ProduktId = produktId, ProduktBeschreibung = produkt, PreisInCent = 5800 },
+                Inhaber = new() { Firstname = "Erika", Lastname = "Mustermann", DateOfBirth = Timestamp.FromDateTime(new DateTime(1980, 4, 12, 0, 0, 0, DateTimeKind.Utc)) },
+                Zahlungsmittel = new() { KundenNummer = account.Kundennummer.Value, ZahlungsmittelGruppe = "SEPA", Sepa = new() { Iban = "DE02120300000000202051" } },
+            });
+    }
+
+    /// <summary>The time the app last reached the server, as it keeps it in the stored account.</summary>
+    static void SetLastOnline(RunningApp app, DateTime lastOnline)
+    {
+        var file = Path.Combine(app.DataFolder, "securestorage.json");
+        var secrets = System.Text.Json.JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(file))!;
+        var account = JsonConvert.DeserializeObject<Account>(secrets[nameof(Account)])!;
+        account.LastOnline = lastOnline;
+        secrets[nameof(Account)] = JsonConvert.SerializeObject(account);
+        File.WriteAllText(file, System.Text.Json.JsonSerializer.Serialize(secrets));
+    }
+}
