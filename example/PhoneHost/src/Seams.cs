@@ -18,7 +18,7 @@ public sealed class PhoneOptions
     public string Version { get; set; } = "1.0.0";
 }
 
-sealed class Seams(PhoneOptions options) : IFileSystem, ISecureStorage, IAppInfo, IDeviceInfo, IDeviceDisplay, IConnectivity, IBrowser, ILauncher
+sealed class Seams(PhoneOptions options) : IFileSystem, ISecureStorage, IAppInfo, IDeviceInfo, IDeviceDisplay, IConnectivity, IBrowser, ILauncher, Microsoft.Maui.Controls.Internals.IFontNamedSizeService
 {
     public readonly List<string> OpenedUrls = new();
     NetworkAccess networkAccess = NetworkAccess.Internet;
@@ -37,10 +37,18 @@ sealed class Seams(PhoneOptions options) : IFileSystem, ISecureStorage, IAppInfo
         Set(typeof(Connectivity), "SetCurrent");
         Set(typeof(Browser), "SetDefault");
         Set(typeof(Launcher), "SetDefault");
+        DependencyService.RegisterSingleton<Microsoft.Maui.Controls.Internals.IFontNamedSizeService>(this);
     }
 
     void Set(Type essential, string setter) =>
         essential.GetMethod(setter, BindingFlags.Static | BindingFlags.NonPublic)!.Invoke(null, [this]);
+
+    // named font sizes (Device.GetNamedSize): Android's values
+    public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
+    {
+        NamedSize.Micro => 10, NamedSize.Medium => 17, NamedSize.Large => 22, NamedSize.Body or NamedSize.Subtitle => 16,
+        NamedSize.Caption => 12, NamedSize.Header => 96, NamedSize.Title => 24, _ => 14,
+    };
 
     // file system
     public string AppDataDirectory => options.DataFolder;

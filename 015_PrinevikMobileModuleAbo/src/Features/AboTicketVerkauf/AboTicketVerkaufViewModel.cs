@@ -8,9 +8,11 @@ using CommunityToolkit.Mvvm.Input;
 using Briraria;
 using Briraria.Diagnostics;
 using Prinevik.Mobile.Base;
+using Prinevik.Mobile.Extensions;
 using Prinevik.Mobile.Models;
 using Prinevik.Mobile.Module.Abo.Features.AboVertrag;
 using Prinevik.Mobile.Module.Abo.Models;
+using Prinevik.Mobile.Module.Abo.Services;
 using Prinevik.Mobile.Module.Features.Profile;
 using Prinevik.Mobile.Module.Models;
 using Prinevik.Mobile.Module.Tarife.Domain;
@@ -37,12 +39,13 @@ public partial class AboTicketVerkaufViewModel : ValidatorViewModelBase, IQueryA
 	private readonly ICustomerService customerService;
 	private readonly IAlertService alertService;
 	private readonly IProduktAngebotService produktAngebotService;
+	private readonly IAboStammdatenService aboStammdatenService;
 
 	#endregion Fields
 
 	#region Constructor
 
-	public AboTicketVerkaufViewModel(IMaasStammdatenRepository maasStammdatenRepository, IDataProvider dataProvider, ICustomerService customerService, IAlertService alertService, IProduktAngebotService produktAngebotService)
+	public AboTicketVerkaufViewModel(IMaasStammdatenRepository maasStammdatenRepository, IDataProvider dataProvider, ICustomerService customerService, IAlertService alertService, IProduktAngebotService produktAngebotService, IAboStammdatenService aboStammdatenService)
 	{
 		Assert.NotNull(maasStammdatenRepository, nameof(maasStammdatenRepository));
 		Assert.NotNull(dataProvider, nameof(dataProvider));
@@ -55,6 +58,7 @@ public partial class AboTicketVerkaufViewModel : ValidatorViewModelBase, IQueryA
 		this.customerService = customerService;
 		this.alertService = alertService;
 		this.produktAngebotService = produktAngebotService;
+		this.aboStammdatenService = aboStammdatenService;
 	}
 
 	#endregion Constructor
@@ -422,6 +426,26 @@ public partial class AboTicketVerkaufViewModel : ValidatorViewModelBase, IQueryA
 		// The navigation must supply the product under this key; a missing key throws here.
 		SelectedProduct = (Produkt)query[nameof(SelectedProduct)];
 		OnPropertyChanged(nameof(SelectedProduct));
+	}
+
+	/// <summary>
+	/// Runs once, after ApplyQueryAttributes set the product: its offer, the salutations, the payment process of the
+	/// "AboVerkauf" config and the months that can be ordered from the server's order window.
+	/// </summary>
+	public override async Task Init()
+	{
+		try
+		{
+			aboProduktDaten = maasStammdatenRepository.GetAboProduktDatenFromProduct(SelectedProduct.Id);
+			Salutation = new ObservableCollection<Anrede>(maasStammdatenRepository.GetAnreden());
+			IsPaymentProcessPSP = (ModulConfigService.GetFeatureConfig("AboVerkauf") as AboModuleFeatureConfig)?.PaymentProcess is PaymentProcess.PSP;
+			SetOrderWindowForProduct((await aboStammdatenService.GetStammdaten()).Einstellungen);
+			await base.Init();
+		}
+		catch (Exception ex)
+		{
+			Log.Error("Fehler beim Laden der Produktdaten", ex);
+		}
 	}
 
 	public override async Task LoadOnAppearing()
