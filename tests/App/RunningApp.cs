@@ -30,8 +30,11 @@ public sealed class RunningApp : IAsyncDisposable
         folder ??= Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "RunningApp-" + Guid.NewGuid().ToString("N"))).FullName;
         if (signedIn is var (login, password))
         {
-            server.State.Accounts.Add(new server::DralelinServer.ServerAccount { Id = server.State.NextId(), LoginName = login, Password = password, Aktiviert = true });
-            var account = new Prinevik.Mobile.Models.Account { LoginName = login, ClearPassword = password, MandantId = 100 };
+            // an account the test put on the server (e.g. with a name and profile) is taken as it is; the app stored its name at the login
+            var known = server.State.FindAccount(login);
+            if (known == null) server.State.Accounts.Add(known = new server::DralelinServer.ServerAccount { Id = server.State.NextId(), LoginName = login, Password = password, Aktiviert = true });
+            var account = new Prinevik.Mobile.Models.Account { Id = known.Id, LoginName = login, ClearPassword = password, MandantId = 100,
+                Vorname = known.Vorname, Nachname = known.Nachname, FullName = $"{known.Vorname} {known.Nachname}" };
             Directory.CreateDirectory(Path.Combine(folder, "data"));
             File.WriteAllText(Path.Combine(folder, "data", "securestorage.json"), System.Text.Json.JsonSerializer.Serialize(
                 new Dictionary<string, string> { [nameof(Prinevik.Mobile.Models.Account)] = Newtonsoft.Json.JsonConvert.SerializeObject(account) }));

@@ -80,7 +80,10 @@ public sealed class Phone : IPlatformApplication
 
     public Task Tap(string text) => Do(() =>
     {
-        var target = Find(new ScreenText(window).Tappables, text) ?? throw new InvalidOperationException("nothing to tap: " + text);
+        // "[text]" is a button as the screen shows it (where a label says the same)
+        var bracketed = text.Length > 2 && text[0] == '[' && text[^1] == ']';
+        var target = Find(new ScreenText(window).Tappables.Where(t => !bracketed || t.Target is Button or ToolbarItem), bracketed ? text[1..^1] : text)
+            ?? throw new InvalidOperationException("nothing to tap: " + text);
         switch (target)
         {
             case ShellSection tab:
@@ -185,5 +188,8 @@ public sealed class Phone : IPlatformApplication
             return Task.FromResult(true);
         });
         await loop.WaitIdle(Quiet, BusyQuiet, Limit);
+        // the phone shows the page the shell went to (e.g. a tab's): its OnAppearing runs before the screen is read
+        if (loop.Invoke(() => Shell.Current is { CurrentPage: null } shell && ScreenText.CurrentPage(shell) != null))
+            await loop.WaitIdle(Quiet, BusyQuiet, Limit);
     }
 }

@@ -96,7 +96,10 @@ sealed class ScreenText
                 return;
             case InputView field:
                 var shown = field is Entry { IsPassword: true } ? new string('*', field.Text?.Length ?? 0) : field.Text;
-                Line(Input(field, $"{(string.IsNullOrEmpty(field.Placeholder) ? lastLabel : field.Placeholder)}: {shown}", field.Placeholder));
+                // a label laid over the field in its grid cell (a floating placeholder) names it as a placeholder does
+                var placeholder = string.IsNullOrEmpty(field.Placeholder) ? (field.Parent as Grid)?.Children.OfType<Label>()
+                    .FirstOrDefault(l => Grid.GetRow(l) == Grid.GetRow(field) && Grid.GetColumn(l) == Grid.GetColumn(field))?.Text : field.Placeholder;
+                Line(Input(field, $"{(string.IsNullOrEmpty(placeholder) ? lastLabel : placeholder)}: {shown}", placeholder));
                 return;
             case Picker picker:
                 Line(Input(picker, $"{picker.Title ?? lastLabel}: {picker.SelectedItem} (choose: {string.Join(" | ", picker.Items)})", picker.Title));

@@ -76,10 +76,9 @@ namespace Prinevik.Mobile.Services.MaaS.Services
                 GetUserProfileResponse getUserProfileResponse =
                     await accountGrpcClient.GetUserProfileAsync(new Empty(), headers);
                 // A profile without a customer id is treated as no profile at all.
-                if (getUserProfileResponse?.Person.CustomerId != null)
+                if (getUserProfileResponse?.Person?.CustomerId != null)
                 {
-                    // Title is sent on save but not read back here, and Gender is read but never
-                    // sent.
+                    // Gender is read but never sent.
                     CustomerData customerData = new CustomerData
                     {
                         Kundennummer = getUserProfileResponse.Person.CustomerId.Value,
@@ -94,6 +93,7 @@ namespace Prinevik.Mobile.Services.MaaS.Services
                         HouseNumberAddition = getUserProfileResponse.Person.Address?.HouseNumberExt,
                         ZipCode = getUserProfileResponse.Person.Address?.ZipCode,
                         Salutation = getUserProfileResponse.Person.SalutationCode,
+                        Title = getUserProfileResponse.Person.TitleCode,
                     };
 
                     return customerData;
