@@ -152,6 +152,11 @@ public sealed class Phone : IPlatformApplication
         else window.Page?.SendBackButtonPressed();
     });
 
+#if PHONE_APP
+    /// <summary>A link the app handles (myapp://page/success|error|cancel, e.g. the payment provider sending the user back), as MainActivity passes it on.</summary>
+    public Task OpenLink(string url) => Do(() => CommunityToolkit.Mvvm.Messaging.IMessengerExtensions.Send(CommunityToolkit.Mvvm.Messaging.WeakReferenceMessenger.Default, new Prinevik.AppLinkReceivedMessage(url)));
+#endif
+
     /// <summary>The app goes to the background and comes back.</summary>
     public Task Resume() => Do(() =>
     {

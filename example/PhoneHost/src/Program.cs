@@ -1,6 +1,6 @@
 // The phone's stand-in: the user at the console. Shows the screen, reads a command, does it, shows the screen again.
 //   dotnet run --project example/PhoneHost -- [--data <folder>] [--package <folder>] [--version <x.y.z>]
-//   commands: tap <text> | type <field> <value> | back | refresh | resume | online | offline | screen | quit
+//   commands: tap <text> | type <field> <value> | back | refresh | resume | online | offline | link <url> | screen | quit
 using PhoneHost;
 
 var options = new PhoneOptions();
@@ -35,10 +35,13 @@ while (Console.ReadLine() is { } line)
             case "back": await phone.Back(); break;
             case "refresh": await phone.Refresh(); break;
             case "resume": await phone.Resume(); break;
+#if PHONE_APP
+            case "link": await phone.OpenLink(rest); break;
+#endif
             case "online": phone.Online = true; await phone.Settle(); break;
             case "offline": phone.Online = false; await phone.Settle(); break;
             case "screen": await phone.Settle(); break;
-            default: Console.WriteLine("commands: tap <text> | type <field> <value> | back | refresh | resume | online | offline | screen | quit"); continue;
+            default: Console.WriteLine("commands: tap <text> | type <field> <value> | back | refresh | resume | online | offline | link <url> | screen | quit"); continue;
         }
     }
     catch (Exception e)

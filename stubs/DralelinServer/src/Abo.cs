@@ -90,7 +90,8 @@ public static class Abo
 
     /// <summary>
     /// The rules the app's cancellation popup implies: only a month's last day, not in the past, and not before the
-    /// earliest month end (the contract's first month, else this month up to the offer's notice day, else next month).
+    /// earliest month end (the contract's first month, else this month up to the notice day of the contract's product, as
+    /// the app reads it per product from its master data, else next month).
     /// </summary>
     public static KuendigungResultStatus Kuendige(ServerState s, ServerAccount account, int vertragId, DateTime datum)
     {
@@ -102,7 +103,7 @@ public static class Abo
         var heute = DateTime.Today;
         if (tag < heute) return KuendigungResultStatus.KuendigungRueckwirkendNichtMoeglich;
         if (tag.Day != DateTime.DaysInMonth(tag.Year, tag.Month)) return KuendigungResultStatus.KuendigungsDatumAmFalschenMonatstag;
-        var frist = s.AngebotFor((int)(c.Item.AboProduktAngebotId ?? 0))?.KuendigenBisMonatstag ?? s.Start.Einstellungen.KuendigenBisMonatstag;
+        var frist = s.Start.Angebote.FirstOrDefault(a => a.ProduktId == c.Item.ProduktId)?.KuendigenBisMonatstag ?? s.Start.Einstellungen.KuendigenBisMonatstag;
         var fruehestens = MonatsEnde(c.Beginn.Date > heute ? c.Beginn : heute.Day <= frist ? heute : heute.AddMonths(1)).Date;
         if (tag < fruehestens) return KuendigungResultStatus.KuendigungsDatumZuFrueh;
         c.KuendigungsDatum = tag.AddDays(1).AddSeconds(-1);

@@ -141,10 +141,10 @@ public sealed class AboKuendigenPopup : Popup
 
             var DateList = new ObservableCollection<object>();
 
-            // One entry per month from MinDate through MaxDate, keeping MinDate's day of month,
-            // e.g. 15 Jan to 15 Jul gives seven dates; if MaxDate is before MinDate the list is
-            // empty.
-            for (var date = MinDate; date <= MaxDate; date = date.AddMonths(1))
+            // One entry per month from MinDate through MaxDate, each after MinDate at its month's
+            // end, e.g. 31 Jan to 31 Jul gives seven dates (28 Feb, 31 Mar, ...); if MaxDate is
+            // before MinDate the list is empty.
+            for (var date = MinDate; date <= MaxDate; date = Briraria.DateTimeExtensions.AtLastDay(date.AddMonths(1)))
                 DateList.Add(date);
 
             var dateGrid = new Grid
