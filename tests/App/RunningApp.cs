@@ -52,6 +52,7 @@ public sealed class RunningApp : IAsyncDisposable
     {
         // one app at a time in this process: what the app left in the process-wide hubs goes with it
         foreach (var popup in Popup.OpenPopups.ToList()) popup.Close();
+        await Phone.Settle(); // what waited on a popup ends in this app, not in the next one
         WeakReferenceMessenger.Default.Reset();
         if (ownsServer) await Server.DisposeAsync();
     }

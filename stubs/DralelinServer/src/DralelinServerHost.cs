@@ -80,6 +80,8 @@ public sealed class DralelinServerHost : IAsyncDisposable
         await using var host = await StartAsync(settings.GetValue<int>("GrpcPort"), settings.GetValue<int>("RpcPort"),
             Path.Combine(AppContext.BaseDirectory, settings["DataFolder"] ?? "data"), settings.GetValue("RequireActivation", true));
         Console.WriteLine($"DralelinServer (stand-in): gRPC {host.GrpcAddress}  XML RPC {host.RpcAddress}  (Ctrl+C stops)");
+        // the mailbox of the addresses the server writes to: shown here (tests read State.SentMails)
+        host.State.SentMails.CollectionChanged += (_, e) => { foreach (SentMail m in e.NewItems!) Console.WriteLine($"mail to {m.To}: {m.Subject}\n  {m.Body}"); };
         await host.app.WaitForShutdownAsync();
     }
 }

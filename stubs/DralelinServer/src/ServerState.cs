@@ -139,7 +139,7 @@ public sealed record TarifProdukt(int Id, string Bezeichnung, string Gruppe, str
 public sealed class ServerState
 {
     public List<ServerAccount> Accounts { get; } = [];
-    public List<SentMail> SentMails { get; } = [];
+    public System.Collections.ObjectModel.ObservableCollection<SentMail> SentMails { get; } = [];
     public List<ServerContract> Contracts { get; } = [];
     public List<PspPayment> Payments { get; } = [];
     public List<PspPaymentMethod> PaymentMethods { get; } = [];

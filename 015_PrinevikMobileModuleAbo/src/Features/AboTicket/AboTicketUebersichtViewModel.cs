@@ -160,6 +160,7 @@ public partial class AboTicketUebersichtViewModel : ValidatorViewModelBase, IRec
         if (IsLoggedIn == false)
         {
             Tickets = new ObservableCollection<AboTicket>();
+            HasNoTickets = true;
         }
     }
 

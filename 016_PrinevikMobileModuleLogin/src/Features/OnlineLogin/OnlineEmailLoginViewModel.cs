@@ -182,7 +182,6 @@ namespace Prinevik.Mobile.Module.Login.Features.OnlineLogin
                 // exceptions get a fixed hint about confirming the sign-up mail.
                 string errorMessage = await ServerExceptionService.HandleServerException(ex);
                 Log.Error(errorMessage);
-                await alertService.DisplayPopup("Ein Fehler ist aufgetreten", errorMessage);
             }
             catch (Exception ex)
             {
