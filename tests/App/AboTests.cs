@@ -14,6 +14,7 @@ using Prinevik.Mobile.Services;
 using Prinevik.Mobile.Services.Repositories;
 using Prinevik.Mobile.Services.Ticket;
 using Xunit;
+using static Tests.App.TestSeams;
 
 namespace Tests.App;
 
@@ -69,16 +70,6 @@ public class AboTests
 
     private static AboVertragAnzeige Anzeige(AboVertrag vertrag) =>
         new() { ProduktBezeichnung = vertrag.ProduktBezeichnung, GueltigAb = vertrag.GueltigAb, AboTicket = vertrag.Tickets[0] };
-
-    private static void SetSeam(Type type, object implementation) =>
-        type.GetMethods(BindingFlags.NonPublic | BindingFlags.Static).Single(m => m.Name is "SetCurrent" or "SetDefault").Invoke(null, [implementation]);
-
-    private static T Seam<T>(params (string Member, object Value)[] values)
-    {
-        var seam = DispatchProxy.Create<T, UpdaterTests.Answers>();
-        ((UpdaterTests.Answers)(object)seam!).Values = values.ToDictionary(v => v.Member, v => v.Value);
-        return seam;
-    }
 
     private sealed class FakeTicketHandler(IList<AboVertrag> vertraege) : ITicketHandler
     {

@@ -1,4 +1,3 @@
-using System.Reflection;
 using System.Text;
 using Briraria.Sqlite.Infrastructure;
 using Dralelin.Communication;
@@ -20,6 +19,7 @@ using Prinevik.Mobile.Services.MaaS.Authorization;
 using Prinevik.Mobile.Services.MaaS.Services;
 using Prinevik.Mobile.Services.Rpc;
 using Xunit;
+using static Tests.App.TestSeams;
 
 namespace Tests.App;
 
@@ -135,17 +135,7 @@ public class BaseTests
         return new MobileConfig("ReleaseKundeProd.config.xml");
     }
 
-    private static string NewFolder() => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "BaseTests-" + Guid.NewGuid().ToString("N"))).FullName;
-
-    private static void SetSeam(System.Type type, object implementation) =>
-        type.GetMethods(BindingFlags.NonPublic | BindingFlags.Static).Single(m => m.Name is "SetCurrent" or "SetDefault").Invoke(null, [implementation]);
-
-    private static T Seam<T>(params (string Member, object Value)[] values)
-    {
-        var seam = DispatchProxy.Create<T, UpdaterTests.Answers>();
-        ((UpdaterTests.Answers)(object)seam!).Values = values.ToDictionary(v => v.Member, v => v.Value);
-        return seam;
-    }
+    private static string NewFolder() => Directory.CreateTempSubdirectory("BaseTests-").FullName;
 
     /// <summary>The server's ticket service: answers with the given tickets and keeps the headers of the call.</summary>
     private sealed class FakeTicketClient(AccountTicketsReply reply) : ProtoTicket.ProtoTicketClient

@@ -21,10 +21,10 @@ public class JobsContractTests
     {
         await using var server = await DralelinServerHost.StartAsync(0, 0);
         var account = Kunde(server.State);
-        Vertrag(server.State, account, 42, Monat.AddMonths(-2));
-        Vertrag(server.State, account, 43, Monat.AddMonths(1), produktId: 103, produkt: "Schülerticket");
-        Vertrag(server.State, account, 44, Monat.AddMonths(-6), produkt: "Jobticket").KuendigungsDatum = Monat.AddMonths(1).AddSeconds(-1);
-        Vertrag(server.State, new S.ServerAccount { Id = 99, LoginName = "max@example.org", Password = "x", Kundennummer = 100099, Profil = new() }, 45, Monat, produkt: "Fremdes Ticket");
+        ServerData.AddContract(server.State, account, 42, Monat.AddMonths(-2));
+        ServerData.AddContract(server.State, account, 43, Monat.AddMonths(1), produktId: 103, produkt: "Schülerticket");
+        ServerData.AddContract(server.State, account, 44, Monat.AddMonths(-6), produkt: "Jobticket").KuendigungsDatum = Monat.AddMonths(1).AddSeconds(-1);
+        ServerData.AddContract(server.State, new S.ServerAccount { Id = 99, LoginName = "max@example.org", Password = "x", Kundennummer = 100099, Profil = new() }, 45, Monat, produkt: "Fremdes Ticket");
         await using (var app = await RunningApp.StartAsync(server, signedIn: (Login, Passwort)))
         {
             await app.Phone.Tap("Vertrag");
@@ -44,7 +44,7 @@ public class JobsContractTests
     public async Task AContractOpensWithItsDataAndItsTicketOpensTheTicketsDetail()
     {
         await using var server = await DralelinServerHost.StartAsync(0, 0);
-        Vertrag(server.State, Kunde(server.State), 42, Monat.AddMonths(-2));
+        ServerData.AddContract(server.State, Kunde(server.State), 42, Monat.AddMonths(-2));
         await using var app = await RunningApp.StartAsync(server, signedIn: (Login, Passwort));
 
         await OpenContract(app);
@@ -61,7 +61,7 @@ public class JobsContractTests
     public async Task CancellingOffersTheMonthEndsTheRulesAllowAndTheServerCancelsAtTheChosenOne()
     {
         await using var server = await DralelinServerHost.StartAsync(0, 0);
-        var vertrag = Vertrag(server.State, Kunde(server.State), 42, Monat.AddMonths(-2));
+        var vertrag = ServerData.AddContract(server.State, Kunde(server.State), 42, Monat.AddMonths(-2));
         await using var app = await RunningApp.StartAsync(server, signedIn: (Login, Passwort));
         // product 101: cancellable for this month up to the 10th (MaasStammdaten), else from next month; at most five months on
         var monatsEnden = Enumerable.Range(DateTime.Today.Day <= 10 ? 1 : 2, DateTime.Today.Day <= 10 ? 6 : 5).Select(m => Monat.AddMonths(m).AddDays(-1)).ToList();
@@ -87,13 +87,13 @@ public class JobsContractTests
     {
         await using var server = await DralelinServerHost.StartAsync(0, 0);
         var account = Kunde(server.State);
-        Vertrag(server.State, account, 42, Monat.AddMonths(2));
+        ServerData.AddContract(server.State, account, 42, Monat.AddMonths(2));
         await using var app = await RunningApp.StartAsync(server, signedIn: (Login, Passwort));
 
         await OpenContract(app);
         // meanwhile the contract's start moved a month on: the month end the app offers first is now too early
         server.State.Contracts.Clear();
-        var vertrag = Vertrag(server.State, account, 42, Monat.AddMonths(3));
+        var vertrag = ServerData.AddContract(server.State, account, 42, Monat.AddMonths(3));
         await app.Phone.Tap("[Abo kündigen]");
         Assert.Contains(Monat.AddMonths(3).AddDays(-1).ToString("dd.MM.yyyy"), Lines(app));
         await app.Phone.Tap("[Abo kündigen]");
@@ -106,7 +106,7 @@ public class JobsContractTests
     public async Task ThePaymentChoiceListsTheAccountsActiveMethodsAndChangesTheContractOnceADay()
     {
         await using var server = await DralelinServerHost.StartAsync(0, 0);
-        var vertrag = Vertrag(server.State, Kunde(server.State), 42, Monat.AddMonths(-2));
+        var vertrag = ServerData.AddContract(server.State, Kunde(server.State), 42, Monat.AddMonths(-2));
         Zahlungsmethode(server.State, "100001", "pp1", PaymentMethodType.PayPal, "ACTIVE", "erika@example.org");
         Zahlungsmethode(server.State, "100001", "cc1", PaymentMethodType.CreditCard, "ACTIVE", "**** 4242");
         Zahlungsmethode(server.State, "100001", "cc2", PaymentMethodType.CreditCard, "PENDING", "**** 0000");
@@ -133,7 +133,7 @@ public class JobsContractTests
     public async Task ANewPaymentMethodGoesThroughTheProviderAndIsOfferedOnlyOnceTheProviderCompletedIt()
     {
         await using var server = await DralelinServerHost.StartAsync(0, 0);
-        var vertrag = Vertrag(server.State, Kunde(server.State), 42, Monat.AddMonths(-2));
+        var vertrag = ServerData.AddContract(server.State, Kunde(server.State), 42, Monat.AddMonths(-2));
         await using var app = await RunningApp.StartAsync(server, signedIn: (Login, Passwort));
 
         await OpenContract(app);
@@ -179,19 +179,6 @@ public class JobsContractTests
         };
         state.Accounts.Add(account);
         return account;
-    }
-
-    static S.ServerContract Vertrag(S.ServerState state, S.ServerAccount account, int id, DateTime beginn, int produktId = 101, string produkt = "Deutschland-Ticket")
-    {
-        var vertrag = new S.ServerContract
-        {
-            VertragId = id, AccountId = account.Id, Kundennummer = account.Kundennummer!.Value, Beginn = beginn, RestPreisInCent = 4900,
-            Item = new() { ProduktId = produktId, ProduktBeschreibung = produkt, PreisInCent = 4900 },
-            Inhaber = new() { Firstname = "Erika", Lastname = "Mustermann", DateOfBirth = account.Profil!.BirthDay },
-            Zahlungsmittel = new() { KundenNummer = account.Kundennummer.Value, ZahlungsmittelGruppe = "SEPA", Sepa = new() { Iban = "DE02120300000000202051" } },
-        };
-        state.Contracts.Add(vertrag);
-        return vertrag;
     }
 
     static void Zahlungsmethode(S.ServerState state, string kunde, string id, PaymentMethodType typ, string zustand, string identification) =>

@@ -1,5 +1,4 @@
 extern alias server;
-using Google.Protobuf.WellKnownTypes;
 using Newtonsoft.Json;
 using Prinevik.Mobile.CustomControls;
 using Prinevik.Mobile.Models;
@@ -28,7 +27,7 @@ public class JobsTicketsTests
         var heute = DateTime.Today;
         Assert.Contains($"Deutschland-Ticket\n  Erika Mustermann\n  {heute:01.MM.yyyy} - {S.Abo.MonatsEnde(heute):dd.MM.yyyy}", Tickets(app));
 
-        AddContract(server, server.State.Accounts[0], 103, "Schülerabo");
+        ServerData.AddContract(server.State, server.State.Accounts[0], server.State.NextVertragId(), DateTime.Today.AddMonths(-2), 5800, 103, "Schülerabo");
         Assert.DoesNotContain("Schülerabo", Tickets(app));
         await app.Phone.Refresh();
 
@@ -124,22 +123,8 @@ public class JobsTicketsTests
         // the app's earlier login (RunningApp's signedIn) adds the same login again: the server finds this first one
         var account = new S.ServerAccount { Id = server.State.NextId(), LoginName = Login, Password = Passwort, Aktiviert = true, Kundennummer = 7 };
         server.State.Accounts.Add(account);
-        AddContract(server, account, 101, "Deutschland-Ticket");
+        ServerData.AddContract(server.State, account, server.State.NextVertragId(), DateTime.Today.AddMonths(-2), 5800);
         return server;
-    }
-
-    /// <summary>A contract as the server's purchase (AccomplishWarenkorbKauf) makes it, running since two months.</summary>
-    static void AddContract(DralelinServerHost server, S.ServerAccount account, int produktId, string produkt)
-    {
-        lock (server.State)
-            server.State.Contracts.Add(new S.ServerContract
-            {
-                VertragId = server.State.NextVertragId(), AccountId = account.Id, Kundennummer = account.Kundennummer!.Value,
-                Beginn = DateTime.Today.AddMonths(-2), RestPreisInCent = 5800,
-                Item = new() { ProduktId = produktId, ProduktBeschreibung = produkt, PreisInCent = 5800 },
-                Inhaber = new() { Firstname = "Erika", Lastname = "Mustermann", DateOfBirth = Timestamp.FromDateTime(new DateTime(1980, 4, 12, 0, 0, 0, DateTimeKind.Utc)) },
-                Zahlungsmittel = new() { KundenNummer = account.Kundennummer.Value, ZahlungsmittelGruppe = "SEPA", Sepa = new() { Iban = "DE02120300000000202051" } },
-            });
     }
 
     /// <summary>The time the app last reached the server, as it keeps it in the stored account.</summary>

@@ -1,4 +1,3 @@
-using System.Reflection;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Maui.ApplicationModel;
 using Prinevik;
@@ -12,6 +11,7 @@ using Prinevik.Mobile.Services.Customer.Domain;
 using Prinevik.Mobile.Services.Payment;
 using Prinevik.Mobile.Services.Payment.Domain;
 using Xunit;
+using static Tests.App.TestSeams;
 
 namespace Tests.App;
 
@@ -35,7 +35,7 @@ public class ModuleTests
     public async Task PaymentHandlerAddsAPaymentMethodOnTheProvidersPageAndWaitsForItsAnswer(string answer, bool paid)
     {
         var browser = new FakeProvider(answer);
-        typeof(Browser).GetMethod("SetDefault", BindingFlags.NonPublic | BindingFlags.Static)!.Invoke(null, [browser]);
+        SetSeam(typeof(Browser), browser);
         var service = new FakePaymentService();
         var handler = new PaymentHandler(service, new FakeCustomerService());
 

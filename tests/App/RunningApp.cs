@@ -27,7 +27,7 @@ public sealed class RunningApp : IAsyncDisposable
     {
         bool ownsServer = server == null;
         server ??= await DralelinServerHost.StartAsync(0, 0);
-        folder ??= Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "RunningApp-" + Guid.NewGuid().ToString("N"))).FullName;
+        folder ??= Directory.CreateTempSubdirectory("RunningApp-").FullName;
         if (signedIn is var (login, password))
         {
             // an account the test put on the server (e.g. with a name and profile) is taken as it is; the app stored its name at the login

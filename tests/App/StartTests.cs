@@ -1,7 +1,4 @@
-extern alias server;
-using PhoneHost;
 using Xunit;
-using DralelinServerHost = server::DralelinServer.DralelinServerHost;
 
 namespace Tests.App;
 
@@ -11,19 +8,12 @@ public class StartTests
     [Fact]
     public async Task ANewUserSeesTheUpdaterThenTheOptionalLoginThenTheShellWithItsThreeTabs()
     {
-        await using var server = await DralelinServerHost.StartAsync(0, 0);
-        string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "StartTests-" + Guid.NewGuid().ToString("N"))).FullName;
-        // the settings the app ships, their addresses pointed at this server's ports
-        string package = Directory.CreateDirectory(Path.Combine(folder, "package")).FullName;
-        File.WriteAllText(Path.Combine(package, "ReleaseKundeProd.config.xml"),
-            File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Raw", "ReleaseKundeProd.config.xml"))
-                .Replace("http://127.0.0.1:5181", server.GrpcAddress).Replace("http://127.0.0.1:5180/", server.RpcAddress));
-
-        var phone = await Phone.StartAsync(new PhoneOptions { DataFolder = Path.Combine(folder, "data"), PackageFolder = package });
+        await using var app = await RunningApp.StartAsync(waitFor: "StartUpdaterView");
+        var phone = app.Phone;
 
         Assert.Contains("StartUpdaterView", phone.Screen());
         Assert.True(await phone.WaitFor("Ohne Anmeldung fortfahren", TimeSpan.FromSeconds(60)), phone.Screen());
-        Assert.True(File.Exists(Path.Combine(folder, "data", "TMTarifdaten.DB3")));
+        Assert.True(File.Exists(Path.Combine(app.DataFolder, "TMTarifdaten.DB3")));
         await phone.Tap("Ohne Anmeldung fortfahren");
         string tickets = phone.Screen();
         Assert.Contains("TicketUebersichtView", tickets);

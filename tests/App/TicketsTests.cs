@@ -1,5 +1,4 @@
 extern alias server;
-using Google.Protobuf.WellKnownTypes;
 using Grpc.Net.Client;
 using Dralelin.Maas.Service.Abo.Vertrag;
 using Dralelin.Maas.Service.Tickets;
@@ -25,15 +24,10 @@ public class TicketsTests
     public async Task TheAccountsTicketsAndItsContractsDetailsBecomeOneListThatIsKeptOnTheDevice()
     {
         await using var server = await DralelinServerHost.StartAsync(0, 0);
-        server.State.Accounts.Add(new S.ServerAccount { Id = 1, LoginName = "erika@example.org", Password = "Geheim1!", Aktiviert = true, Kundennummer = 7 });
-        server.State.Contracts.Add(new S.ServerContract
-        {
-            VertragId = 42, AccountId = 1, Kundennummer = 7, Beginn = DateTime.Today.AddMonths(-2), RestPreisInCent = 4900,
-            Item = new() { ProduktId = 101, ProduktBeschreibung = "Deutschland-Ticket", PreisInCent = 4900 },
-            Inhaber = new() { Firstname = "Erika", Lastname = "Mustermann", DateOfBirth = Timestamp.FromDateTime(new DateTime(1980, 4, 12, 0, 0, 0, DateTimeKind.Utc)) },
-            Zahlungsmittel = new() { KundenNummer = 7, ZahlungsmittelGruppe = "SEPA", Sepa = new() { Iban = "DE02120300000000202051" } },
-        });
-        string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "TicketsTests-" + Guid.NewGuid().ToString("N"))).FullName;
+        var erika = new S.ServerAccount { Id = 1, LoginName = "erika@example.org", Password = "Geheim1!", Aktiviert = true, Kundennummer = 7 };
+        server.State.Accounts.Add(erika);
+        ServerData.AddContract(server.State, erika, 42, DateTime.Today.AddMonths(-2));
+        string folder = Directory.CreateTempSubdirectory("TicketsTests-").FullName;
         File.WriteAllText(Path.Combine(folder, "app.config.xml"), "<configuration><appSettings /></configuration>");
         var channel = GrpcChannel.ForAddress(server.GrpcAddress);
         var repository = new TicketRepository(new TransNummerRepository(), new TerminalPaths(folder));

@@ -1,5 +1,4 @@
 extern alias server;
-using System.Reflection;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Networking;
 using Microsoft.Maui.Storage;
@@ -10,6 +9,7 @@ using Prinevik.Mobile.Services.Interfaces;
 using Prinevik.Mobile.Services.Rpc;
 using Prinevik.Mobile.Services.Updater.Services;
 using Xunit;
+using static Tests.App.TestSeams;
 using DralelinServerHost = server::DralelinServer.DralelinServerHost;
 
 namespace Tests.App;
@@ -74,23 +74,5 @@ public class UpdaterTests
         return folder;
     }
 
-    private static string NewFolder() => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "UpdaterTests-" + Guid.NewGuid().ToString("N"))).FullName;
-
-    private static void SetSeam(Type type, object implementation) =>
-        type.GetMethods(BindingFlags.NonPublic | BindingFlags.Static).Single(m => m.Name is "SetCurrent" or "SetDefault").Invoke(null, [implementation]);
-
-    private static T Seam<T>(params (string Member, object Value)[] values)
-    {
-        var seam = DispatchProxy.Create<T, Answers>();
-        ((Answers)(object)seam!).Values = values.ToDictionary(v => v.Member, v => v.Value);
-        return seam;
-    }
-
-    /// <summary>A platform seam that answers the members the updater reads with fixed values.</summary>
-    public class Answers : DispatchProxy
-    {
-        public Dictionary<string, object> Values { get; set; } = [];
-
-        protected override object? Invoke(MethodInfo? targetMethod, object?[]? args) => Values.GetValueOrDefault(targetMethod!.Name);
-    }
+    private static string NewFolder() => Directory.CreateTempSubdirectory("UpdaterTests-").FullName;
 }
