@@ -80,6 +80,60 @@ public class JobsSaleTests
         Assert.Empty(app.Server.State.Contracts);
     }
 
+    [Fact]
+    public async Task TheSalePageOffersTheLoginThenTheProfileAndAfterBothTheCheckoutShowsTheHoldersNameAndAddress()
+    {
+        await using var server = await S.DralelinServerHost.StartAsync(0, 0);
+        server.State.Accounts.Add(new S.ServerAccount { Id = server.State.NextId(), LoginName = "anna@example.org", Password = "Geheim12!", Aktiviert = true, Vorname = "Anna", Nachname = "Muster" });
+        await using var app = await RunningApp.StartAsync(server, waitFor: "Ohne Anmeldung fortfahren");
+        var phone = app.Phone;
+        await phone.Tap("Ohne Anmeldung fortfahren");
+        Assert.True(await phone.WaitFor("Deutschland-Ticket", TimeSpan.FromSeconds(10)), phone.Screen());
+        await phone.Tap("Deutschland-Ticket");
+        await phone.Tap("Anmelden");
+        await phone.Type("Email", "anna@example.org");
+        await phone.Type("Passwort", "Geheim12!");
+        await phone.Tap("ANMELDEN");
+        Assert.Contains("== AboTicketVerkaufView ==", phone.Screen());
+        await phone.Tap("Profil bearbeiten");
+        await phone.Tap("Anrede auswählen");
+        await phone.Tap("Frau");
+        await phone.Type("3", "1990-05-17");
+        foreach (var (field, value) in new[] { ("Stadt", "Musterstadt"), ("Postleitzahl", "12345"), ("Straße", "Hauptstraße"), ("Hausnummer", "12") })
+            await phone.Type(field, value);
+        await phone.Tap("DATEN SPEICHERN");
+        await phone.Tap("Anna Muster");
+        Assert.Contains("Hauptstraße 12, 12345 Musterstadt", phone.Screen()); // the "Gültig für" details
+        await phone.Back();
+        await phone.Tap("Fortsetzen");
+
+        var checkout = phone.Screen();
+        Assert.True(checkout.Contains("für Anna Muster") && checkout.Contains("Musterstadt") && checkout.Contains("17.05.1990"), checkout);
+    }
+
+    [Fact]
+    public async Task AVoucherThatCoversThePriceOrdersWithoutPaymentOnceTheConsentsAndThenTheMandateAreGiven()
+    {
+        await using var app = await SignedInWithProfile();
+        var phone = app.Phone;
+        await phone.Tap("Schülerabo");
+        await phone.Type("Gutscheincode", "SCHULE-2025");
+        await phone.Tap("Fortsetzen");
+        Assert.Contains("€ 0,00", phone.Screen());
+        foreach (var box in new[] { "#1", "#2", "#3" }) await phone.Tap(box);
+        await phone.Tap("SEPA Lastschrift hinterlegen");
+        await phone.Type("IBAN", "DE02120300000000202051");
+        await phone.Type("Kontoinhaber_in", "Erika Mustermann");
+        await phone.Tap("#1");
+        await phone.Tap("Speichern");
+        await phone.Tap("Abo kostenpflichtig bestellen");
+
+        Assert.Contains("== TicketUebersichtView ==", phone.Screen());
+        Assert.Contains("Erika Mustermann", phone.Screen()); // the new ticket's holder
+        var vertrag = Assert.Single(app.Server.State.Contracts);
+        Assert.Equal(("Schülerabo", 0), (vertrag.Item.ProduktBeschreibung, vertrag.RestPreisInCent));
+    }
+
     /// <summary>The app started as a user who logged in before and whose profile the server holds, on the Tickets tab with its catalogue.</summary>
     private static async Task<RunningApp> SignedInWithProfile()
     {

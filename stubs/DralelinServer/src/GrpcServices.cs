@@ -376,7 +376,10 @@ public sealed class WarenkorbServiceImpl(ServerState s) : WarenkorbService.Waren
         if (cart.Payment?.Psp != null && s.PaymentMethods.All(m => m.Method.Id != cart.Payment.Psp.PaymentMethodId || m.Method.StateType != "ACTIVE" || m.Kundennummer != Auth.KundennummerOf(account)))
             return "Die Zahlungsmethode ist nicht vorhanden oder nicht aktiv.";
         if (cart.Payment?.Sepa != null && !Abo.IbanGueltig(cart.Payment.Sepa.Iban)) return "Die IBAN ist ungültig.";
-        if (cart.Payment == null && (betrag > 0 || cart.AboAnlage != null)) return "Es wurde keine Zahlungsart angegeben.";
+        // a subscription needs a payment unless its voucher leaves nothing to pay
+        if (cart.Payment == null && (betrag > 0 || cart.AboAnlage != null && cart.WarenkorbItems.Any(i =>
+                ProduktAngebotService.Check(s, cart.AboAnlage.GutscheinCode, (int)(i.AboProduktAngebotId ?? 0), out _) is not { Result: GutscheinCheckResult.Verfuegbar, RestPreisInCent: 0 })))
+            return "Es wurde keine Zahlungsart angegeben.";
         if (cart.AboAnlage is { } anlage)
         {
             var beginn = anlage.AboGueltigAb?.ToDateTime().ToLocalTime();

@@ -41,7 +41,7 @@ namespace Prinevik.Mobile.Module.Abo.Features.AboCheckout
         private bool isTarifbestimmungenChecked;
         [ObservableProperty, NotifyPropertyChangedFor(nameof(CanPurchase))]
         private bool isDatenschutzChecked;
-        [ObservableProperty, NotifyPropertyChangedFor(nameof(HasSelectedSepaPayment))]
+        [ObservableProperty, NotifyPropertyChangedFor(nameof(HasSelectedSepaPayment), nameof(CanPurchase))]
         private SepaPayment? sepaPayment;
         [ObservableProperty, NotifyPropertyChangedFor(nameof(CanPurchase))]
         private bool isPaymentProcessPSP;
