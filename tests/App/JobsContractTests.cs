@@ -41,6 +41,36 @@ public class JobsContractTests
     }
 
     [Fact]
+    public async Task OfflineTheTabShowsThePopupAndGoesBackToTheStoredTickets()
+    {
+        var server = await DralelinServerHost.StartAsync(0, 0);
+        ServerData.AddContract(server.State, Kunde(server.State), 42, Monat.AddMonths(-2));
+        await using var app = await RunningApp.StartAsync(server, signedIn: (Login, Passwort));
+        Assert.True(await app.Phone.WaitFor("Erika Mustermann", TimeSpan.FromSeconds(10)), app.Phone.Screen());
+        await server.DisposeAsync();
+        app.Phone.Online = false;
+
+        await app.Phone.Tap("Vertrag");
+        Assert.Equal(["(popup)", "Internetverbindung erforderlich", "Aktualisieren Sie die Verträge, wenn Sie im Internet sind.", "[OK]"], Lines(app));
+        await app.Phone.Tap("OK");
+        Assert.Contains("Deutschland-Ticket\n  Erika Mustermann", app.Phone.Screen());
+        Assert.DoesNotContain("Sie haben derzeit keine Abonnements.", app.Phone.Screen());
+    }
+
+    [Fact]
+    public async Task APullOnAnEmptyListStillSaysThereAreNoContracts()
+    {
+        await using var server = await DralelinServerHost.StartAsync(0, 0);
+        Kunde(server.State);
+        await using var app = await RunningApp.StartAsync(server, signedIn: (Login, Passwort));
+        await app.Phone.Tap("Vertrag");
+        Assert.True(await app.Phone.WaitFor("Sie haben derzeit keine Abonnements.", TimeSpan.FromSeconds(10)), app.Phone.Screen());
+
+        await app.Phone.Refresh();
+        Assert.Contains("Sie haben derzeit keine Abonnements.", app.Phone.Screen());
+    }
+
+    [Fact]
     public async Task AContractOpensWithItsDataAndItsTicketOpensTheTicketsDetail()
     {
         await using var server = await DralelinServerHost.StartAsync(0, 0);

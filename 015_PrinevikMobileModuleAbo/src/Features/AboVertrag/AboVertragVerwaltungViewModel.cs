@@ -166,8 +166,8 @@ using AboVertragAnzeige = Models.AboVertragAnzeige;
 
                 if (Connectivity.Current.NetworkAccess != NetworkAccess.Internet)
                 {
-                    // Without internet, the popup is shown and the app navigates home. The account
-                    // is not stored and the data stays flagged for refresh.
+                    // Without internet, the popup is shown and the app navigates to the tickets tab.
+                    // The account is not stored and the data stays flagged for refresh.
                     await MainThread.InvokeOnMainThreadAsync(async () => await BackToTicketsWithPopup("Internetverbindung erforderlich", "Aktualisieren Sie die Verträge, wenn Sie im Internet sind."));
                     return;
                 }
@@ -249,11 +249,12 @@ using AboVertragAnzeige = Models.AboVertragAnzeige;
                 {
                     IsBusy = false;
                 }
-                // This runs on every exit path, including the offline return. HasNoAboVertragItems
-                // must be set before HasAboVertragItems. The change handler of the latter then
-                // recomputes the verified flags with both values already current.
+                // This runs on every exit path, including the offline return. The verified flags
+                // are recomputed from both values even when HasAboVertragItems did not change, as
+                // after a pull that cleared HasNoAboVertragItems on an empty list.
                 HasNoAboVertragItems = VertragItems.IsNullOrEmpty();
                 HasAboVertragItems = !HasNoAboVertragItems;
+                CheckForAccountVerification();
             }
         }
         
@@ -297,7 +298,7 @@ using AboVertragAnzeige = Models.AboVertragAnzeige;
             IsBusy = false;
             var popup = new PopupView(new PopupViewModel { PopupTitel = popupTitel, Message = message });
             await Shell.Current.CurrentPage.ShowPopupAsync(popup);
-            await Shell.Current.GoToAsync("///home");
+            await Shell.Current.GoToAsync("///nav/tickets");
         }
 
         private IList<AboVertragAnzeige> GetVertraege(AboDaten aboDaten)
