@@ -17,7 +17,7 @@ public class JobsProfileTests
     const string Login = "anna@example.org", Password = "Geheim123!";
 
     /// <summary>Anna logged in on this phone before; with a profile she is a customer on the server (her customer number came with it).</summary>
-    static async Task<(DralelinServerHost Server, RunningApp App, ServerAccount Account)> StartAsAnna(bool withProfile)
+    internal static async Task<(DralelinServerHost Server, RunningApp App, ServerAccount Account)> StartAsAnna(bool withProfile)
     {
         var server = await DralelinServerHost.StartAsync(0, 0);
         var account = new ServerAccount { Id = server.State.NextId(), LoginName = Login, Password = Password, Aktiviert = true, Vorname = "Anna", Nachname = "Muster" };
@@ -47,12 +47,16 @@ public class JobsProfileTests
         Assert.Contains("Anna Muster", profil);
         Assert.DoesNotContain("[Anmelden]", profil);
         Assert.Contains("Version 1.0.0", profil);
+        Assert.Contains("Zahlungsmethoden", profil);
         // the background check at the start took the customer number from the server into the stored account
         Assert.Equal(account.Kundennummer.ToString(), (await app.Phone.Services.GetRequiredService<IDataProvider>().GetStoredData<Account>())!.Kundennummer);
         foreach (var link in new[] { "Datenschutz", "AGB", "Impressum", "FAQ", "Kontakt" }) await app.Phone.Tap(link);
         Assert.Equal(["datenschutz", "agb", "impressum", "faq", "kontakt"], app.Phone.OpenedUrls.Select(url => url.Replace("https://www.verkehrsbetrieb.example/", "")));
         await app.Phone.Tap("Lizenzen");
         Assert.Contains("Diese App verwendet die folgenden Bibliotheken", app.Phone.Screen());
+        await app.Phone.Back();
+        await app.Phone.Tap("Zahlungsmethoden");
+        Assert.Contains("== Zahlungsmethoden ==", app.Phone.Screen());
         Assert.Empty(app.Phone.Errors);
     }
 
@@ -79,6 +83,7 @@ public class JobsProfileTests
         Assert.True(account.Deaktiviert);
         Assert.Null(server.State.Authenticate(Login, Password));
         Assert.Contains("[Anmelden]", app.Phone.Screen());
+        Assert.DoesNotContain("Zahlungsmethoden", app.Phone.Screen());
         Assert.Null(await app.Phone.Services.GetRequiredService<IDataProvider>().GetStoredData<Account>());
         Assert.Empty(app.Phone.Errors);
     }
@@ -90,6 +95,8 @@ public class JobsProfileTests
         await using var _ = server;
         await using var __ = app;
         await app.Phone.Tap("Profil");
+        // without a profile she is no customer yet: no payment methods
+        Assert.DoesNotContain("Zahlungsmethoden", app.Phone.Screen());
         await app.Phone.Tap("Profil bearbeiten");
         Assert.Contains("<1> Vorname: Anna", app.Phone.Screen());
         Assert.Contains("Deutschland", app.Phone.Screen());
@@ -113,6 +120,7 @@ public class JobsProfileTests
         Assert.Equal(("F", "DR", "Hauptstraße", "12345", "Musterstadt", "DE"), (account.Profil!.SalutationCode, account.Profil.TitleCode,
             account.Profil.Address.Street, account.Profil.Address.ZipCode, account.Profil.Address.Town, account.Profil.Address.CountryCode));
         Assert.NotNull(account.Kundennummer);
+        Assert.Contains("Zahlungsmethoden", app.Phone.Screen());
         await app.Phone.Tap("Anna Muster");
         Assert.Contains("Hauptstraße 12, 12345 Musterstadt", app.Phone.Screen());
         await app.Phone.Tap("Profildaten bearbeiten");

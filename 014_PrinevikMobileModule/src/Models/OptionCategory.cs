@@ -9,6 +9,6 @@ namespace Prinevik.Mobile.Module.Models
 		More,
 		Profile,
 		Checkout,
-		Sonstiges
+		Sonstiges = Profile
 	}
 }
