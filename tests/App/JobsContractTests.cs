@@ -183,7 +183,7 @@ public class JobsContractTests
         Assert.Equal(neu.Method.Id, vertrag.Zahlungsmittel.Psp.PaymentMethod.Id);
     }
 
-    static List<string> Lines(RunningApp app) => app.Phone.Screen().Split('\n').Select(line => line.Trim()).Where(line => line != "").ToList();
+    internal static List<string> Lines(RunningApp app) => app.Phone.Screen().Split('\n').Select(line => line.Trim()).Where(line => line != "").ToList();
 
     /// <summary>Tickets tab, Vertrag tab, the contract in the list: its detail.</summary>
     static async Task OpenContract(RunningApp app)

@@ -39,5 +39,5 @@ public class JobsPaymentMethodsTests
     }
 
     /// <summary>The page's lines without the tab bar's three tabs.</summary>
-    static List<string> Lines(RunningApp app) => app.Phone.Screen().Split('\n').Select(line => line.Trim()).Where(line => line != "").SkipLast(3).ToList();
+    static List<string> Lines(RunningApp app) => JobsContractTests.Lines(app)[..^3];
 }

@@ -249,12 +249,10 @@ using AboVertragAnzeige = Models.AboVertragAnzeige;
                 {
                     IsBusy = false;
                 }
-                // This runs on every exit path, including the offline return. The verified flags
-                // are recomputed from both values even when HasAboVertragItems did not change, as
-                // after a pull that cleared HasNoAboVertragItems on an empty list.
+                // This runs on every exit path, including the offline return. The change handlers
+                // of both flags recompute the verified flags, the latter's with both values current.
                 HasNoAboVertragItems = VertragItems.IsNullOrEmpty();
                 HasAboVertragItems = !HasNoAboVertragItems;
-                CheckForAccountVerification();
             }
         }
         
@@ -445,10 +443,18 @@ using AboVertragAnzeige = Models.AboVertragAnzeige;
         }
 
         /// <summary>
-        /// Both handlers recompute the combined flags. The guard is there because the new values
+        /// The handlers recompute the combined flags. The guard is there because the new values
         /// are compared with the old ones.
         /// </summary>
         partial void OnHasAboVertragItemsChanged(bool oldValue, bool newValue)
+        {
+            if (oldValue != newValue)
+            {
+                CheckForAccountVerification();
+            }
+        }
+
+        partial void OnHasNoAboVertragItemsChanged(bool oldValue, bool newValue)
         {
             if (oldValue != newValue)
             {
