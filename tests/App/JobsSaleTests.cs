@@ -135,7 +135,7 @@ public class JobsSaleTests
     }
 
     /// <summary>The app started as a user who logged in before and whose profile the server holds, on the Tickets tab with its catalogue.</summary>
-    private static async Task<RunningApp> SignedInWithProfile()
+    internal static async Task<RunningApp> SignedInWithProfile()
     {
         var app = await RunningApp.StartAsync(signedIn: ("erika@example.org", "Geheim1!"));
         lock (app.Server.State)

@@ -56,6 +56,29 @@ public class JobsTicketsTests
     }
 
     [Fact]
+    public async Task TheFirstSubscriptionANewAccountBuysIsListedWhenThePhoneStartsAgainWithoutConnection()
+    {
+        var app = await JobsSaleTests.SignedInWithProfile();
+        await app.Phone.Tap("Deutschland-Ticket");
+        await app.Phone.Tap("Fortsetzen");
+        await app.Phone.Tap("SEPA Lastschrift hinterlegen");
+        await app.Phone.Type("IBAN", "DE02120300000000202051");
+        await app.Phone.Type("Kontoinhaber_in", "Erika Mustermann");
+        await app.Phone.Tap("#1");
+        await app.Phone.Tap("Speichern");
+        foreach (var box in new[] { "#1", "#2", "#3" }) await app.Phone.Tap(box);
+        await app.Phone.Tap("Abo kostenpflichtig bestellen");
+        var gekauft = Tickets(app);
+        Assert.Contains("Deutschland-Ticket\n  Erika Mustermann", gekauft);
+        await app.DisposeAsync(); // the server goes with it
+
+        await using var again = await RunningApp.StartAsync(app.Server, folder: app.Folder);
+        again.Phone.Online = false;
+        await again.Phone.Refresh();
+        Assert.Equal(gekauft, Tickets(again));
+    }
+
+    [Fact]
     public async Task LoggedOutTheTabOffersTheLoginAfterWhichItListsTheTickets()
     {
         await using var server = await ServerWithContract();

@@ -252,6 +252,8 @@ public sealed class TicketHandler : ITicketHandler
     /// <summary>
     /// Relies on data and aboDaten from an earlier GetBerechtigungenForAccount call; before that
     /// call data is null, the resulting exception is caught and logged, and nothing is stored.
+    /// When data is not among aboDaten (the last load found no online ticket and kept the offline
+    /// list), it is added to them, so the bought tickets are written with the stored ones.
     /// </summary>
     public void AddTickets(Prinevik.Mobile.Models.Account account, IList<AboTicket> tickets)
     {
@@ -270,8 +272,9 @@ public sealed class TicketHandler : ITicketHandler
                     Tickets = new List<AboTicket>(testTickets)
                 });
             }
+            if (!aboDaten.Contains(data)) aboDaten.Add(data);
             // Rewrites the whole device store, replacing all stored data with the current
-            // aboDaten.
+            // aboDaten, which now hold the bought tickets too.
             InsertAboDataInDatabase(aboDaten, account);
         }
         catch (Exception ex)
