@@ -275,9 +275,19 @@ public static class EnumerableExtensions
         Assert.NotNull(list, nameof(list));
         Assert.NotNull(comparer, nameof(comparer));
 
-        // Gives the element before the first match. When the item is absent, the whole sequence is
-        // taken, so the last element is returned, not default.
-        return list.TakeWhile(x => !comparer.Equals(item, x)).LastOrDefault();
+        // Gives the element before the first match. When the item is absent, default is returned.
+        T? previous = default;
+        foreach (var x in list)
+        {
+            if (comparer.Equals(item, x))
+            {
+                return previous;
+            }
+
+            previous = x;
+        }
+
+        return default;
     }
 
     /// <summary>
