@@ -7,7 +7,7 @@ namespace Briraria.Collections;
 
 public class ObservableCollectionEx<T> : ObservableCollection<T>, ICollectionEx<T>
 {
-    private bool notifyCollectionChanged;
+    private bool notifyCollectionChanged = true;
 
     /// <summary>
     /// Per-item notifications are suppressed while adding, and a single Reset is raised afterwards.
