@@ -99,6 +99,7 @@ public class SerializableDictionary<TKey, TValue> : Dictionary<TKey, TValue>, IX
         // An empty element has no children and no end tag, so the dictionary is left unchanged.
         if (reader.IsEmptyElement)
         {
+            reader.Read();
             return;
         }
 
