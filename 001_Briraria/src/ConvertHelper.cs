@@ -36,13 +36,13 @@ public static class ConvertHelper
         samId[0x05] = (byte)(orgId >> 8); // Upper-Byte der Organisationskennung
         samId[0x06] = (byte)orgId; // Lower-Byte der Organisationskennung
 
-        // Any other length, or a number that does not fit into an int, leaves the last three bytes
+        // Any other length, or a number that cannot be read, leaves the last three bytes
         // as zero.
         if (nummer.Length == 20)
         {
             try
             {
-                int intSamId = Convert.ToInt32(nummer.Substring(0, 18), CultureInfo.InvariantCulture);
+                long intSamId = Convert.ToInt64(nummer.Substring(0, 18), CultureInfo.InvariantCulture);
                 // Only the low 24 bits of the parsed number are stored, most significant byte
                 // first.
                 samId[0x07] = (byte)((intSamId >> 16) & 0xFF);
