@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -118,7 +119,10 @@ namespace Briraria
                 wMilliseconds = (ushort)newDateTime.Millisecond
             };
 
-            NativeMethods.Win32SetSystemTime(ref systemtime);
+            if (!NativeMethods.Win32SetSystemTime(ref systemtime))
+            {
+                throw new Win32Exception(Marshal.GetLastWin32Error());
+            }
         }
 
         public static int GetMaximumDaysOfMonth(DateTime inputDate)
