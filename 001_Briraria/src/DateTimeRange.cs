@@ -291,6 +291,8 @@ namespace Briraria
             var toString = reader.GetAttribute("to");
             Assert.NotNull(toString, nameof(toString));
             this.to = DateTime.FromBinary(long.Parse(toString, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture));
+
+            reader.Skip();
         }
 
         public void WriteXml(XmlWriter writer)
