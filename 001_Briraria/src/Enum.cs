@@ -33,7 +33,7 @@ public static class Enum<TEnum> where TEnum : struct, System.Enum
 		// flag helpers suit only enums whose values fit in an int.
 		var appendToInt = Convert.ToInt32(appendTo, CultureInfo.InvariantCulture);
 		var toAppendInt = Convert.ToInt32(toAppend, CultureInfo.InvariantCulture);
-		appendTo = (TEnum)(object)(toAppendInt | appendToInt);
+		appendTo = (TEnum)Enum.ToObject(typeof(TEnum), toAppendInt | appendToInt);
 	}
 
 	/// <summary>
