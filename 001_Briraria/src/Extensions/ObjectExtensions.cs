@@ -56,6 +56,7 @@ public static class ObjectExtensions
         // instance is written and returned.
         if (currentType.IsValueType && newType.IsValueType)
         {
+            if (currentType.IsEnum && newType.IsEnum) return Enum.ToObject(newType, currentObject);
             if (newObjectInstance != null)
             {
                 SetEnumFields(currentObject, currentType, newObjectInstance, newType, visitedObjects);
@@ -77,6 +78,8 @@ public static class ObjectExtensions
         {
             SetProperties(currentObject, currentType, newObjectInstance, newType, visitedObjects);
         }
+
+        visitedObjects.RemoveAt(visitedObjects.Count - 1);
 
         return newObjectInstance;
     }
@@ -145,9 +148,11 @@ public static class ObjectExtensions
     {
         var ret = new ArrayList();
 
-        // The first generic argument gives the element type, else the array element type; a
-        // non-generic, non-array target fails the assertion.
-        var elementType = newType.GetGenericArguments().Length != 0 ? newType.GetGenericArguments()[0] : newType.GetElementType();
+        // Dictionaries take key/value pairs as elements; otherwise the first generic argument gives
+        // the element type, else the array element type; a non-generic, non-array target fails the assertion.
+        var elementType = newType.GetGenericArguments().Length == 2 && newType.GetInterface("IDictionary`2") != null
+                              ? typeof(KeyValuePair<,>).MakeGenericType(newType.GetGenericArguments())
+                              : newType.GetGenericArguments().Length != 0 ? newType.GetGenericArguments()[0] : newType.GetElementType();
 
         Assert.NotNull(elementType);
 
