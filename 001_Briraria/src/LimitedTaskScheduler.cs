@@ -45,24 +45,29 @@ namespace Briraria
 		{
 			lock (tasks)
 			{
-				// do not accept task if maximum task count is exceeded.
-				if (tasks.Count >= maxTaskCount)
+				tasks.Add(task);
+
+				// if maximum task count is exceeded, the task waits until a running task frees a slot.
+				if (tasks.Count > maxTaskCount)
 				{
 					return;
 				}
-
-				tasks.Add(task);
 
 				// queue new thread
 				ThreadPool.UnsafeQueueUserWorkItem(_ =>
 																					{
 																						// The task is removed only after it finishes,
 																						// freeing a slot for the next queued task.
-																						TryExecuteTask(task);
-
-																						lock (tasks)
+																						Task next = task;
+																						while (next != null)
 																						{
-																							tasks.Remove(task);
+																							TryExecuteTask(next);
+
+																							lock (tasks)
+																							{
+																								tasks.Remove(next);
+																								next = tasks.Count >= maxTaskCount ? tasks[maxTaskCount - 1] : null;
+																							}
 																						}
 																					}, null);
 			}
