@@ -107,11 +107,15 @@ namespace Briraria
 				return !other.hasValue; // return true if other has no value
 			}
 
+			if (!other.hasValue)
+			{
+				return false;
+			}
+
 			// value == null?
 			if (value is null)
 			{
-				// Only other's value is checked, so an empty other with a default null value
-				// compares equal to a Maybe holding null.
+				// Both have values here, so a null value equals only another null value.
 				return other.value is null;
 			}
 
