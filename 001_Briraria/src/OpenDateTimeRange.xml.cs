@@ -29,6 +29,7 @@ public partial struct OpenDateTimeRange : IXmlSerializable
 		{
 			to = DateTime.FromBinary(long.Parse(attribute2, CultureInfo.InvariantCulture));
 		}
+		reader.Skip();
 	}
 
 	public void WriteXml(XmlWriter writer)
