@@ -220,11 +220,10 @@ namespace Briraria
 
 			Type argumentType = typeof(TArg);
 
-			// Only the first parameter is compared, so a constructor with further parameters also
-			// matches, and Invoke then fails on the argument count.
+			// Only constructors with exactly one parameter of the argument type match.
 			ConstructorInfo ctorInfo =
 							(from ci in type.GetTypeInfo().DeclaredConstructors
-							 where ci.GetParameters().FirstOrDefault()?.ParameterType == argumentType
+							 where ci.GetParameters().Length == 1 && ci.GetParameters()[0].ParameterType == argumentType
 							 select ci).FirstOrDefault();
 
 			if (ctorInfo == null)
