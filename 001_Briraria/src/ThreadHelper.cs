@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.ExceptionServices;
 using System.Runtime.Versioning;
 using System.Threading;
 using Briraria.Diagnostics;
@@ -24,16 +25,28 @@ namespace Briraria
 
 			using (var resetEvent = new AutoResetEvent(false))
 			{
+				ExceptionDispatchInfo error = null;
 				var thread = new Thread(() =>
 				{
-					// If the action throws, Set is never reached and the calling thread waits
-					// forever.
-					action();
-					resetEvent.Set();
+					// If the action throws, the exception is captured and rethrown on the
+					// calling thread.
+					try
+					{
+						action();
+					}
+					catch (Exception ex)
+					{
+						error = ExceptionDispatchInfo.Capture(ex);
+					}
+					finally
+					{
+						resetEvent.Set();
+					}
 				});
 				thread.SetApartmentState(ApartmentState.STA);
 				thread.Start();
 				resetEvent.WaitOne();
+				error?.Throw();
 			}
 		}
 		#pragma warning restore CA1416
