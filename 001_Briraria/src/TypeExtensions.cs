@@ -189,9 +189,11 @@ public static class TypeExtensions
 			var i = 0;
 			foreach (var parameter in method.GetParameters())
 			{
-				// Types must match exactly, so a derived type, a boxed int for a long parameter,
-				// or a null argument (GetType throws) never matches.
-				if (parameter.ParameterType != parameters[i].GetType())
+				// Types must match exactly, so a derived type or a boxed int for a long parameter
+				// never matches; a null argument matches any parameter that accepts null.
+				if (parameters[i] is null
+					? (parameter.ParameterType.IsValueType && !parameter.ParameterType.IsNullableType())
+					: (parameter.ParameterType != parameters[i].GetType()))
 				{
 					break;
 				}
