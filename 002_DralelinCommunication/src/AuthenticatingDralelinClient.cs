@@ -314,7 +314,7 @@ public class AuthenticatingDralelinClient : IDralelinClient
 
     /// <summary>
     /// Adds the <see cref="NameValueCollection"/> of this <see cref="AuthenticatingDralelinClient"/> to the given <paramref name="headers"/>.
-    /// If <paramref name="headers"/> already contain a mandant id, all attached headers except the mandant id are added;
+    /// If <paramref name="headers"/> already contain a mandant id, the attached headers other than the mandant id whose keys are not yet present are added;
     /// otherwise only the attached headers whose keys are not yet present in <paramref name="headers"/> are added.
     /// </summary>
     /// <param name="headers">The headers to attach the <see cref="AuthenticatingDralelinClient"/>s to. Can't be <c>null</c>.</param>
@@ -324,11 +324,11 @@ public class AuthenticatingDralelinClient : IDralelinClient
         lock (attachedHeaders)
         {
             // A mandant id supplied by the caller takes precedence, and the attached mandant id is
-            // left out. All other attached headers are still added in this branch, even when the
-            // caller already has the same key.
+            // left out. Other attached headers are only added when the caller does not already
+            // have the same key.
             if (headers.AllKeys.Contains(DralelinHeaderKey.MandantId.ToString()))
             {
-                var filteredHeaders = attachedHeaders.Where(k => k.Item1.Equals(DralelinHeaderKey.MandantId.ToString(), StringComparison.Ordinal) is false);
+                var filteredHeaders = attachedHeaders.Where(k => k.Item1.Equals(DralelinHeaderKey.MandantId.ToString(), StringComparison.Ordinal) is false && headers.AllKeys.Contains(k.Item1) is false);
                 headers.Add(filteredHeaders);
             }
             else
