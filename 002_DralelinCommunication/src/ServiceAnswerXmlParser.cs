@@ -132,7 +132,7 @@ namespace Dralelin.Communication
 		{
 			Assert.NotNull(serializedException, nameof(serializedException));
 
-			if (serializedException.ExceptionCode==null || serializedException.ExceptionType == null)
+			if (serializedException.ExceptionCode==null || serializedException.ExceptionType == null || serializedException.CodeType == null)
 				return null;
 
 			var codeType = Type.GetType(serializedException.CodeType);
@@ -150,8 +150,13 @@ namespace Dralelin.Communication
 				return null;
 			}
 
-			// Enum.Parse throws if the code is not a name or number of that enum.
-			return (Enum) Enum.Parse(codeType, code);
+			// Returns null if the code is not a name or number of that enum.
+			if (!Enum.TryParse(codeType, code, out object? parsedCode) || parsedCode == null)
+			{
+				Log.Error("Code des Exceptioncodes nicht bekannt: " + code);
+				return null;
+			}
+			return (Enum) parsedCode;
 		}
 	}
 }
