@@ -94,11 +94,11 @@ public sealed class ProgressableStreamContent : HttpContent
     /// <inheritdoc />
     protected override bool TryComputeLength(out Int64 length)
     {
-        // Always returns true, reporting length 0 for an unknown length instead of falling back to
+        // Returns false for an unknown length, reporting length 0, so the request falls back to
         // chunked transfer.
         length = content.Headers.ContentLength.GetValueOrDefault();
 
-        return true;
+        return content.Headers.ContentLength.HasValue;
     }
 
     /// <inheritdoc />
