@@ -120,7 +120,9 @@ namespace Dralelin.Communication.Standard.Connections
                     }
                 }
 
-                if (chain != null)
+                if (chain != null
+                    && (policyErrors & SslPolicyErrors.RemoteCertificateNameMismatch) == 0
+                    && ChainElementsAreValid(chain))
                 {
                     // check if the thumbprints of a chain's root certificate is configured
                     foreach (var element in chain.ChainElements)
@@ -162,6 +164,26 @@ namespace Dralelin.Communication.Standard.Connections
             }
 
             return validationResult;
+        }
+
+        private static bool ChainElementsAreValid(X509Chain chain)
+        {
+            const X509ChainStatusFlags allowed = X509ChainStatusFlags.UntrustedRoot
+                | X509ChainStatusFlags.PartialChain
+                | X509ChainStatusFlags.RevocationStatusUnknown
+                | X509ChainStatusFlags.OfflineRevocation
+                | X509ChainStatusFlags.NotTimeValid;
+
+            foreach (var element in chain.ChainElements)
+            {
+                foreach (var status in element.ChainElementStatus)
+                {
+                    if ((status.Status & ~allowed) != 0)
+                        return false;
+                }
+            }
+
+            return true;
         }
 
         private static DateTime GetCertificateExpirationDate(X509Certificate certificate)
