@@ -95,8 +95,8 @@ namespace Dralelin.AccessControl
                 && MobilesTerminalLogin == other.MobilesTerminalLogin
                 && Level == other.Level;
 
-            // Counts own children that have an equal child in the other list; duplicates or extra
-            // children on the other side are not detected, so equality is not symmetric.
+            // Counts own children that have an equal child in the other list and requires both
+            // lists to have the same number of children.
             if (isProcessEquals && Children != null && other.Children != null)
             {
                 var equalCount = 0;
@@ -107,7 +107,7 @@ namespace Dralelin.AccessControl
                         equalCount++;
                     }
                 });
-                isChildEquals = Children.Count == equalCount;
+                isChildEquals = Children.Count == equalCount && Children.Count == other.Children.Count;
             }
             else
             {
@@ -120,8 +120,8 @@ namespace Dralelin.AccessControl
         }
 
         /// <summary>
-        /// Includes UIGroup and the Children list reference, neither of which Equals compares, so
-        /// equal objects can hash differently.
+        /// Combines the fields that Equals compares and the number of children, so equal objects
+        /// hash alike.
         /// </summary>
         public override int GetHashCode()
         {
@@ -134,8 +134,7 @@ namespace Dralelin.AccessControl
             hash.Add(ParentId);
             hash.Add(Level);
             hash.Add(MobilesTerminalLogin);
-            hash.Add(UIGroup);
-            hash.Add(Children);
+            hash.Add(Children?.Count);
             return hash.ToHashCode();
         }
 
