@@ -33,6 +33,6 @@ public abstract class BuchungskreisStringCodeLongTextEntity:StringCodeLongTextEn
 
 			return false;
 		}
-		public override int GetHashCode() => HashCode.Combine<string, string, int, Type>(Code, Description, BuchungsKreisId, GetType());
+		public override int GetHashCode() => HashCode.Combine<int, int, Type>(Code == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(Code), BuchungsKreisId, GetType());
 	#endregion Implement IEquatable<BuchungskreisStringCodeLongTextEntity>
 }
