@@ -50,6 +50,6 @@ public abstract class CodeLongTextDbEntity<TCode>:DbEntity<TCode>,IEquatable<Cod
 
 			return false;
 		}
-		public override int GetHashCode() => HashCode.Combine<TCode, string, Type>(this.Code, this.Description, this.GetType());
+		public override int GetHashCode() => HashCode.Combine<TCode, Type>(this.Code, this.GetType());
 	#endregion Implement IEquatable<CodeLongTextDbEntity<TCode>>
 }
