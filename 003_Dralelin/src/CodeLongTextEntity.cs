@@ -47,6 +47,6 @@ public class CodeLongTextEntity<TCode>:IEquatable<CodeLongTextEntity<TCode>>,ICo
 
 			return false;
 		}
-		public override int GetHashCode() => HashCode.Combine<TCode, string, Type>(this.Code, this.Description, this.GetType());
+		public override int GetHashCode() => HashCode.Combine<TCode, Type>(this.Code, this.GetType());
 	#endregion Implement IEquatable<CodeLongTextEntity<TCode>>
 }
