@@ -682,8 +682,12 @@ namespace Dralelin.DataTransferObjects.Modules.Scheduler
                 }
                 else
                 {
-                    // Rounds up to the next boundary, which may fall after the stop time.
+                    // Rounds up to the next boundary; past the stop time it moves to tomorrow's start.
                     nextCall = callNow.AddMinutes(Cyclic - deltaMinuten);
+                    if (nextCall > endTime)
+                    {
+                        nextCall = startTime.AddDays(1);
+                    }
                 }
             }
             return nextCall;
