@@ -74,10 +74,9 @@ namespace Dralelin.Desktop.Modules.WlDienstplan.Helper
                 // midnight gives "2530". dienstDate's own time of day is subtracted too.
                 var differenz = startOrEndDate - dienstDate;
                 hastusTime = ((int)differenz.TotalHours).ToString() + differenz.Minutes.ToString("00", CultureInfo.CurrentCulture);
-                // A three-digit result is padded at the end; note this turns "930" into "9300",
-                // not "0930".
+                // A three-digit result is padded at the front, so "930" becomes "0930".
                 if (hastusTime.Length == 3)
-                    hastusTime += "0";
+                    hastusTime = "0" + hastusTime;
             }
             else
             {
