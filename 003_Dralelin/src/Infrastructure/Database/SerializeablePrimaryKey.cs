@@ -84,7 +84,7 @@ namespace Dralelin.Infrastructure.Database
             HashCode hashCodeBuilder = new HashCode();
             Parameters.ForEach(p =>
             {
-                hashCodeBuilder.Add(p.ParameterName);
+                hashCodeBuilder.Add(p.ParameterName, StringComparer.OrdinalIgnoreCase);
                 hashCodeBuilder.Add(p.Value);
             });
             return hashCodeBuilder.ToHashCode();
