@@ -494,7 +494,7 @@ public sealed class MtFileSchema
     public int CopyFromUserId { get; set; }
 
     /// <summary>
-    /// Guards the two counter updates in StopDownload.
+    /// Guards the counter updates in StartDownload and StopDownload.
     /// </summary>
     [XmlIgnore]
     private readonly object sync = new object();
@@ -560,7 +560,10 @@ public sealed class MtFileSchema
     /// </summary>
     public void StartDownload()
     {
-        Interlocked.Increment(ref activeDownloadCount);
+        lock (sync)
+        {
+            Interlocked.Increment(ref activeDownloadCount);
+        }
     }
 
     /// <summary>
