@@ -34,12 +34,13 @@ public class Abteilung : DbEntity, IIdentifyable<int>, IEquatable<Abteilung>, IC
     #region ICloner<Abteilung>
 
     /// <summary>
-    /// The client id is not copied, so a clone has MandantId 0.
+    /// The client id is copied, so a clone keeps its MandantId.
     /// </summary>
     public Abteilung DeepClone()
         => new Abteilung
         {
             Id           = Id,
+            MandantId    = MandantId,
             Bezeichnung  = Bezeichnung,
             Beschreibung = Beschreibung,
         };
