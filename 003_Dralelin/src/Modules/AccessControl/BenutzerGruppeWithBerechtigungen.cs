@@ -100,7 +100,7 @@ namespace Dralelin.Modules.AccessControl
             return new BenutzerGruppeWithBerechtigungen
             {
                 Berechtigungen = this.Berechtigungen.ConvertAll(b => b.DeepClone()),
-                Gruppe = this.Gruppe.DeepClone(),
+                Gruppe = this.Gruppe?.DeepClone(),
                 Parent = this.Parent?.DeepClone()
             };
         }
