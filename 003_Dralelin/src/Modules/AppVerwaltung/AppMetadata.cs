@@ -147,15 +147,14 @@ public sealed class AppMetadata : DbEntity, IEquatable<AppMetadata>, ICloner<App
     public override string ToString() => $"{DisplayName} ({VersionName})";
 
     /// <summary>
-    /// Contains fields that equality leaves out and hashes the arrays by reference, so equal
-    /// objects can hash differently; do not use it as a dictionary key on that basis.
+    /// Uses only fields that equality compares and hashes the arrays by content, so equal
+    /// objects hash alike.
     /// </summary>
     public override int GetHashCode()
     {
         var hash = new HashCode();
 
-        hash.Add(RV);
-        hash.Add(DbOperation);
+        foreach (var b in RV) hash.Add(b);
         hash.Add(PackageName);
         hash.Add(DisplayName);
         hash.Add(Type);
@@ -169,7 +168,7 @@ public sealed class AppMetadata : DbEntity, IEquatable<AppMetadata>, ICloner<App
         hash.Add(VersionName);
         hash.Add(Icon);
         hash.Add(IconFileExtension);
-        hash.Add(Dependencies);
+        hash.Add(Dependencies.Length);
         hash.Add(SortOrder);
         hash.Add(ChangeDate);
 
