@@ -115,9 +115,11 @@ public sealed class BerichtVersandConfig : DbEntity, ICloner<BerichtVersandConfi
     hash.Add(GueltigBis);
     hash.Add(LastExport);
     hash.Add(EmailVorlage);
-    // The lists are added as objects, so their own hash is used, not their contents.
-    hash.Add(EmailVerteilerGruppen);
-    hash.Add(AdditionalConfigs);
+    // The lists are added element by element in order, so their contents are hashed.
+    if (EmailVerteilerGruppen != null)
+      foreach (var gruppe in EmailVerteilerGruppen) hash.Add(gruppe);
+    if (AdditionalConfigs != null)
+      foreach (var config in AdditionalConfigs) hash.Add(config);
 
     return hash.ToHashCode();
   }
