@@ -1,3 +1,4 @@
+using System.Collections;
 using System.ComponentModel.DataAnnotations;
 using System.Xml.Serialization;
 using Dralelin.Infrastructure.Database;
@@ -269,15 +270,14 @@ public sealed class DokumentFile : DbEntity, IEquatable<DokumentFile>, ICloner<D
     }
 
     /// <summary>
-    /// RV is hashed but not compared in Equals, so equal files with different RV instances can give
-    /// different hashes. byte[] arrays hash by reference here.
+    /// RV is not compared in Equals and is therefore not hashed. Data is hashed by content, matching
+    /// Equals.
     /// </summary>
     public override int GetHashCode()
     {
         unchecked
         {
             var hashCode = 1845024932;
-            hashCode = hashCode * -1521134295 + EqualityComparer<byte[]>.Default.GetHashCode(RV);
             hashCode = hashCode * -1521134295 + DbOperation.GetHashCode();
             hashCode = hashCode * -1521134295 + MandantId.GetHashCode();
             hashCode = hashCode * -1521134295 + Id.GetHashCode();
@@ -294,7 +294,7 @@ public sealed class DokumentFile : DbEntity, IEquatable<DokumentFile>, ICloner<D
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Extension);
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(FullFileName);
             hashCode = hashCode * -1521134295 + FileType.GetHashCode();
-            hashCode = hashCode * -1521134295 + EqualityComparer<byte[]>.Default.GetHashCode(Data);
+            hashCode = hashCode * -1521134295 + StructuralComparisons.StructuralEqualityComparer.GetHashCode(Data);
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Barcode);
             hashCode = hashCode * -1521134295 + FileDataLocation.GetHashCode();
             return hashCode;
