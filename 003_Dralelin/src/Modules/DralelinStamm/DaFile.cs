@@ -199,7 +199,7 @@ public sealed class DaFile : DbEntity, ICloner<DaFile>, IEquatable<DaFile>, IHas
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(this.FileName);
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(this.FileExtension);
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(this.FileType);
-            hashCode = hashCode * -1521134295 + EqualityComparer<byte[]>.Default.GetHashCode(this.FileData);
+            hashCode = hashCode * -1521134295 + (this.FileData is null ? 0 : this.FileData.Length.GetHashCode());
             hashCode = hashCode * -1521134295 + this.FileDataLength.GetHashCode();
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(this.Beschreibung);
             return hashCode;
