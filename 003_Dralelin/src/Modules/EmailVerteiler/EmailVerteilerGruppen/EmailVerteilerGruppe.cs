@@ -102,8 +102,8 @@ public sealed class EmailVerteilerGruppe : DbEntity, Briraria.ICloner<EmailVerte
     /// <inheritdoc />
     public override int GetHashCode()
     {
-        // The lists go in by reference, so two equal groups with separate list instances usually
-        // hash differently.
-        return HashCode.Combine(Id, MandantId, Bezeichnung, Beschreibung, EmailVerteilerEmpfaenger, BenutzerGruppen);
+        // The lists go in by their element count, so two equal groups with separate list instances
+        // hash alike.
+        return HashCode.Combine(Id, MandantId, Bezeichnung, Beschreibung, EmailVerteilerEmpfaenger?.Count, BenutzerGruppen?.Count);
     }
 }
