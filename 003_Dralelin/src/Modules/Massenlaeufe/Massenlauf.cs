@@ -82,7 +82,7 @@ public sealed class Massenlauf
     /// Massenlauf, der durch den neu angelegten storniert werden soll
     /// </summary>
     [Column("StornierterMassenlauf_Id")]
-    [ForeignKey("Massenlauf")]
+    [ForeignKey("StornierterMassenlauf")]
     public int? StornierterMassenlaufId { get; set; }
 
     /// <summary>
