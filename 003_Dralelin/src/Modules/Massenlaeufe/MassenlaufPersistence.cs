@@ -1,5 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
+using System.Xml.Serialization;
 using Briraria.Domain.Annotations;
 
 namespace Dralelin.Modules.Massenlaeufe;
@@ -117,8 +118,11 @@ public class MassenlaufContainerLauf
     /// Self-reference to the storno run that belongs to this run.
     /// </summary>
     [Column("MassenlaufContainerStornoLauf_Id")]
-    [ForeignKey(nameof(MassenlaufContainerLauf))]
+    [ForeignKey(nameof(StornoContainerLauf))]
     public int? StornoContainerLaufId { get; set; }
+
+    [XmlIgnore]
+    public MassenlaufContainerLauf StornoContainerLauf { get; set; }
 
     /// <summary>
     /// Retries counts attempts already made, while AllowedRetries is the limit taken from the
