@@ -97,7 +97,7 @@ namespace Dralelin.Modules.MobileTerminal
 
                 sb.AppendLine("Stammdaten-Status:");
 
-                var warningResults = WarningCheckResults.ToArray();
+                var warningResults = WarningCheckResults?.ToArray() ?? Array.Empty<VersionWatchFileStatus>();
                 if (warningResults.Length > 0)
                 {
                     sb.AppendLine("Es sind aktuellere Stammdaten verfügbar für:");
@@ -105,7 +105,7 @@ namespace Dralelin.Modules.MobileTerminal
                         AppendFileStatus(result, sb);
                 }
 
-                var errors = ErrorCheckResults.ToArray();
+                var errors = ErrorCheckResults?.ToArray() ?? Array.Empty<VersionWatchFileStatus>();
                 if (errors.Length > 0)
                 {
                     sb.AppendLine("Folgende Stammdaten sind veraltet:");
@@ -150,7 +150,7 @@ namespace Dralelin.Modules.MobileTerminal
             get
             {
                 var status = StatusFlag.Ok;
-                foreach (var entry in NegativeCheckResults)
+                foreach (var entry in NegativeCheckResults ?? Enumerable.Empty<VersionWatchFileStatus>())
                 {
                     if (entry.Status == StatusFlag.Error)
                         status = StatusFlag.Error;
@@ -171,18 +171,31 @@ namespace Dralelin.Modules.MobileTerminal
             if (other == null)
                 return false;
 
+            if (NegativeCheckResults == null || other.NegativeCheckResults == null)
+                return NegativeCheckResults == other.NegativeCheckResults;
+
             return NegativeCheckResults.SequenceEqual(other.NegativeCheckResults);
         }
 
         public override int GetHashCode()
         {
             var hashCode = -263971597;
-            hashCode = hashCode * -1521134295 + EqualityComparer<List<VersionWatchFileStatus>?>.Default.GetHashCode(NegativeCheckResults);
-            hashCode = hashCode * -1521134295 + EqualityComparer<IEnumerable<VersionWatchFileStatus>?>.Default.GetHashCode(ErrorCheckResults);
-            hashCode = hashCode * -1521134295 + EqualityComparer<IEnumerable<VersionWatchFileStatus>?>.Default.GetHashCode(WarningCheckResults);
+            hashCode = hashCode * -1521134295 + SequenceHash(NegativeCheckResults);
+            hashCode = hashCode * -1521134295 + SequenceHash(ErrorCheckResults);
+            hashCode = hashCode * -1521134295 + SequenceHash(WarningCheckResults);
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(ErrorMessage);
             hashCode = hashCode * -1521134295 + Status.GetHashCode();
             return hashCode;
+        }
+
+        private static int SequenceHash(IEnumerable<VersionWatchFileStatus>? items)
+        {
+            if (items == null)
+                return 0;
+            var hash = 17;
+            foreach (var item in items)
+                hash = hash * 31 + (item?.GetHashCode() ?? 0);
+            return hash;
         }
 
         public static bool operator ==(VersionWatchStatus? status1, VersionWatchStatus? status2) =>
