@@ -213,7 +213,7 @@ namespace Dralelin.Modules.Monitor
         /// result is Ok.
         /// </summary>
         [XmlIgnore]
-        public StatusFlag SamStatus => Sams?.Select(s => s.Status).Max() ?? StatusFlag.Ok;
+        public StatusFlag SamStatus => Sams?.Select(s => s.Status).DefaultIfEmpty(StatusFlag.Ok).Max() ?? StatusFlag.Ok;
 
         /// <summary>
         /// Multiline text with SAM status information including validity and status flags.
