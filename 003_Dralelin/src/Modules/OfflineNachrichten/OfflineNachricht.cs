@@ -143,15 +143,15 @@ public sealed class OfflineNachricht : IEquatable<OfflineNachricht>, ICloner<Off
     }
 
     /// <summary>
-    /// GruppenIds is hashed by list reference while Equals compares contents, so equal messages
-    /// with separate lists may hash differently. Arithmetic runs unchecked and may overflow.
+    /// GruppenIds is hashed by its contents in order, matching Equals. Arithmetic runs unchecked
+    /// and may overflow.
     /// </summary>
     public override int GetHashCode()
     {
         int hashCode = 502348113;
         hashCode = hashCode * -1521134295 + Id.GetHashCode();
         hashCode = hashCode * -1521134295 + MandantId.GetHashCode();
-        hashCode = hashCode * -1521134295 + EqualityComparer<List<int>>.Default.GetHashCode(GruppenIds);
+        hashCode = hashCode * -1521134295 + (GruppenIds?.Aggregate(17, (h, id) => h * 31 + id) ?? 0);
         hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Betreff);
         hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Text);
         hashCode = hashCode * -1521134295 + ErstellungsZeit.GetHashCode();
