@@ -210,8 +210,14 @@ namespace Dralelin.Modules.OfflineNachrichten
                 int hashCode = 502348113;
                 hashCode = (hashCode * -1521134295) + this.Id.GetHashCode();
                 hashCode = (hashCode * -1521134295) + this.MandantId.GetHashCode();
-                // The default comparer hashes the list by reference, not by its contents.
-                hashCode = (hashCode * -1521134295) + EqualityComparer<List<int>>.Default.GetHashCode(this.GruppenIds);
+                // The list is hashed by its contents in order, matching Equals.
+                if (this.GruppenIds != null)
+                {
+                    foreach (int gruppenId in this.GruppenIds)
+                    {
+                        hashCode = (hashCode * -1521134295) + gruppenId.GetHashCode();
+                    }
+                }
                 hashCode = (hashCode * -1521134295) + EqualityComparer<string>.Default.GetHashCode(this.Betreff);
                 hashCode = (hashCode * -1521134295) + EqualityComparer<string>.Default.GetHashCode(this.Text);
                 hashCode = (hashCode * -1521134295) + this.ErstellungsZeit.GetHashCode();
