@@ -126,8 +126,8 @@ public sealed class Auftrag : IDatenBroadcasterEntity, IEquatable<Auftrag>, Brir
         hashCode = hashCode * -1521134295 + AuftragsGruppe?.GetHashCode() ?? 0;
         hashCode = hashCode * -1521134295 + Quelle.GetHashCode();
         hashCode = hashCode * -1521134295 + SynchronizationsZeitpunkt.GetHashCode();
-        // Mixes the entries in list order, while Equals ignores order; a null entry throws here.
-        Fahrtfolgen?.ForEach(fahrtfolge => hashCode = hashCode * -1521134295 + fahrtfolge.GetHashCode());
+        // Only the number of entries is mixed in, as Equals ignores their order and repetitions.
+        hashCode = hashCode * -1521134295 + (Fahrtfolgen?.Count ?? 0);
         return hashCode;
     }
 
