@@ -9,8 +9,7 @@ using Briraria;
 namespace Dralelin.Modules.Perdis
 {
     /// <summary>
-    /// Order group; == and Equals compare only GruppenNummer, while the hash also folds in
-    /// MinimalAnzahl and every Mitarbeiter.
+    /// Order group; ==, Equals and the hash use only GruppenNummer.
     /// </summary>
     public sealed class AuftragsGruppe : IEqualityComparer<AuftragsGruppe>, ICloner<AuftragsGruppe>, IDatenBroadcasterEntity
     {
@@ -54,25 +53,21 @@ namespace Dralelin.Modules.Perdis
         }
 
         /// <summary>
-        /// The parameter is not used; the hash always comes from this instance. A null
-        /// GruppenNummer throws here.
+        /// The hash comes from the GruppenNummer of the parameter, matching equality.
         /// </summary>
         public int GetHashCode(AuftragsGruppe obj)
         {
             var hashCode = 1646073279;
-            hashCode = hashCode * -1521134295 + GruppenNummer.GetHashCode(StringComparison.Ordinal);
-            hashCode = hashCode * -1521134295 + MinimalAnzahl.GetHashCode();
-            // Per element, ?? applies to the whole sum, so a null Mitarbeiter resets the running
-            // hash to 0.
-            Mitarbeiter?.ForEach(mitarbeiter => hashCode = hashCode * -1521134295 + mitarbeiter?.GetHashCode() ?? 0);
+            hashCode = hashCode * -1521134295 + (obj?.GruppenNummer?.GetHashCode(StringComparison.Ordinal) ?? 0);
             return hashCode;
         }
 
         public bool HasEqualId(IDatenBroadcasterEntity entity)
         {
-            // Mitarbeiter lists are compared with List.Equals, which is reference equality, so two
-            // separate lists with equal content do not match.
-            return entity is AuftragsGruppe gruppe && gruppe.GruppenNummer == GruppenNummer && gruppe.Mitarbeiter.Equals(Mitarbeiter);
+            // Mitarbeiter lists are compared element by element, so two separate lists with equal
+            // content match.
+            return entity is AuftragsGruppe gruppe && gruppe.GruppenNummer == GruppenNummer
+                && (gruppe.Mitarbeiter == Mitarbeiter || (gruppe.Mitarbeiter != null && Mitarbeiter != null && gruppe.Mitarbeiter.SequenceEqual(Mitarbeiter)));
         }
 
         public static bool operator ==(AuftragsGruppe gruppe1, AuftragsGruppe gruppe2)
