@@ -98,7 +98,7 @@ namespace Dralelin.Modules.Perdis
         {
             // Auftraege are compared as equal count plus containment, ignoring order; with
             // duplicates, [a,a,b] and [a,b,b] count as equal. Qualifications check containment
-            // only, without counts. If this list is non-null and the other null, Contains throws.
+            // only, without counts; a null list equals only a null list.
             // DienstStatus, NeuerDienstId, WirdZugewiesen, Bemerkung and SynchronizationsZeitpunkt
             // are not compared.
             return other is not null && Id == other.Id && MandantId == other.MandantId &&
@@ -107,8 +107,9 @@ namespace Dralelin.Modules.Perdis
                    Mitarbeiter == other.Mitarbeiter && DienstArt == other.DienstArt &&
                    Auftraege?.Count == other.Auftraege?.Count &&
                    (Auftraege?.All(other.Auftraege.Contains) ?? Auftraege == other.Auftraege) &&
-                   (ErforderlicheQualifikationen?.All(other.ErforderlicheQualifikationen.Contains) ??
-                    ErforderlicheQualifikationen == other.ErforderlicheQualifikationen) &&
+                   (ErforderlicheQualifikationen != null && other.ErforderlicheQualifikationen != null
+                       ? ErforderlicheQualifikationen.All(other.ErforderlicheQualifikationen.Contains)
+                       : ErforderlicheQualifikationen == other.ErforderlicheQualifikationen) &&
                    Bezugstag == other.Bezugstag &&
                    TatsaechlicheDauer == other.TatsaechlicheDauer &&
                    WirdBeendet == other.WirdBeendet &&
@@ -121,9 +122,9 @@ namespace Dralelin.Modules.Perdis
         }
 
         /// <summary>
-        /// Folds list elements in order, so two shifts that are equal with differently ordered
-        /// lists may hash differently; SynchronizationsZeitpunkt is hashed although Equals ignores
-        /// it.
+        /// List elements are not folded in, since Equals compares lists without order or counts;
+        /// only the number of Auftraege is hashed. SynchronizationsZeitpunkt is not hashed, as
+        /// Equals ignores it.
         /// </summary>
         public override int GetHashCode()
         {
@@ -140,10 +141,7 @@ namespace Dralelin.Modules.Perdis
             hashCode = hashCode * -1521134295 + WirdBeendet.GetHashCode();
             hashCode = hashCode * -1521134295 + IsExported.GetHashCode();
             hashCode = hashCode * -1521134295 + TatsaechlicheDauer?.GetHashCode() ?? 0;
-            hashCode = hashCode * -1521134295 + SynchronizationsZeitpunkt.GetHashCode();
-            ErforderlicheQualifikationen?.ForEach(qualifikation =>
-                hashCode = hashCode * -1521134295 + qualifikation.GetHashCode());
-            Auftraege?.ForEach(auftrag => hashCode = hashCode * -1521134295 + auftrag.GetHashCode());
+            hashCode = hashCode * -1521134295 + (Auftraege?.Count).GetHashCode();
             return hashCode;
         }
 
