@@ -37,7 +37,15 @@ namespace Dralelin.Modules.Perdis
         /// <summary>
         /// Gets die Farbe als Color-Objekt.
         /// </summary>
-        public Color Farbe => Color.FromArgb(int.Parse(this.FarbeString.Replace("#", string.Empty, StringComparison.Ordinal), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture));
+        public Color Farbe
+        {
+            get
+            {
+                string hex = this.FarbeString.Replace("#", string.Empty, StringComparison.Ordinal);
+                int argb = int.Parse(hex, NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture);
+                return hex.Length <= 6 ? Color.FromArgb(255, Color.FromArgb(argb)) : Color.FromArgb(argb);
+            }
+        }
 
         /// <summary>
         /// Gets or sets die Zeit der letzten Synchronisation.
