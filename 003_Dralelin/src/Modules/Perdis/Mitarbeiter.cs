@@ -89,11 +89,13 @@ public sealed class Mitarbeiter : IDatenBroadcasterEntity, IEquatable<Mitarbeite
                                              && string.Equals(Alias, other.Alias, StringComparison.Ordinal)
                                              && string.Equals(Vorname, other.Vorname, StringComparison.Ordinal)
                                              && string.Equals(Nachname, other.Nachname, StringComparison.Ordinal)
-                                             && (Qualifikationen?.All(other.Qualifikationen.Contains)
-                                                 ?? Qualifikationen == other.Qualifikationen)
+                                             && (Qualifikationen == other.Qualifikationen
+                                                 || (Qualifikationen != null && other.Qualifikationen != null
+                                                     && Qualifikationen.SequenceEqual(other.Qualifikationen)))
                                              && BenutzerAccount == other.BenutzerAccount
                                              && Standort == other.Standort
                                              && StandortSychronizationsZeitpunkt == other.StandortSychronizationsZeitpunkt
+                                             && Abwesend == other.Abwesend
                                              && Bezugstag == other.Bezugstag
                                              && SchichtStart == other.SchichtStart
                                              && SchichtEnde == other.SchichtEnde
