@@ -51,7 +51,7 @@ public class PruefRing : IDatenBroadcasterEntity, IEquatable<PruefRing>
     /// </summary>
     public bool Equals(PruefRing? other)
     {
-        if (other.MandantId == MandantId && other.PositionList.Count == PositionList.Count &&
+        if (other is not null && other.MandantId == MandantId && other.PositionList.Count == PositionList.Count &&
             other.PositionList.All(PositionList.Contains))
         {
             return other.PruefRingStammdata.Equals(PruefRingStammdata);
