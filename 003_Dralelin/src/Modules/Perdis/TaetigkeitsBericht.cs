@@ -41,7 +41,7 @@ public sealed class TaetigkeitsBericht
         foreach (Dienst dienst in Dienste
                                   .AsParallel()
                                   .OrderBy(dienst => dienst.Mitarbeiter?.PersonalNummer)
-                                  .ThenBy(dienst => dienst.Auftraege?.Min(auftrag => auftrag.GeplanteDauer.StartZeit)).ToArray())
+                                  .ThenBy(dienst => dienst.Auftraege?.Select(auftrag => auftrag.GeplanteDauer.StartZeit).DefaultIfEmpty().Min()).ToArray())
         {
             // A duty with null orders is treated as empty and contributes no rows; orders within a
             // duty are sorted by planned start.
