@@ -192,10 +192,35 @@ namespace Dralelin.Modules.Statistik.Filter
 
             if (typeName.Contains("FilterItem", System.StringComparison.Ordinal)) return typeof(FilterItem);
 
-            // Any name not matched above goes to Type.GetType, which returns null for a type it
-            // cannot resolve.
-            return System.Type.GetType(typeName); // fallback standard verhalten
+            // Any name not matched above is resolved with Type.GetType and accepted only for simple
+            // value types and arrays or lists of them. Other types are rejected.
+            var type = System.Type.GetType(typeName); // fallback standard verhalten
+            if (IsAllowedFallbackType(type)) return type;
+            throw new System.Runtime.Serialization.SerializationException($"Type not allowed: {typeName}");
         }
+
+        private static bool IsAllowedFallbackType(System.Type type)
+        {
+            if (type == null) return false;
+            if (type.IsArray) return IsSimpleOrObject(type.GetElementType());
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(System.Collections.Generic.List<>))
+                return IsSimpleOrObject(type.GetGenericArguments()[0]);
+            return IsSimpleOrObject(type);
+        }
+
+        private static bool IsSimpleOrObject(System.Type type)
+            => type != null
+               && (type.IsPrimitive
+                   || type == typeof(object)
+                   || type == typeof(string)
+                   || type == typeof(decimal)
+                   || type == typeof(System.DateTime)
+                   || type == typeof(System.DateTimeOffset)
+                   || type == typeof(System.TimeSpan)
+                   || type == typeof(System.Guid)
+                   || type == typeof(System.DBNull)
+                   // A stored DBNull value is written under the name of its serialization holder.
+                   || type.FullName == "System.UnitySerializationHolder");
     }
 }
 namespace Dralelin.Modules.Statistik.Filter
