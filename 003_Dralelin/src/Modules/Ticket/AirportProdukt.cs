@@ -59,7 +59,7 @@ public class AirportProdukt : IStammdatenEntity
             ProduktArt = (string)record.GetColumnValue("Produkt_Art"),
             ProduktName = (string)record.GetColumnValue("ProduktName"),
             ProduktHinweis = (string)record.GetColumnValue("ProduktHinweis"),
-            PreisInCent = (int)record.GetColumnValue("ProduktHinweis"),
+            PreisInCent = (int)record.GetColumnValue("PreisInCent"),
             MaximaleEntwertungen = (int)record.GetColumnValue("MaximaleEntwertungen")
         };
     }
