@@ -56,7 +56,7 @@ namespace Dralelin.Modules.Vkp
         {
             get
             {
-                var s = Bemerkung.Replace('\n', ' ');
+                var s = (Bemerkung ?? string.Empty).Replace('\n', ' ');
                 if (s.Length > 25)
                 {
                     // Replace swaps one character for one, so Bemerkung and s have the same length
@@ -236,8 +236,8 @@ namespace Dralelin.Modules.Vkp
                                   string.Equals(Anhänger.Kennzeichen, other.Anhänger.Kennzeichen, StringComparison.Ordinal);
             
             var abgeschlossenEqual = Abgeschlossen == other.Abgeschlossen;
-            var bemerkungEqual = Bemerkung.Equals(other.Bemerkung, StringComparison.Ordinal);
-            var fahrzugBezeichnungEquals = FahrzeugBezeichnung.Equals(other.FahrzeugBezeichnung, StringComparison.Ordinal);
+            var bemerkungEqual = string.Equals(Bemerkung, other.Bemerkung, StringComparison.Ordinal);
+            var fahrzugBezeichnungEquals = string.Equals(FahrzeugBezeichnung, other.FahrzeugBezeichnung, StringComparison.Ordinal);
             var startEqual = other.FahrzeugAbmessung.ObjektStart == FahrzeugAbmessung.ObjektStart;
             var endeEqual = other.FahrzeugAbmessung.ObjektEnde == FahrzeugAbmessung.ObjektEnde; 
             return zugFahrzeugIsEqual &&
