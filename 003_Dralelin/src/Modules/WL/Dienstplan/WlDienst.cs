@@ -253,10 +253,8 @@ public sealed class WlDienst : ICloner<WlDienst>, IEquatable<WlDienst?>
 	/// <inheritdoc/>
 	public bool Equals(WlDienst? other)
 	{
-		// Two Dienste are equal only when every field matches. A null list on this side makes the
-		// result false even if the other list is also null, while a null list on the other side is
-		// treated as empty. A null PayTerminalBindung on the other side is compared as a freshly
-		// constructed instance.
+		// Two Dienste are equal only when every field matches. A null list is treated as empty on
+		// either side. Two null PayTerminalBindungen compare equal.
 		return other != null &&
 			  this.DienstKey.Equals(other.DienstKey) &&
 			  this.Account.Equals(other.Account) &&
@@ -271,14 +269,14 @@ public sealed class WlDienst : ICloner<WlDienst>, IEquatable<WlDienst?>
 			  this.HastusStandortIdentifierAbmeldung == other.HastusStandortIdentifierAbmeldung &&
 			  this.Kommentar == other.Kommentar &&
 			  this.AbschlussarbeitenZeitpunkt == other.AbschlussarbeitenZeitpunkt &&
-			  (this.DienstVorgaben?.SequenceEqual(other.DienstVorgaben ?? []) ?? false) &&
-			  (this.Auftraege?.SequenceEqual(other.Auftraege ?? []) ?? false) &&
-			  (this.ErfassteAusruestung?.SequenceEqual(other.ErfassteAusruestung ?? []) ?? false) &&
-			  Equals(this.PayTerminalBindung, other.PayTerminalBindung ?? new()) &&
-			  (this.AusgegebeneMehrgebuehren?.SequenceEqual(other.AusgegebeneMehrgebuehren ?? []) ?? false) &&
-			  (this.AusgegebeneErsatzfahrscheine?.SequenceEqual(other.AusgegebeneErsatzfahrscheine ?? []) ?? false) &&
-			  (this.DurchgefuehrteTaetigkeiten?.SequenceEqual(other.DurchgefuehrteTaetigkeiten ?? []) ?? false) &&
-			  (this.DurchgefuehrteKontrollen?.SequenceEqual(other.DurchgefuehrteKontrollen ?? []) ?? false);
+			  (this.DienstVorgaben ?? []).SequenceEqual(other.DienstVorgaben ?? []) &&
+			  (this.Auftraege ?? []).SequenceEqual(other.Auftraege ?? []) &&
+			  (this.ErfassteAusruestung ?? []).SequenceEqual(other.ErfassteAusruestung ?? []) &&
+			  Equals(this.PayTerminalBindung, other.PayTerminalBindung) &&
+			  (this.AusgegebeneMehrgebuehren ?? []).SequenceEqual(other.AusgegebeneMehrgebuehren ?? []) &&
+			  (this.AusgegebeneErsatzfahrscheine ?? []).SequenceEqual(other.AusgegebeneErsatzfahrscheine ?? []) &&
+			  (this.DurchgefuehrteTaetigkeiten ?? []).SequenceEqual(other.DurchgefuehrteTaetigkeiten ?? []) &&
+			  (this.DurchgefuehrteKontrollen ?? []).SequenceEqual(other.DurchgefuehrteKontrollen ?? []);
 	}
 
 	/// <inheritdoc/>
@@ -307,15 +305,27 @@ public sealed class WlDienst : ICloner<WlDienst>, IEquatable<WlDienst?>
 		hash.Add(this.HastusStandortIdentifierAbmeldung);
 		hash.Add(this.Kommentar);
 		hash.Add(this.AbschlussarbeitenZeitpunkt);
-		hash.Add(this.DienstVorgaben);
-		hash.Add(this.Auftraege);
-		hash.Add(this.ErfassteAusruestung);
+		AddList(ref hash, this.DienstVorgaben);
+		AddList(ref hash, this.Auftraege);
+		AddList(ref hash, this.ErfassteAusruestung);
 		hash.Add(this.PayTerminalBindung);
-		hash.Add(this.AusgegebeneMehrgebuehren);
-		hash.Add(this.AusgegebeneErsatzfahrscheine);
-		hash.Add(this.DurchgefuehrteTaetigkeiten);
-		hash.Add(this.DurchgefuehrteKontrollen);
+		AddList(ref hash, this.AusgegebeneMehrgebuehren);
+		AddList(ref hash, this.AusgegebeneErsatzfahrscheine);
+		AddList(ref hash, this.DurchgefuehrteTaetigkeiten);
+		AddList(ref hash, this.DurchgefuehrteKontrollen);
 		return hash.ToHashCode();
+	}
+
+	private static void AddList<T>(ref HashCode hash, List<T>? list)
+	{
+		hash.Add(list?.Count ?? 0);
+		if (list != null)
+		{
+			foreach (var item in list)
+			{
+				hash.Add(item);
+			}
+		}
 	}
 }
 
