@@ -102,20 +102,20 @@ namespace Dralelin.Modules.WL.VerfuegbarkeitsDarstellung.TagVerwaltung
         public override bool Equals(object obj) => Equals(obj as NFCTag);
 
         /// <summary>
-        /// Hashes the same fields that Equals uses. Strings are hashed case-sensitively.
+        /// Hashes the same fields that Equals uses. Strings are hashed case-insensitively.
         /// </summary>
         public override int GetHashCode()
         {
             var result = new HashCode();
             result.Add(AccountId);
-            result.Add(TagId);
+            result.Add(TagId, StringComparer.OrdinalIgnoreCase);
             result.Add(ErzeugungsDatum);
             result.Add(Standort);
             result.Add(Longitude);
             result.Add(Latitude);
-            result.Add(Anmerkung);
-            result.Add(Zusatztext);
-            result.Add(HastusStandortIdentifier);
+            result.Add(Anmerkung, StringComparer.OrdinalIgnoreCase);
+            result.Add(Zusatztext, StringComparer.OrdinalIgnoreCase);
+            result.Add(HastusStandortIdentifier, StringComparer.OrdinalIgnoreCase);
             result.Add(Aktiv);
 
             return result.ToHashCode();
