@@ -65,13 +65,13 @@ namespace Dralelin.Modules.WL.VerfuegbarkeitsDarstellung
         public override bool Equals(object obj) => Equals(obj as WLErlaubterStandort);
 
         /// <summary>
-        /// Hashes the same fields that Equals compares. TagId is hashed case-sensitively.
+        /// Hashes the same fields that Equals compares. TagId is hashed case-insensitively.
         /// </summary>
         public override int GetHashCode()
         {
             var result = new HashCode();
             result.Add(AccountId);
-            result.Add(TagId);
+            result.Add(TagId, StringComparer.OrdinalIgnoreCase);
             result.Add(DienstAnmeldungErlaubt);
             result.Add(DienstAbmeldungErlaubt);
             result.Add(ZusatzInformationen);
