@@ -39,7 +39,7 @@ public abstract class StringCodeLongTextEntity:CodeLongTextEntity<string>,IStrin
 
 			return false;
 		}
-		public override int GetHashCode() => HashCode.Combine<string, string, Type>(this.Code, this.Description, this.GetType());
+		public override int GetHashCode() => HashCode.Combine<int, Type>(this.Code == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(this.Code), this.GetType());
 		/// <summary>
 		/// The operators use Equals, so two different objects with the same Code in another case
 		/// are ==.
