@@ -57,7 +57,6 @@ public sealed class WlHaltestellenStandort : IEquatable<WlHaltestellenStandort>,
     public override Int32 GetHashCode()
     {
         HashCode hash = new HashCode();
-        hash.Add(HaltestellenId);
         hash.Add(LinienId);
         hash.Add(Richtung);
         hash.Add(RBLNummer);
