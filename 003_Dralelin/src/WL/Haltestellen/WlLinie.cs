@@ -75,7 +75,7 @@ public sealed class WlLinie : IEquatable<WlLinie>, ICloner<WlLinie>
     {
         HashCode hash = new HashCode();
         hash.Add(LinienId);
-        hash.Add(Bezeichnung);
+        hash.Add(Bezeichnung, StringComparer.OrdinalIgnoreCase);
         hash.Add(LinienTyp);
         return hash.ToHashCode();
     }
