@@ -46,8 +46,8 @@ public sealed class WlVerlaufHaltestelle : WlHaltestelle, IEquatable<WlVerlaufHa
     public WlHaltestelle RichtungHaltestelle { get; set; }
 
     /// <summary>
-    /// Linie is deep-cloned too, so cloning a stop also copies its whole line, including all of
-    /// that line's stops.
+    /// Linie is copied by reference only, so cloning a stop does not copy its line or that
+    /// line's stops.
     /// </summary>
     public WlVerlaufHaltestelle DeepClone()
     {
@@ -56,7 +56,7 @@ public sealed class WlVerlaufHaltestelle : WlHaltestelle, IEquatable<WlVerlaufHa
             HaltestellenId = HaltestellenId,
             HaltestellenVerlaufId = HaltestellenVerlaufId,
             LinienId = LinienId,
-            Linie = Linie?.DeepClone(),
+            Linie = Linie,
             Richtung = Richtung,
             Bezeichnung = Bezeichnung,
             RBLNummer = RBLNummer,
@@ -68,11 +68,11 @@ public sealed class WlVerlaufHaltestelle : WlHaltestelle, IEquatable<WlVerlaufHa
     }
 
     /// <summary>
-    /// Goes to the base comparison, so an untyped Equals looks only at WlHaltestelle fields.
+    /// Goes to the typed comparison, so an untyped Equals looks at all course stop fields.
     /// </summary>
     public override bool Equals(Object obj)
     {
-        return base.Equals(obj as WlHaltestelle);
+        return Equals(obj as WlVerlaufHaltestelle);
     }
 
     /// <summary>
