@@ -80,7 +80,7 @@ namespace Dralelin.WL.Scheine
         /// Anzahl an Scheinen, welche zur Zeit noch im regulären Arbeitsbestand des Systems vorhanden ist.
         /// </summary>
         [MessagePack.IgnoreMember,XmlIgnore]
-        public int? AnzahlPaketeVerfuegbar => AnzahlPakete - AnzahlPaketeZugewiesen ?? 0;
+        public int? AnzahlPaketeVerfuegbar => (AnzahlPakete - (AnzahlPaketeZugewiesen ?? 0)) ?? 0;
 
         /// <summary>
         /// Komma getrennte Auflistung von nutzungsberechtigten Dienststellen dieses Erlagscheinpools.
