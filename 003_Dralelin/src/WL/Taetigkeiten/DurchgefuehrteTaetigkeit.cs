@@ -75,7 +75,7 @@ public class DurchgefuehrteTaetigkeit : WLDynamischeTaetigkeitBase, IEquatable<D
 		return other != null
 				&& base.Equals(other)
 				&& DurchgefuehrteTaetigkeitId == other.DurchgefuehrteTaetigkeitId
-				&& AuftragStatus == other.AuftragStatus;
+				&& object.Equals(AuftragStatus, other.AuftragStatus);
 	}
 
 	public override bool Equals(object? obj)
