@@ -163,6 +163,7 @@ public sealed class Taetigkeit : DbEntity, IEquatable<Taetigkeit>, ICloner<Taeti
 			Bezeichnung = Bezeichnung,
 			Beschreibung = Beschreibung,
 			Id = Id,
+			VersionId = VersionId,
 			RV = RV,
 			Veroeffentlicht = Veroeffentlicht,
 			ZeitAbweichungNegativ = ZeitAbweichungNegativ,
