@@ -146,7 +146,7 @@ public class WlAufgabeWert : IEquatable<WlAufgabeWert>, ICloner<WlAufgabeWert>
 	/// <returns>Ein Hashwert für die Instanz.</returns>
 	public override int GetHashCode()
 	{
-		return HashCode.Combine(AufgabeWertId, AufgabenSubTyp, Wert, AufgabeWertId);
+		return HashCode.Combine(AufgabeWertId, AufgabenSubTyp, Wert is null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(Wert), AufgabeWertId);
 	}
 
 	/// <summary>
