@@ -345,23 +345,20 @@ public sealed class Anschrift : DbEntity, ICloneable<Anschrift>, IEquatable<Ansc
 
 	public override int GetHashCode() {
 		int hashCode = 631675866;
-		hashCode = hashCode * -1521134295 + DbOperation.GetHashCode();
-		hashCode = hashCode * -1521134295 + Id.GetHashCode();
-		hashCode = hashCode * -1521134295 + MandantId.GetHashCode();
 		hashCode = hashCode * -1521134295 + GueltigAb.GetHashCode();
 		hashCode = hashCode * -1521134295 + GueltigBis.GetHashCode();
 		hashCode = hashCode * -1521134295 + IsDeleted.GetHashCode();
 		hashCode = Art != null ? hashCode * -1521134295 + EqualityComparer<AnschriftArt>.Default.GetHashCode(Art) : hashCode;
-		hashCode = Strasse != null ? hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Strasse) : hashCode;
-		hashCode = HausNummer != null ? hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(HausNummer) : hashCode;
-		hashCode = HausNummerZusatz != null ? hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(HausNummerZusatz) : hashCode;
+		hashCode = Strasse != null ? hashCode * -1521134295 + StringComparer.OrdinalIgnoreCase.GetHashCode(Strasse) : hashCode;
+		hashCode = HausNummer != null ? hashCode * -1521134295 + StringComparer.OrdinalIgnoreCase.GetHashCode(HausNummer) : hashCode;
+		hashCode = HausNummerZusatz != null ? hashCode * -1521134295 + StringComparer.OrdinalIgnoreCase.GetHashCode(HausNummerZusatz) : hashCode;
 		hashCode = Land != null ? hashCode * -1521134295 + EqualityComparer<Land>.Default.GetHashCode(Land) : hashCode;
-		hashCode = Postleitzahl != null ? hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Postleitzahl) : hashCode;
-		hashCode = PostfachNummer != null ? hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(PostfachNummer) : hashCode;
-		hashCode = WohnhaftBeiVorname != null ? hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(WohnhaftBeiVorname) : hashCode;
-		hashCode = WohnhaftBeiNachname != null ? hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(WohnhaftBeiNachname) : hashCode;
-		hashCode = WohnhaftBeiFirma != null ? hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(WohnhaftBeiFirma) : hashCode;
-		hashCode = Ort != null ? hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Ort) : hashCode;
+		hashCode = Postleitzahl != null ? hashCode * -1521134295 + StringComparer.OrdinalIgnoreCase.GetHashCode(Postleitzahl) : hashCode;
+		hashCode = PostfachNummer != null ? hashCode * -1521134295 + StringComparer.OrdinalIgnoreCase.GetHashCode(PostfachNummer) : hashCode;
+		hashCode = WohnhaftBeiVorname != null ? hashCode * -1521134295 + StringComparer.OrdinalIgnoreCase.GetHashCode(WohnhaftBeiVorname) : hashCode;
+		hashCode = WohnhaftBeiNachname != null ? hashCode * -1521134295 + StringComparer.OrdinalIgnoreCase.GetHashCode(WohnhaftBeiNachname) : hashCode;
+		hashCode = WohnhaftBeiFirma != null ? hashCode * -1521134295 + StringComparer.OrdinalIgnoreCase.GetHashCode(WohnhaftBeiFirma) : hashCode;
+		hashCode = Ort != null ? hashCode * -1521134295 + StringComparer.OrdinalIgnoreCase.GetHashCode(Ort) : hashCode;
 		return hashCode;
 	}
 
