@@ -126,12 +126,15 @@ namespace Dralelin.Modules.VertriebsSystem.EBE
 
         /// <summary>
         /// Shallow copy: reference values such as Anrede and Land are shared with the original.
-        /// KundenArt and Nationalitaet are not copied, so a clone leaves them at their default.
+        /// KundenArt and Nationalitaet are copied as well, so a clone keeps them.
         /// </summary>
         protected void SetupClone(EbeVorfallPartner clone)
         {
             clone.Id = Id;
+            clone.KundenArt = KundenArt;
             clone.Geburtsdatum = Geburtsdatum;
+            clone.GeburtsOrt = GeburtsOrt;
+            clone.Nationalitaet = Nationalitaet;
             clone.Anrede = Anrede;
             clone.Titel = Titel;
             clone.Vorname = Vorname;
