@@ -114,6 +114,8 @@ namespace Dralelin.Modules.VertriebsSystem
         /// <returns>The cloned object</returns>
         public FahrtbereichRelation DeepClone() => new()
                                                    {
+                                                       Code = Code,
+                                                       Description = Description,
                                                        RelationId = RelationId,
                                                        Preisstufe = Preisstufe,
                                                        AusgabePreisstufe = AusgabePreisstufe,
