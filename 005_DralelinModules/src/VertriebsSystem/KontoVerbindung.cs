@@ -377,16 +377,12 @@ namespace Dralelin.Modules.VertriebsSystem
     /// <returns>Hashcode</returns>
     public override int GetHashCode()
     {
-      // This also mixes in RV, DbOperation and ObjectKey, which Equals ignores, so two objects
-      // that Equals calls equal can hash differently. The multiplications wrap silently because
+      // Only fields that Equals compares are mixed in. The multiplications wrap silently because
       // the project does not check arithmetic overflow.
       return
-        ((((((((((((((((((((((((((((((((((((((((((unchecked(-1056535903 * -1521134295) +
-        EqualityComparer<byte[]>.Default.GetHashCode(RV)) * -1521134295) +
-        DbOperation.GetHashCode()) * -1521134295) +
+        ((((((((((((((((((((((((((((((((((((unchecked(-1056535903 * -1521134295) +
         EqualityComparer<KundeKey>.Default.GetHashCode(KundeKey)) * -1521134295) +
         GueltigAb.GetHashCode()) * -1521134295) +
-        ObjectKey.GetHashCode()) * -1521134295) +
         (GueltigBis == null ? 0 : GueltigBis.GetHashCode())) * -1521134295) +
         EqualityComparer<string>.Default.GetHashCode(MandatsId)) * -1521134295) +
         EqualityComparer<string>.Default.GetHashCode(InternationalBankAccountNumber)) * -1521134295) +
