@@ -102,10 +102,12 @@ namespace Dralelin.Modules.VertriebsSystem
     /// <returns></returns>
     public KontoVerbindungSperrGrund DeepClone()
     {
-      // ReasonCodeId and RuecklastSchriftReason are not copied, so the copy has no reason code.
+      // RuecklastSchriftReason is copied by reference.
       return new KontoVerbindungSperrGrund
       {
         SperrGrundId = SperrGrundId,
+        ReasonCodeId = ReasonCodeId,
+        RuecklastSchriftReason = RuecklastSchriftReason,
         Bezeichnung = Bezeichnung,
         MandantId = MandantId,
         DbOperation = DbOperation,
