@@ -79,13 +79,14 @@ namespace Dralelin.Modules.VertriebsSystem
     }
 
     /// <summary>
-    /// MandantId is not copied, so the copy gets Mandant 0.
+    /// MandantId is copied, so the copy keeps the Mandant of the original.
     /// </summary>
     public KontoVerbindungSperrgrundRuecklastschrift DeepClone()
     {
       return new KontoVerbindungSperrgrundRuecklastschrift
       {
         CodeId = this.CodeId,
+        MandantId = this.MandantId,
         Bezeichnung = this.Bezeichnung,
         Beschreibung = this.Beschreibung,
         DbOperation = this.DbOperation,
@@ -116,11 +117,11 @@ namespace Dralelin.Modules.VertriebsSystem
     /// <inheritdoc />
     public override int GetHashCode()
     {
-      // The default string hash is case-sensitive while Equals ignores case, so equal objects that
-      // differ in letter case can hash differently. SepaMandatBeenden is not included.
-      return ((unchecked(1799219855 * -1521134295) + EqualityComparer<string>.Default.GetHashCode(this.CodeId)) * -1521134295 +
-        EqualityComparer<string>.Default.GetHashCode(Bezeichnung)) * -1521134295 +
-        EqualityComparer<string>.Default.GetHashCode(Beschreibung);
+      // Strings are hashed case-insensitively, matching Equals, so equal objects that
+      // differ in letter case hash the same. SepaMandatBeenden is not included.
+      return ((unchecked(1799219855 * -1521134295) + (this.CodeId == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(this.CodeId))) * -1521134295 +
+        (Bezeichnung == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(Bezeichnung))) * -1521134295 +
+        (Beschreibung == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(Beschreibung));
     }
 
     public static bool operator ==(KontoVerbindungSperrgrundRuecklastschrift left, KontoVerbindungSperrgrundRuecklastschrift right)
