@@ -49,18 +49,20 @@ public sealed class KundeKey : IEquatable<KundeKey>
 		return Equals(obj as KundeKey);
 	}
 	/// <summary>
-	/// Equality uses KundenNummer only; MandantId and BuchungsKreisId are ignored. Keys (5,1,1) and
-	/// (5,2,3) are equal and share a hash code.
+	/// Equality uses KundenNummer, MandantId and BuchungsKreisId. Keys (5,1,1) and
+	/// (5,2,3) are not equal.
 	/// </summary>
 	public bool Equals(KundeKey? other)
 	{
 		return other != null
-			&& KundenNummer == other.KundenNummer;
+			&& KundenNummer == other.KundenNummer
+			&& MandantId == other.MandantId
+			&& BuchungsKreisId == other.BuchungsKreisId;
 	}
 
 	public override int GetHashCode()
 	{
-		return KundenNummer.GetHashCode();
+		return HashCode.Combine(KundenNummer, MandantId, BuchungsKreisId);
 	}
 
 	/// <summary>
