@@ -54,7 +54,7 @@ public sealed class Mehrwertsteuer : CodeLongTextEntity<int>, IEquatable<Mehrwer
     public override bool Equals(object? obj) => Equals(obj as Mehrwertsteuer);
 
     /// <inheritdoc />
-    public bool Equals(Mehrwertsteuer? other) => other != null && Version == other.Version && Code == other.Code && Prozent == other.Prozent && KurzBezeichnung == other.KurzBezeichnung;
+    public bool Equals(Mehrwertsteuer? other) => other != null && Version == other.Version && Code == other.Code && Prozent == other.Prozent && KurzBezeichnung == other.KurzBezeichnung && SteuerCode == other.SteuerCode;
 
     /// <inheritdoc />
     public override int GetHashCode() => (((((((((unchecked((2086550150 * -1521134295) + base.GetHashCode()) * -1521134295) + Version?.GetHashCode()) ?? 0) * -1521134295) + Prozent.GetHashCode()) * -1521134295) + SteuerCode?.GetHashCode(StringComparison.Ordinal)) ?? 0) * -1521134295) + EqualityComparer<string?>.Default.GetHashCode(KurzBezeichnung);
