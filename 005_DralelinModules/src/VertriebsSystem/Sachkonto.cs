@@ -124,9 +124,9 @@ public sealed class Sachkonto : CodeLongTextDbEntity<Int32>
     /// <returns><c>true</c>, Wenn das angegebene Sachkonto gleich ist, andernfalls <c>false</c>.</returns>
     public Boolean Equals(Sachkonto? other)
     {
-        // Equality looks only at the type and the SachkontoId, but GetHashCode also mixes in
-        // Bezeichnung and SachkontoTyp; two Sachkonten with the same Id and a different
-        // Bezeichnung are equal yet hash differently.
+        // Equality looks only at the type and the SachkontoId, and GetHashCode uses only the
+        // SachkontoId as well; two Sachkonten with the same Id and a different
+        // Bezeichnung are equal and hash alike.
         if (other != null)
         {
             // An instance of a different runtime type never counts as equal, even with the same
@@ -146,5 +146,5 @@ public sealed class Sachkonto : CodeLongTextDbEntity<Int32>
     /// Gibt eine Hashcode für dieses Objekt zurück.
     /// </summary>
     /// <returns>HashCode.</returns>
-    public override Int32 GetHashCode() => HashCode.Combine(SachkontoId, Bezeichnung, SachkontoTyp);
+    public override Int32 GetHashCode() => HashCode.Combine(SachkontoId);
 }
