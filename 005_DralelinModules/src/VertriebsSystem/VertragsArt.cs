@@ -539,8 +539,7 @@ namespace Dralelin.Modules.VertriebsSystem
 		{
 			// MitbuchKonto and ErlaubteKundenArten are assigned by reference, so the clone and the
 			// original share one list and one Sachkonto; changing the list through either copy
-			// changes both. MitbuchKontoId, VariablerVertragsbeginn and MindestAlterJahren are not
-			// assigned, so the clone gets null, false and 0 for them.
+			// changes both.
 			return new VertragsArt
 			{
 				Code = Code,
@@ -549,8 +548,11 @@ namespace Dralelin.Modules.VertriebsSystem
 				BuchungsKreisId = BuchungsKreisId,
 				VertriebsBereich = VertriebsBereich,
 				VertragsTyp = VertragsTyp,
+				MitbuchKontoId = MitbuchKontoId,
 				MitbuchKonto = MitbuchKonto,
 				ErlaubteKundenArten = ErlaubteKundenArten,
+				VariablerVertragsbeginn = VariablerVertragsbeginn,
+				MindestAlterJahren = MindestAlterJahren,
 				ErlaubtZahlwegUeberschreiben = ErlaubtZahlwegUeberschreiben,
 				ErlaubtDebitNrFreieEingabe = ErlaubtDebitNrFreieEingabe,
 				KuendigungSperreNutzermediumApplikationen = KuendigungSperreNutzermediumApplikationen,
