@@ -182,7 +182,7 @@ public sealed class ZahlWeg : StringCodeLongTextDbEntity, ICloner<ZahlWeg>, IEqu
     [XmlIgnore]
     [IgnoreMember]
     [NotMapped]
-    public bool HatZahlungsDienstleister => ZahlungsDienstleisterId == null || ZahlungsDienstleisterId > 0;
+    public bool HatZahlungsDienstleister => ZahlungsDienstleisterId != null && ZahlungsDienstleisterId > 0;
 
     /// <inheritdoc />
     [IgnoreMember]
@@ -226,9 +226,8 @@ public sealed class ZahlWeg : StringCodeLongTextDbEntity, ICloner<ZahlWeg>, IEqu
     public bool Equals(ZahlWeg? other)
     {
         // Equals(other, null) resolves to the static object.Equals, so it does not call back into
-        // this method or the == operator. Provisionen is compared by containment only: every entry
-        // here must be in the other list. Order, duplicates and extra entries in the other list
-        // are not checked, so a.Equals(b) can differ from b.Equals(a).
+        // this method or the == operator. Provisionen is compared by containment in both directions:
+        // every entry in either list must be in the other. Order and duplicates are not checked.
         return !Equals(other, null)
                && Code == other.Code
                && Description == other.Description
@@ -241,7 +240,7 @@ public sealed class ZahlWeg : StringCodeLongTextDbEntity, ICloner<ZahlWeg>, IEqu
                && GuthabenVortragErstellenAktiv == other.GuthabenVortragErstellenAktiv
                && BeiErsatzkartenAktiv == other.BeiErsatzkartenAktiv
                && ZahlungsDienstleisterId == other.ZahlungsDienstleisterId
-               && (other.Provisionen != null && Provisionen != null ? Provisionen.All(other.Provisionen.Contains) : Provisionen == other.Provisionen)
+               && (other.Provisionen != null && Provisionen != null ? Provisionen.All(other.Provisionen.Contains) && other.Provisionen.All(Provisionen.Contains) : Provisionen == other.Provisionen)
                && Typ == other.Typ
                && AusbuchungsPreisIstProduktPreis == other.AusbuchungsPreisIstProduktPreis
                && AusbuchungsProduktSelektor == other.AusbuchungsProduktSelektor
@@ -272,10 +271,8 @@ public sealed class ZahlWeg : StringCodeLongTextDbEntity, ICloner<ZahlWeg>, IEqu
         // This is allowed, because equal objects still get equal hashes.
         hashCode = (hashCode * -1521134295) + Typ.GetHashCode();
         hashCode = (hashCode * -1521134295) + ZahlungsDienstleisterId.GetHashCode();
-        // Each Provision is mixed in in list order. Two ZahlWeg values that Equals treats as equal
-        // but that hold the same provisions in a different order, or a different count, get
-        // different hash codes, which affects dictionaries and hash sets.
-        Provisionen?.ForEach(provision => hashCode = (hashCode * -1521134295) + provision.GetHashCode());
+        // The provisions are mixed in independent of order and duplicates, matching Equals.
+        hashCode = (hashCode * -1521134295) + (Provisionen?.Distinct().Aggregate(0, (acc, provision) => acc ^ provision.GetHashCode()) ?? 0);
         return hashCode;
     }
 
