@@ -82,14 +82,14 @@ public sealed class ZahlungsBedingung : StringCodeLongTextDbEntity, ICloneable<Z
     }
 
     /// <inheritdoc/>
-    public ZahlungsBedingung Clone() => new() { Code = Code, Description = Description, AnzahlTage = AnzahlTage, BezugsDatum = BezugsDatum };
+    public ZahlungsBedingung Clone() => new() { Code = Code, Description = Description, MandantId = MandantId, AnzahlTage = AnzahlTage, BezugsDatum = BezugsDatum };
 
     /// <inheritdoc />
     public override string GetId() => ZahlungsBedingungId;
 
     /// <summary>
-    /// The explicit interface member returns the same typed Clone. That copy only carries Code,
-    /// Description, AnzahlTage and BezugsDatum, so MandantId keeps its default of 0.
+    /// The explicit interface member returns the same typed Clone. That copy carries Code,
+    /// Description, MandantId, AnzahlTage and BezugsDatum.
     /// </summary>
     object ICloneable.Clone() => Clone();
 }
