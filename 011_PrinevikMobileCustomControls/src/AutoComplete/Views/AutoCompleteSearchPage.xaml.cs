@@ -38,7 +38,7 @@ namespace Prinevik.Mobile.CustomControls.AutoComplete.Views
         {
             // Focus is asked for 200 ms after Loaded, from a task continuation rather than
             // directly in the handler.
-            Task.Delay(200).ContinueWith((t) => { autoCompleteSearchBar.Focus();});            
+            Task.Delay(200).ContinueWith((t) => { autoCompleteSearchBar.Focus();}, TaskScheduler.FromCurrentSynchronizationContext());            
         }
 
         private void FilterItems(string searchText)
