@@ -37,7 +37,7 @@ namespace Prinevik.Mobile.CustomControls.DatePicker
         /// value rather than null unless null is assigned.
         /// </summary>
         public static readonly BindableProperty SelectedPickerModeProperty =
-            BindableProperty.Create(nameof(SelectedPickerMode), typeof(Telerik.Maui.Controls.PickerMode), typeof(OutlinedDatePickerControl), default(Telerik.Maui.Controls.PickerMode));
+            BindableProperty.Create(nameof(SelectedPickerMode), typeof(Telerik.Maui.Controls.PickerMode?), typeof(OutlinedDatePickerControl), default(Telerik.Maui.Controls.PickerMode));
 
         public Telerik.Maui.Controls.PickerMode? SelectedPickerMode
         {
