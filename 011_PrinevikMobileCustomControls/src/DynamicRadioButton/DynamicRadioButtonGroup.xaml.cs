@@ -127,9 +127,9 @@ public partial class DynamicRadioButtonGroup : ContentView
     }
 
     /// <summary>
-    /// Compares by value: same runtime type and every public property equal, except the one named
-    /// RV. That way a fresh instance with the same data still selects its button. Null on either
-    /// side is never equal.
+    /// Compares by value: same runtime type and every public non-indexed property equal, except the
+    /// one named RV; strings compare by their text. That way a fresh instance with the same data
+    /// still selects its button. Null on either side is never equal.
     /// </summary>
     private bool AreEqual(object? obj1, object? obj2)
     {
@@ -143,10 +143,15 @@ public partial class DynamicRadioButtonGroup : ContentView
             return false;
         }
 
+        if (obj1 is string)
+        {
+            return Equals(obj1, obj2);
+        }
+
         var properties = obj1.GetType().GetProperties();
         foreach (var property in properties)
         {
-            if (property.Name == nameof(IRelativeValue.RV))
+            if (property.Name == nameof(IRelativeValue.RV) || property.GetIndexParameters().Length > 0)
             {
                 continue;
             }
