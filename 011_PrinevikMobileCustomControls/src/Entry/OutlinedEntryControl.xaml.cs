@@ -67,6 +67,10 @@ namespace Prinevik.Mobile.CustomControls.Entry
             {
                 UpdatePlaceholderPosition();
             }
+            else if (e.PropertyName == nameof(IsEnabled))
+            {
+                UpdateIsEnabled(IsEnabled && (bool)GetValue(IsEnabledProperty));
+            }
         }
 
         private void UpdatePlaceholderPosition()
