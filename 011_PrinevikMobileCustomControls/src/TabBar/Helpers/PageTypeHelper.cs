@@ -28,7 +28,16 @@ namespace Prinevik.Mobile.CustomControls.TabBar.Helpers
             var assemblies = AppDomain.CurrentDomain.GetAssemblies();
             foreach (var assembly in assemblies)
             {
-                var types = assembly.GetTypes()
+                Type[] loadableTypes;
+                try
+                {
+                    loadableTypes = assembly.GetTypes();
+                }
+                catch (ReflectionTypeLoadException ex)
+                {
+                    loadableTypes = ex.Types.Where(t => t != null).ToArray();
+                }
+                var types = loadableTypes
                     .Where(t => typeof(IPageType).IsAssignableFrom(t) && t.IsClass && !t.IsAbstract);
                 foreach (var type in types)
                 {
