@@ -5,6 +5,7 @@ using CommunityToolkit.Mvvm.Messaging;
 using Briraria;
 using Java.Lang;
 using Microsoft.Maui.Controls;
+using Microsoft.Maui.ApplicationModel;
 using static Android.Nfc.NfcAdapter;
 using Exception = System.Exception;
 
@@ -27,7 +28,7 @@ namespace Prinevik.Mobile.Hardware.Platforms.Android.Services
 			 // only weakly.
 			 WeakReferenceMessenger.Default.Register<TagDetectedMessage>(this, (_, message) =>
 			{
-				OnTagFound(message.Value, true);
+				MainThread.BeginInvokeOnMainThread(() => OnTagFound(message.Value, true));
 			});
 		}
 
