@@ -110,7 +110,14 @@ public partial class AdressenauswahlViewModel : ValidatorViewModelBase
             {
                 // A null or blank postcode falls back to all streets of the place in GetStrassen.
                 VerfuegbareStrassen = GetStrassen(SelectedOrt, value);
+
+                if (this.isStrasseChangedAutomatically && value != null && SelectedStrasse != null)
+                {
+                    VerfuegbareHausnummern = new ObservableCollection<Hausnummer>(adressenauswahlRepository?.GetHausnummern(SelectedOrt, value, SelectedStrasse) ?? new List<Hausnummer>());
+                }
             }
+
+            this.isStrasseChangedAutomatically = false;
         }
         catch (Exception ex)
         {
@@ -434,7 +441,11 @@ public partial class AdressenauswahlViewModel : ValidatorViewModelBase
         {
             // Removes the house number repeated inside the suffix text, so it is not printed
             // twice.
-            adresszusatz = adresszusatz.Replace(this.SelectedHausnummer.Bezeichnung, string.Empty).Trim();
+            var index = adresszusatz.IndexOf(this.SelectedHausnummer.Bezeichnung, StringComparison.Ordinal);
+            if (index >= 0)
+            {
+                adresszusatz = adresszusatz.Remove(index, this.SelectedHausnummer.Bezeichnung.Length).Trim();
+            }
         }
 
         if (!string.IsNullOrEmpty(this.SelectedHausnummerZusatz?.HausnummerSuffix1))
