@@ -141,10 +141,10 @@ namespace Prinevik.Mobile.Module.Core.DynamicDataform.CustomControl
 
 		partial void OnSelectedLinieChanged(Linie oldValue, Linie newValue)
 		{
-			// Lines are compared by Id, so assigning a different instance of the same line keeps
-			// the chosen direction and stops. Only a real change of line clears the dependent
-			// choices.
-			if (oldValue?.Id != newValue?.Id)
+			// Lines with an Id are compared by Id, so assigning a different instance of the same
+			// line keeps the chosen direction and stops. Lines without an Id are compared by
+			// instance. Only a real change of line clears the dependent choices.
+			if (oldValue?.Id != newValue?.Id || (oldValue?.Id == null && !ReferenceEquals(oldValue, newValue)))
 			{
 				try
 				{
