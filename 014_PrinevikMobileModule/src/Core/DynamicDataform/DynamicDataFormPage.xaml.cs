@@ -90,9 +90,10 @@ public partial class DynamicDataFormPage : ViewBase
 
             this.dynamicDataFormPropertyViewModel.IsBusy = false;
         }
-        catch (System.Exception)
+        catch (System.Exception ex)
         {
             this.dynamicDataFormPropertyViewModel.IsBusy = false;
+            await this.DisplayAlert("Error", ex.Message, "OK");
         }
     }
 }
