@@ -323,12 +323,13 @@ public class DynamicDataFormView : RadDataForm
 
     /// <summary>
     /// Clears every editor property for reuse of the form. Values are written to the source view
-    /// model, but the station and address selections are read from BindingContext. For
-    /// definition-based forms these are different objects, and dataTypProperties was reflected from
-    /// the BindingContext type.
+    /// model, or for definition-based forms to the generated BindingContext whose type
+    /// dataTypProperties was reflected from. The station and address selections are read from
+    /// BindingContext.
     /// </summary>
     public void SetDefaultValues()
     {
+        object? target = dynamicDataFormPropertyViewModel?.DynamicDataFormDefinition == null ? dynamicDataFormPropertyViewModel : BindingContext;
         foreach (var dataTypProperty in dataTypProperties)
         {
             // Überspringe Properties vom Typ ICommand
@@ -346,16 +347,16 @@ public class DynamicDataFormView : RadDataForm
 
             if (dataTypProperty.PropertyType == typeof(string))
             {
-                dataTypProperty.SetValue(dynamicDataFormPropertyViewModel, string.Empty);
+                dataTypProperty.SetValue(target, string.Empty);
             }
             else if (dataTypProperty.PropertyType.IsValueType)
             {
                 var defaultValue = Activator.CreateInstance(dataTypProperty.PropertyType);
-                dataTypProperty.SetValue(dynamicDataFormPropertyViewModel, defaultValue);
+                dataTypProperty.SetValue(target, defaultValue);
             }
             else if (Nullable.GetUnderlyingType(dataTypProperty.PropertyType) != null)
             {
-                dataTypProperty.SetValue(dynamicDataFormPropertyViewModel, null);
+                dataTypProperty.SetValue(target, null);
             }
             else if (typeof(PositionsauswahlViewModel).IsAssignableFrom(dataTypProperty.PropertyType))
             {
@@ -369,7 +370,7 @@ public class DynamicDataFormView : RadDataForm
             }
             else if (dataTypProperty.PropertyType.IsClass)
             {
-                dataTypProperty.SetValue(dynamicDataFormPropertyViewModel, null);
+                dataTypProperty.SetValue(target, null);
             }
         }
     }
