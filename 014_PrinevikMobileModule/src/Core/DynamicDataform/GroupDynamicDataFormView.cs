@@ -54,30 +54,39 @@ public class GroupDynamicDataFormView : RadTabView
     }
 
     /// <summary>
-    /// Uses all Items, hidden ones included, so with a hidden last tab the label can still read
-    /// "Weiter" on the last visible tab.
+    /// Counts only visible tabs and updates the buttons of the selected tab, so the last visible
+    /// tab reads "Speichern".
     /// </summary>
     private void OnSelectionChanged(object sender, EventArgs e)
     {
         // SelectedItem not found gives -1, which is below Count - 1 and shows "Weiter".
-        int index = this.Items.IndexOf(this.SelectedItem);
+        var visibleItems = this.Items.Where(tab => tab.IsVisible).ToList();
+        int index = visibleItems.IndexOf(this.SelectedItem);
 
-        if (index < (this.Items.Count - 1))
+        // The selected tab's own buttons sit at child 1 and 2 of its inner grid.
+        var tabButton = this.button;
+        var tabResetButton = this.resetButton;
+        if ((this.SelectedItem?.BindingContext as DynamicGroupItem)?.View is Grid grid
+            && grid.Children[1] is Grid innerGrid)
         {
-            // this.button holds only the button of the last tab created; earlier tabs keep their
-            // own button text.
-            this.button.Text = "Weiter";
-            if (this.resetButton is not null)
+            tabButton = innerGrid.Children[1] as Button ?? tabButton;
+            tabResetButton = innerGrid.Children[2] as Button ?? tabResetButton;
+        }
+
+        if (index < (visibleItems.Count - 1))
+        {
+            tabButton.Text = "Weiter";
+            if (tabResetButton is not null)
             {
-                this.resetButton.IsVisible = false;
+                tabResetButton.IsVisible = false;
             }
         }
         else
         {
-            this.button.Text = "Speichern";
-            if (this.resetButton is not null)
+            tabButton.Text = "Speichern";
+            if (tabResetButton is not null)
             {
-                this.resetButton.IsVisible = true;
+                tabResetButton.IsVisible = true;
             }
         }
     }
@@ -294,8 +303,8 @@ public class GroupDynamicDataFormView : RadTabView
         dynamicDataForm.Children.Add(button);
         dynamicDataForm.SetRow(button, 1);
 
-        // As with button, the field ends up holding only the last tab's reset button, which is the
-        // one OnSelectionChanged shows.
+        // As with button, the field ends up holding only the last tab's reset button; OnSelectionChanged
+        // shows the selected tab's own one.
         this.resetButton = new Button
         {
             Text = "Daten verwerfen",
