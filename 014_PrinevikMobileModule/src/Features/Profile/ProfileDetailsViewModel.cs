@@ -31,6 +31,7 @@ public partial class ProfileDetailsViewModel : ValidatorViewModelBase, IQueryAtt
     private Account currentAccount;
 
     [ObservableProperty]
+    [NotifyPropertyChangedFor(nameof(IsMobileNumberVisible))]
     private CustomerData currentCustomerData;
 
     private readonly ICustomerService customerService;
