@@ -53,11 +53,13 @@ public partial class ZahlungsmethodeViewModel : ValidatorViewModelBase
             this.account = await dataProvider.GetStoredData<Prinevik.Mobile.Models.Account>();
 
             await LoadPayments();
+
+            IsBusy = false;
         }
         catch (Exception ex)
         {
-            // Only this path resets IsBusy; on success LoadPayments clears it, but with no account
-            // stored IsBusy stays true.
+            // This path resets IsBusy after an error; on success it is cleared after LoadPayments,
+            // also when no account is stored.
             Log.Error("Fehler beim Laden der Zahlungsmethoden", ex);
             IsBusy = false;
         }
