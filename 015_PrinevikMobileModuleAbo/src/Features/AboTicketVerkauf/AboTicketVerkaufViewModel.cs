@@ -285,7 +285,7 @@ public partial class AboTicketVerkaufViewModel : ValidatorViewModelBase, IQueryA
 
 			// The stored response may come from an earlier attempt, so it is only passed on
 			// together with a current code.
-			if (gutscheinResponse is not null && Gutscheincode is not null)
+			if (gutscheinResponse is not null && !Gutscheincode.IsNullOrEmpty())
 			{
 				navigationParameter.Add("GutscheinResponse", gutscheinResponse);
 				navigationParameter.Add("Gutscheincode", Gutscheincode);
@@ -325,7 +325,7 @@ public partial class AboTicketVerkaufViewModel : ValidatorViewModelBase, IQueryA
 				AndredId = IsTicketForMe ? null : SelectedSalutation?.Id,
 				Vorname = IsTicketForMe ? currentCustomerData?.FirstName ?? string.Empty : Vorname,
 				Nachname = IsTicketForMe ? currentCustomerData?.LastName ?? string.Empty : Nachname,
-				Geburtsdatum = IsTicketForMe ? currentCustomerData?.BirthDate ?? default : Geburtsdatum!.Value,
+				Geburtsdatum = IsTicketForMe ? currentCustomerData?.BirthDate ?? default : Geburtsdatum ?? default,
 				Geschlecht = IsTicketForMe ? currentCustomerData?.Gender ?? default : CustomerHelper.GetCustomerGenderFromLetter(SelectedSalutation?.Geschlecht ?? string.Empty),
 				Strasse = currentCustomerData?.Street ?? string.Empty,
 				Hausnummer = currentCustomerData?.HouseNumber ?? string.Empty,
