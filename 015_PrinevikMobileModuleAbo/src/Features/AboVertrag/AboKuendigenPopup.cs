@@ -122,7 +122,7 @@ public sealed class AboKuendigenPopup : Popup
                 ColumnDefinitions =
                 {
                     new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) },
-                    new ColumnDefinition { Width = default }
+                    new ColumnDefinition { Width = GridLength.Auto }
                 }
             };
             headerGrid.Add(new Label { Text = "Abo kündigen", Style = ResourceHelper.TryGetResourceStyle("SubTitleLabelStyle"), VerticalOptions = LayoutOptions.Center });
