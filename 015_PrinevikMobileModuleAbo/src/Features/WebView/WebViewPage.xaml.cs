@@ -53,6 +53,11 @@ public abstract partial class WebViewPage : ContentPage, IRecipient<WebLoginStat
 	{
 		base.OnHandlerChanged();
 
+		if (this.Handler == null || this.AOWebView.Handler == null)
+		{
+			return;
+		}
+
 		this.Setup();
 	}
 
@@ -78,6 +83,7 @@ public abstract partial class WebViewPage : ContentPage, IRecipient<WebLoginStat
 		Android.Webkit.CookieManager.Instance!.SetAcceptThirdPartyCookies(androidWebView, true);
 #endif
 
+		this.AOWebView.Navigated -= this.OnNavigated;
 		this.AOWebView.Navigated += this.OnNavigated;
 		this.AOWebView.Cookies = new System.Net.CookieContainer();
 
@@ -188,8 +194,15 @@ public abstract partial class WebViewPage : ContentPage, IRecipient<WebLoginStat
 
 	private void SetLoggedInFlag()
 	{
-		_ = Task.Run(async () => this.IsLoggedIn = await this.loginManager.IsLoggedIn());
-		this.IsNotLoggedIn = !IsLoggedIn;
+		_ = Task.Run(async () =>
+		{
+			var loggedIn = await this.loginManager.IsLoggedIn();
+			this.Dispatcher.Dispatch(() =>
+			{
+				this.IsLoggedIn = loggedIn;
+				this.IsNotLoggedIn = !loggedIn;
+			});
+		});
 	}
 
 	private async void OnTicketsTapped(object sender, TappedEventArgs e)
