@@ -66,6 +66,11 @@ public sealed class AboOnlineWebLoginManager : IRecipient<CurrentAccountChangedM
     /// </summary>
     private async Task<bool> Login()
     {
+        if (dataProvider == null)
+        {
+            return false;
+        }
+
         var account = await dataProvider.GetStoredData<Account>();
 
         if (account != null)
