@@ -29,8 +29,8 @@ public sealed class AboService : ITicketHandler
     }
 
     /// <summary>
-    /// When the server answers, the device cache is wiped and replaced with only the filtered
-    /// result; when it does not, the cached data for the login name is returned unfiltered.
+    /// When the server answers, the device cache is wiped and replaced with only the valid
+    /// tickets; when it does not, the cached data for the login name is returned unfiltered.
     /// </summary>
     public async Task<IList<AboDaten>> GetBerechtigungenForAccount(Account account, bool lookForInactiveTickets = false)
     {
@@ -43,18 +43,18 @@ public sealed class AboService : ITicketHandler
             {
                 this.ticketRepository.DeleteAllDataFromDevice(); // Lösche Daten immer, wenn neue Daten geholt werden können der Geräte-Datenbank
                 aboDaten = this.GetVertaegeFromAccountKey(aboOnlineAppAccountKundenVertragsDaten);
+                IList<AboDaten> gueltigeAboDaten = this.GetGueltigeBerechtigungen(aboDaten);
                 if (lookForInactiveTickets)
                 {
                     aboDaten = this.GetUngueltigeBerechtigungen(aboDaten);
                 }
                 else
                 {
-                    aboDaten = this.GetGueltigeBerechtigungen(aboDaten);
+                    aboDaten = gueltigeAboDaten;
                 }
 
-                // The insert happens after filtering, so with lookForInactiveTickets the cache
-                // then holds only expired tickets.
-                this.ticketRepository.Insert(aboDaten, account);
+                // The cache always receives the valid tickets, whichever set is returned.
+                this.ticketRepository.Insert(gueltigeAboDaten, account);
             }
             else
             { // Lade Daten aus Briraria Datenbank
