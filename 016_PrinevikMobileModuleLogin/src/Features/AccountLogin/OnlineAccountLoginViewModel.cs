@@ -101,13 +101,23 @@ public partial class OnlineAccountLoginViewModel : ValidatorViewModelBase
                     // against the stored account; it is removed again if either step fails.
                     await dataProvider.SetStoredData(account);
 
-                    var (updateSuccessful, error) = await updater.StartUpdaterWithAccount(true);
+                    bool updateSuccessful, isSuccess;
+                    string error;
+                    try
+                    {
+                        (updateSuccessful, error) = await updater.StartUpdaterWithAccount(true);
 
-                    // The check waits half a second after the update before the extra checks
-                    // start.
-                    await Task.Delay(500);
+                        // The check waits half a second after the update before the extra checks
+                        // start.
+                        await Task.Delay(500);
 
-                    (bool isSuccess, error) = await loginValidator.ValidateAsync(account);
+                        (isSuccess, error) = await loginValidator.ValidateAsync(account);
+                    }
+                    catch
+                    {
+                        dataProvider.RemoveStoredData<Account>();
+                        throw;
+                    }
 
                     if (updateSuccessful && isSuccess)
                     {
