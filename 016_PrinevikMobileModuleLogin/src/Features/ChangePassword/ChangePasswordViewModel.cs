@@ -57,9 +57,10 @@ namespace Prinevik.Mobile.Module.Login.Features.ChangePassword
 
         public void ApplyQueryAttributes(IDictionary<string, object> query)
         {
-            // The key must be present and hold a bool; a missing key throws and any other value
+            // A missing key counts as false; a present key must hold a bool, and any other value
             // type fails the cast.
-            IsPasswordChangeRequired = (bool) query[nameof(IsPasswordChangeRequired)];
+            IsPasswordChangeRequired = query.TryGetValue(nameof(IsPasswordChangeRequired), out object required)
+                && (bool) required;
             // Raised again explicitly so bindings refresh even when the value is unchanged and the
             // generated setter stays silent.
             OnPropertyChanged(nameof(IsPasswordChangeRequired));
