@@ -92,11 +92,15 @@ public sealed class MauiClient
         try 
         { 
             // id_token_hint comes from tokenService.Token, which only LoginAsync sets. Without a
-            // prior login in this process this throws, and the catch block returns UnknownError.
+            // prior login in this process the hint is left out of the request.
+            string? idToken = tokenService.Token?.IdToken;
             var logoutParameters = new Dictionary<string, string> {
-                { "id_token_hint", tokenService.Token.IdToken },
                 { "post_logout_redirect_uri", oidcClient.Options.RedirectUri }
             };
+            if (idToken is not null)
+            {
+                logoutParameters.Add("id_token_hint", idToken);
+            }
 
             LogoutRequest logoutRequest = new LogoutRequest();
             // The end-session URL is built from Authority plus a fixed path, with the hint and the
