@@ -88,10 +88,10 @@ namespace Prinevik.Mobile.Module.Tarife.Features.Checkout
 			{
 				List<Payment> payments = await paymentHandler.LoadPayments(account);
 				ZahlungsmethodeFavorit favorit = await dataProvider.GetStoredData<ZahlungsmethodeFavorit>();
-				if (favorit != null)
+				if (favorit != null && SelectedPayment == null)
 				{
-					// The stored favourite wins when it is still among the loaded payments;
-					// otherwise the first payment is used, or none when the list is empty.
+					// With no selection yet, the stored favourite wins when it is still among the
+					// loaded payments; otherwise the first payment is used, or none when the list is empty.
 					SelectedPayment = payments?.FirstOrDefault(p => p.Id == favorit.Id);
 				}
 				if (SelectedPayment == null)
