@@ -177,7 +177,7 @@ namespace Prinevik.Mobile.Module.Tarife.Features.ManuellerTicketVerkauf
                 SelectedProductType = GroupedProductGroupes.FirstOrDefault(g => g.Any(p => p.Id == DefaultProduktArt.Id))?.FirstOrDefault(p => p.Id == DefaultProduktArt.Id);
                 // This must run after SelectedProductType is set, because the change handler sets
                 // SelectedProduct back to null.
-                SelectedProduct = Products.FirstOrDefault();
+                SelectedProduct = Products.FirstOrDefault(p => p.Id == DefaultProdukt?.Id) ?? Products.FirstOrDefault();
 
                 await base.Init();
             }
