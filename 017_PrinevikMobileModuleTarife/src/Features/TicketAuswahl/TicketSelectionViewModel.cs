@@ -113,6 +113,8 @@ namespace Prinevik.Mobile.Module.Tarife.Features.TicketAuswahl
                     aboFilteredProducts = aboFilteredProducts.Where(p => p.IsAbo == true).GroupBy(p => p.Bezeichnung).Select(g => g.OrderBy(p => p.PreisInCent).First()).ToList();
                 }
 
+                allGroupedData = new();
+
                 if (!filteredProducts.IsNullOrEmpty())
                 {
                     allGroupedData = filteredProducts
@@ -141,7 +143,7 @@ namespace Prinevik.Mobile.Module.Tarife.Features.TicketAuswahl
 
                 if (!aboFilteredProducts.IsNullOrEmpty())
                 {
-                    allGroupedData = new();
+                    allGroupedData ??= new();
                     allGroupedData.AddRange(aboFilteredProducts
                                 .GroupBy(p => p.ProduktArtBezeichnung)
                                 .Select(g =>
@@ -164,8 +166,8 @@ namespace Prinevik.Mobile.Module.Tarife.Features.TicketAuswahl
                 }
 
                 // "Alle" always comes first, and Distinct removes duplicate group names, which
-                // occur when several subscription kinds share a group. This relies on
-                // allGroupedData having been assigned by one of the branches above.
+                // occur when several subscription kinds share a group. allGroupedData is
+                // reset at the start of every load.
                 ProductGroupFilters = new ObservableCollection<string>(
                         allGroupedData
                             .Select(g => g.Key)
