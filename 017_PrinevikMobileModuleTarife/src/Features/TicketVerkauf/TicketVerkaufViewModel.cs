@@ -141,9 +141,6 @@ public partial class TicketVerkaufViewModel : ValidatorViewModelBase, IQueryAttr
             }
 
             CartBadgeCount = WarenkorbQueue.ItemCount.ToString();
-            // Each call to Init adds another handler to the static event, and the handler keeps
-            // this view model alive as long as WarenkorbQueue exists.
-            WarenkorbQueue.ItemCountChanged += (_, _) => CartBadgeCount = WarenkorbQueue.ItemCount.ToString();
         }
         catch (Exception ex)
         {
@@ -154,10 +151,22 @@ public partial class TicketVerkaufViewModel : ValidatorViewModelBase, IQueryAttr
         }
     }
 
+    private void OnWarenkorbItemCountChanged(object sender, EventArgs e)
+    {
+        CartBadgeCount = WarenkorbQueue.ItemCount.ToString();
+    }
+
     public override async Task LoadOnAppearing()
     {
         try
         {
+            // The static event holds the handler only while the page is shown: LoadOnDisappearing
+            // removes it, so a closed page's view model is not kept alive. The count is read again
+            // because the cart may have changed meanwhile.
+            CartBadgeCount = WarenkorbQueue.ItemCount.ToString();
+            WarenkorbQueue.ItemCountChanged -= OnWarenkorbItemCountChanged;
+            WarenkorbQueue.ItemCountChanged += OnWarenkorbItemCountChanged;
+
             await LoadAccountData();
         }
         catch (Exception ex)
@@ -168,6 +177,12 @@ public partial class TicketVerkaufViewModel : ValidatorViewModelBase, IQueryAttr
         {
             IsBusy = false;
         }
+    }
+
+    public override Task LoadOnDisappearing()
+    {
+        WarenkorbQueue.ItemCountChanged -= OnWarenkorbItemCountChanged;
+        return base.LoadOnDisappearing();
     }
 
     [RelayCommand]
