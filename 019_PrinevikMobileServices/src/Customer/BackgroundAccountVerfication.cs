@@ -73,7 +73,7 @@ public sealed class BackgroundAccountVerfication : IBackgroundInitializable, IRe
 
                 // Stores the account so that the next start does not query again.
                 await dataProvider.SetStoredData(account);
-                // Only set here, after saving; if the lookup throws, it keeps its old value.
+                // Set here after saving; if the lookup throws, it keeps its previous value.
                 verifiedAccount = account;
             }
         }
@@ -99,6 +99,7 @@ public sealed class BackgroundAccountVerfication : IBackgroundInitializable, IRe
         }
         
         // Awaited before sending, so listeners get the result of this check.
+        verifiedAccount = message.Value;
         await VerifiyAccount(message.Value);
 
         // Message an alle senden
