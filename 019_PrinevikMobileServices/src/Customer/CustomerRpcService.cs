@@ -47,7 +47,7 @@ public sealed class CustomerRpcService : ICustomerService
             Kundennummer = customer.Value.KundeKey.KundenNummer,
             FirstName = customer.Value.Vorname ?? string.Empty,
             LastName = customer.Value.Nachname ?? string.Empty,
-            BirthDate = customer.Value.GeburtsDatum!.Value,
+            BirthDate = customer.Value.GeburtsDatum ?? default,
             Street = customer.Value.Strasse,
             HouseNumber = customer.Value.HausNummer,
             HouseNumberAddition = customer.Value.HausNummerZusatz,
