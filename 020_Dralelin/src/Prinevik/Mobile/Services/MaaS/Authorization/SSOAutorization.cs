@@ -46,6 +46,6 @@ public sealed class SSOAutorization : IAuthorization
     private async Task<string> RefreshTokenAsync(Prinevik.Mobile.Models.Account account)
     {
         var newTokenAccount = await tokenService.RefreshToken(account);
-        return account.AccessToken;
+        return newTokenAccount.AccessToken;
     }
 }
