@@ -133,9 +133,9 @@ namespace Prinevik.Mobile.Services.MaaS.Services.FahrplanHandler
                     
                     if (!combinedHints.IsNullOrEmpty())
                     {
-                        // The notice is keyed by the leg's line number, so Transportation must be
-                        // non-null for any leg that has hints.
-                        result.Add(new Tuple<string, string>(leg.MentzLeg.Transportation.Number, string.Join(".\n", combinedHints)));
+                        // The notice is keyed by the leg's line number, which is null when the
+                        // leg has no Transportation.
+                        result.Add(new Tuple<string, string>(leg.MentzLeg.Transportation?.Number, string.Join(".\n", combinedHints)));
                     }
                 }
             }
