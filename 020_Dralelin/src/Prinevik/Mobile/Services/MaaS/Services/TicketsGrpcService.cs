@@ -72,8 +72,8 @@ public sealed class TicketsGrpcService : ITicketService
 					continue;
 				}
 
-				// Timestamps are converted to local time for display; the holder is optional and
-				// becomes null when absent, but the travel relation is read without a null check.
+				// Timestamps are converted to local time for display; the holder and the travel
+				// relation are optional and become null when absent.
 				var add = new TicketResult
 				{
 					ProduktId = ticket.ProductId,
@@ -102,15 +102,16 @@ public sealed class TicketsGrpcService : ITicketService
 							Kundennummer = ticket.TicketHolder.CustomerId,
 						} : null,
 
-					Relation = new Relation
-					{
-						Name = ticket.TravelRelation.TravelRelationName,
-						StartTarifgebiet = ticket.TravelRelation.StartAreaCode,
-						ZielTarifgebiet = ticket.TravelRelation.DestinationAreaCode,
-						StartTarifgebietName = ticket.TravelRelation.StartAreaName,
-						ZielTarifgebietName = ticket.TravelRelation.DestinationAreaName,
-						StartZielName = ticket.TravelRelation.StartStopName
-					}
+					Relation = ticket.TravelRelation != null ?
+						new Relation
+						{
+							Name = ticket.TravelRelation.TravelRelationName,
+							StartTarifgebiet = ticket.TravelRelation.StartAreaCode,
+							ZielTarifgebiet = ticket.TravelRelation.DestinationAreaCode,
+							StartTarifgebietName = ticket.TravelRelation.StartAreaName,
+							ZielTarifgebietName = ticket.TravelRelation.DestinationAreaName,
+							StartZielName = ticket.TravelRelation.StartStopName
+						} : null
 				};
 				ticketResults.Add(add);
 			}
