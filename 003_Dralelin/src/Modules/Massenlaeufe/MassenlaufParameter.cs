@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
+using System.Xml.Serialization;
 using Briraria.Storage;
 
 namespace Dralelin.Modules.Massenlaeufe;
@@ -21,6 +22,9 @@ public abstract class MassenlaufParameter : IXmlSerializerExtraTypeModule
     [Column("Massenlauf_Id")]
     [ForeignKey("Massenlauf")]
     public int MassenlaufId { get; set; }
+
+    [XmlIgnore]
+    public Massenlauf Massenlauf { get; set; }
 
     /// <summary>
     /// Registers the service answer types with this concrete subtype, so XML serialization can
