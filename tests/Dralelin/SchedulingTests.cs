@@ -30,6 +30,21 @@ public class SchedulingTests
     }
 
     [Fact]
+    public void CyclicTimeWhoseNextBoundaryFallsAfterStopRunsAtTomorrowsStart()
+    {
+        var day = new DateTime(2026, 5, 10);
+        var time = new SchedulerTime
+        {
+            IntervallType = SchedulerIntervallType.Cyclic,
+            Start = new DateTime(2000, 1, 1, 4, 0, 0),
+            Stop = new DateTime(2000, 1, 1, 22, 0, 0),
+            Cyclic = 100,
+        };
+
+        Assert.Equal(day.AddDays(1).AddHours(4), time.NextCall(day.AddHours(21).AddMinutes(50)));
+    }
+
+    [Fact]
     public void DayOfMonthTimeRunsOnThatDayClampedToTheMonthEnd()
     {
         var month = new DateTime(2031, 4, 1);
