@@ -1,4 +1,5 @@
 using Dralelin.DataTransferObjects.Modules.Scheduler;
+using Dralelin.Desktop.Modules.WlDienstplan.Helper;
 using Dralelin.Modules.Massenlaeufe;
 using Dralelin.Modules.Scheduler;
 using Xunit;
@@ -42,6 +43,17 @@ public class SchedulingTests
         };
 
         Assert.Equal(day.AddDays(1).AddHours(4), time.NextCall(day.AddHours(21).AddMinutes(50)));
+    }
+
+    [Fact]
+    public void RosterTimeOnTheNextDayUnderTenHoursAfterTheDutyReadsBackAsTheSameTime()
+    {
+        var duty = new DateTime(2026, 5, 10, 18, 0, 0);
+
+        var hastusTime = HastusTimeHelper.ConvertDatesToHastusTime(duty, new DateTime(2026, 5, 11, 3, 30, 0));
+
+        Assert.Equal("0930", hastusTime);
+        Assert.Equal(duty.AddHours(9).AddMinutes(30), HastusTimeHelper.ParseHastusZeit(hastusTime, duty));
     }
 
     [Fact]
