@@ -24,7 +24,8 @@ namespace Dralelin.Modules.Perdis
         /// <summary>
         /// Parsed on every access; null when FarbeString is null, empty or whitespace. A leading
         /// "#" is stripped and the rest read as hex ARGB, so "#FF00FF00" gives alpha 255 with green
-        /// 255. Text that is not hex throws FormatException.
+        /// 255; six digits or fewer are read as RGB with alpha 255. Text that is not hex throws
+        /// FormatException.
         /// </summary>
         public Color? Farbe
         {
@@ -33,7 +34,7 @@ namespace Dralelin.Modules.Perdis
                 if (string.IsNullOrWhiteSpace(FarbeString))
                     return null;
                 return Color.FromArgb(int.Parse(FarbeString.Replace(
-                    "#", string.Empty, StringComparison.Ordinal), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture));
+                    "#", string.Empty, StringComparison.Ordinal).PadLeft(6, '0').PadLeft(8, 'F'), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture));
             }
         }
         public bool IstAnlegbar { get; set; }

@@ -37,7 +37,7 @@ namespace Dralelin.Modules.Perdis
             get
             {
                 return Color.FromArgb(int.Parse(FarbeString!.Replace(
-                    "#", string.Empty, StringComparison.Ordinal), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture));
+                    "#", string.Empty, StringComparison.Ordinal).PadLeft(6, '0').PadLeft(8, 'F'), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture));
             }
         }
 

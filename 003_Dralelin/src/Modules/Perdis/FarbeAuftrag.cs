@@ -40,7 +40,7 @@ namespace Dralelin.Modules.Perdis
         /// <summary>
         /// Gets die Farbe als Color-Objekt.
         /// </summary>
-        public Color Farbe => Color.FromArgb(int.Parse(this.FarbeString.Replace("#", string.Empty, StringComparison.Ordinal), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture));
+        public Color Farbe => Color.FromArgb(int.Parse(this.FarbeString.Replace("#", string.Empty, StringComparison.Ordinal).PadLeft(6, '0').PadLeft(8, 'F'), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture));
 
         /// <summary>
         /// Gets or sets die Zeit der letzten Synchronisation.

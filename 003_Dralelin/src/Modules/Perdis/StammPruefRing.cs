@@ -32,9 +32,10 @@ public sealed class StammPruefRing : IStammdatenEntity, IDatenBroadcasterEntity,
 
     /// <summary>
     /// FarbeString is read as hex ARGB with an optional '#'. For example, "#FF00FF00" gives opaque
-    /// green. A null or non-hex value makes int.Parse throw.
+    /// green, and so does "#00FF00", as six digits or fewer are read as RGB with full alpha. A null
+    /// or non-hex value makes int.Parse throw.
     /// </summary>
-    public System.Drawing.Color Farbe => System.Drawing.Color.FromArgb(int.Parse(FarbeString?.Replace("#", string.Empty, StringComparison.Ordinal),
+    public System.Drawing.Color Farbe => System.Drawing.Color.FromArgb(int.Parse(FarbeString?.Replace("#", string.Empty, StringComparison.Ordinal).PadLeft(6, '0').PadLeft(8, 'F'),
         NumberStyles.AllowHexSpecifier,
         CultureInfo.InvariantCulture));
 
