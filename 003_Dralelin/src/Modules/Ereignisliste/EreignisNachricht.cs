@@ -79,10 +79,10 @@ namespace Dralelin.Modules.Ereignisliste
             string.Equals(SubModuleName, other.SubModuleName, StringComparison.OrdinalIgnoreCase);
 
         /// <summary>
-        /// The hash is case-sensitive on SubModuleName, so "A" and "a" are equal yet may hash
-        /// differently in a set or dictionary.
+        /// The hash ignores the case of SubModuleName, as Equals does, so "A" and "a" hash alike in a
+        /// set or dictionary.
         /// </summary>
-        public override int GetHashCode() => HashCode.Combine(ModuleName, SubModuleName);
+        public override int GetHashCode() => HashCode.Combine(ModuleName, SubModuleName == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(SubModuleName));
 
         public static bool operator ==(EreignisNachricht left, EreignisNachricht right) =>
             EqualityComparer<EreignisNachricht>.Default.Equals(left, right);

@@ -19,7 +19,7 @@ public sealed class PruefRingPosition : IEquatable<PruefRingPosition>
 
     public override bool Equals(object obj) => Equals(obj as PruefRingPosition);
 
-    public override int GetHashCode() => HashCode.Combine(PositionenListe);
+    public override int GetHashCode() => HashCode.Combine(PositionenListe == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(PositionenListe));
 
     public static bool operator ==(PruefRingPosition? left, PruefRingPosition? right) => EqualityComparer<PruefRingPosition>.Default.Equals(left, right);
     public static bool operator !=(PruefRingPosition? left, PruefRingPosition? right) => !(left == right);

@@ -92,7 +92,7 @@ public sealed class StammPruefRing : IStammdatenEntity, IDatenBroadcasterEntity,
 
     public override bool Equals(object? obj) => Equals(obj as StammPruefRing);
 
-    public override int GetHashCode() => HashCode.Combine(TableName, Id, Bezeichnung, Name, GueltigVon, GueltigBis);
+    public override int GetHashCode() => HashCode.Combine(TableName, Id, Bezeichnung == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(Bezeichnung), Name == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(Name), GueltigVon, GueltigBis);
 
     public static bool operator ==(StammPruefRing left, StammPruefRing right) => EqualityComparer<StammPruefRing>.Default.Equals(left, right);
     public static bool operator !=(StammPruefRing left, StammPruefRing right) => !(left == right);

@@ -44,6 +44,6 @@ public class AufgabeSelectionEintrag:DbEntity,IEquatable<AufgabeSelectionEintrag
 				   string.Equals(Wert,other.Wert,StringComparison.OrdinalIgnoreCase);
 		}
 		public override bool Equals(object obj) => Equals(obj as AufgabeSelectionEintrag);
-		public override int GetHashCode() => HashCode.Combine(Id,Wert);
+		public override int GetHashCode() => HashCode.Combine(Id,Wert == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(Wert));
 	#endregion
 }

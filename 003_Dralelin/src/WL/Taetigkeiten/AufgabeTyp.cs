@@ -55,10 +55,9 @@ public sealed class AufgabeTyp:ICloner<AufgabeTyp>,IEquatable<AufgabeTyp>
 	public override bool Equals(object obj) => Equals(obj as AufgabeTyp);
 
 	/// <summary>
-	/// The hash uses Bezeichnung as it stands, so two types that differ only in case are equal but
-	/// can hash apart.
+	/// The hash ignores the case of Bezeichnung, as Equals does, so equal types hash alike.
 	/// </summary>
-	public override int GetHashCode() => HashCode.Combine(Id,Bezeichnung);
+	public override int GetHashCode() => HashCode.Combine(Id,Bezeichnung == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(Bezeichnung));
 	public override string ToString() => Bezeichnung;
 	#endregion
 }

@@ -18,7 +18,7 @@ public sealed class AuftragStatus:IEquatable<AuftragStatus>,ICloner<AuftragStatu
 	#region Implement IClonable
 
 	/// <summary>
-	/// The comment is compared ignoring case, while the hash adds it as it stands.
+	/// The comment is compared ignoring case, and the hash adds it ignoring case too.
 	/// </summary>
 	public bool Equals(AuftragStatus other)
 	{
@@ -48,7 +48,7 @@ public sealed class AuftragStatus:IEquatable<AuftragStatus>,ICloner<AuftragStatu
 			hashCode.Add(AuftragId);
 			hashCode.Add(AuftragAngesehen);
 			hashCode.Add(AuftragAbgelehnt);
-			hashCode.Add(AblehnungsKommentar);
+			hashCode.Add(AblehnungsKommentar, StringComparer.OrdinalIgnoreCase);
 			return hashCode.ToHashCode();
 		}
 

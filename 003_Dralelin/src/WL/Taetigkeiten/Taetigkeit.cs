@@ -143,12 +143,12 @@ public sealed class Taetigkeit : DbEntity, IEquatable<Taetigkeit>, ICloner<Taeti
 	}
 
 	/// <summary>
-	/// Uses only Id and Bezeichnung, a subset of what Equals compares, so equal objects still hash
-	/// alike.
+	/// Uses only Id and Bezeichnung, a subset of what Equals compares, the name ignoring case as in
+	/// Equals, so equal objects still hash alike.
 	/// </summary>
 	public override int GetHashCode()
 	{
-		return HashCode.Combine(Id, Bezeichnung);
+		return HashCode.Combine(Id, Bezeichnung == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(Bezeichnung));
 	}
 
 	/// <summary>

@@ -87,8 +87,8 @@ public sealed class WlAccountOverview : IEquatable<WlAccountOverview>, ICloner<W
         => HashCode.Combine(
             AccountId,
             Abteilung,
-            FullName,
-            DebitorNummer);
+            FullName == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(FullName),
+            DebitorNummer == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(DebitorNummer));
 
     /// <summary>
     /// Opererator ==.
