@@ -129,7 +129,7 @@ public sealed class DruckTextbaustein : DbEntity, ICloner<DruckTextbaustein>, IE
 
     public override int GetHashCode()
     {
-        return HashCode.Combine(DbOperation, DruckTextbausteinId, MandantId, Bezeichnung, Inhalte, DruckTemplateArten);
+        return HashCode.Combine(DbOperation, DruckTextbausteinId, MandantId, Bezeichnung);
     }
 
     /// <summary>

@@ -73,6 +73,6 @@ public class DruckTextbausteinInhalt : DbEntity
 
     public override int GetHashCode()
     {
-        return System.HashCode.Combine(this.DbOperation, this.MandantId, this.Name, this.FileId, this.Filters);
+        return System.HashCode.Combine(this.DbOperation, this.MandantId, this.Name, this.FileId);
     }
 }
