@@ -79,7 +79,7 @@ public class PruefRing : IDatenBroadcasterEntity, IEquatable<PruefRing>
     {
         var hashCode = new HashCode();
         hashCode.Add(PruefRingStammdata);
-        PositionList?.ForEach(ring => { hashCode.Add(ring); });
+        hashCode.Add(PositionList?.Count);
         hashCode.Add(MandantId);
         return hashCode.ToHashCode();
     }

@@ -88,8 +88,6 @@ public class DurchgefuehrteTaetigkeit : WLDynamischeTaetigkeitBase, IEquatable<D
 		HashCode h = new();
 		h.Add(base.GetHashCode());
 		h.Add(DurchgefuehrteTaetigkeitId);
-		h.Add(DienstStartZeit);
-		h.Add(DienstEndeZeit);
 		return h.ToHashCode();
 	}
 

@@ -181,7 +181,6 @@ public abstract class WLDynamischeTaetigkeitBase : IEquatable<WLDynamischeTaetig
 		h.Add(EndZeit);
 		h.Add(AbteilungId);
 		h.Add(ErstellungsZeit);
-		h.Add(AuftragStatus);
 		h.Add(StandardKommentar);
 		// A null Werte adds nothing to the hash, the same as an empty list.
 		foreach (WlAufgabeWert werte in Werte ?? new List<WlAufgabeWert>())
