@@ -32,13 +32,15 @@ namespace Dralelin.Modules.AccessControl
         public override bool Equals(object obj) => Equals(obj as BenutzerGruppe);
 
         /// <summary>
-        /// Compares Id, Bezeichnung and the permissions in order; a null permission list throws.
+        /// Compares Id, Bezeichnung and the permissions in order; a null permission list equals only a
+        /// null list.
         /// </summary>
         public bool Equals(BenutzerGruppe other)
             => other != null
                && Id == other.Id
                && Bezeichnung == other.Bezeichnung
-               && Berechtigungen.SequenceEqual(other.Berechtigungen);
+               && (Berechtigungen == other.Berechtigungen
+                   || (Berechtigungen != null && other.Berechtigungen != null && Berechtigungen.SequenceEqual(other.Berechtigungen)));
 
         public override int GetHashCode() => HashCode.Combine(Id, Bezeichnung);
     }

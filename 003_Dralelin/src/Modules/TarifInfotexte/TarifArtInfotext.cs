@@ -71,7 +71,7 @@ public sealed class TarifArtInfotext : IEquatable<TarifArtInfotext>, ICloner<Tar
     {
         bool filesAreEqual = this.Files is not null &&
                              other?.Files is not null &&
-                             this.Files.SequenceEqual(other.Files) || (this.Files is null && other.Files is null);
+                             this.Files.SequenceEqual(other.Files) || (this.Files is null && other?.Files is null);
 
         // Compares against null through the == operator, which goes through EqualityComparer and
         // handles a null reference.

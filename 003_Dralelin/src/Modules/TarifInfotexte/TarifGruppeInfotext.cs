@@ -58,7 +58,7 @@ public sealed class TarifGruppeInfotext : IEquatable<TarifGruppeInfotext>, IClon
     {
         bool filesAreEqual = this.Files is not null &&
                              other?.Files is not null &&
-                             this.Files.SequenceEqual(other.Files) || (this.Files is null && other.Files is null);
+                             this.Files.SequenceEqual(other.Files) || (this.Files is null && other?.Files is null);
 
         return other != default &&
                this.ProduktGruppeKode == other.ProduktGruppeKode &&

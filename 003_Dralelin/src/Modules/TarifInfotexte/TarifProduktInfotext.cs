@@ -84,11 +84,11 @@ public sealed class TarifProduktInfotext : IEquatable<TarifProduktInfotext>, ICl
 
         bool warnungenAreEqual = this.Warnungen is not null && 
                                  other?.Warnungen is not null &&
-                                 this.Warnungen.SequenceEqual(other.Warnungen) || (this.Warnungen is null && other.Warnungen is null);
+                                 this.Warnungen.SequenceEqual(other.Warnungen) || (this.Warnungen is null && other?.Warnungen is null);
 
         bool filesAreEqual = this.Files is not null &&
                              other?.Files is not null &&
-                             this.Files.SequenceEqual(other.Files) || (this.Files is null && other.Files is null);
+                             this.Files.SequenceEqual(other.Files) || (this.Files is null && other?.Files is null);
 
         return other != default &&
                this.ProduktGruppeKode == other.ProduktGruppeKode &&

@@ -127,14 +127,15 @@ public sealed class Taetigkeit : DbEntity, IEquatable<Taetigkeit>, ICloner<Taeti
 
 	/// <summary>
 	/// The name is compared ignoring case, while Aufgaben must match element by element in the same
-	/// order.
+	/// order; a null Aufgaben list equals only a null list.
 	/// </summary>
 	public bool Equals([AllowNull] Taetigkeit other)
 	{
 		return other != null
 				&& Id == other.Id
 				&& string.Equals(Bezeichnung, other.Bezeichnung, StringComparison.OrdinalIgnoreCase)
-				&& Aufgaben.SequenceEqual(other.Aufgaben);
+				&& (Aufgaben == other.Aufgaben
+					|| (Aufgaben != null && other.Aufgaben != null && Aufgaben.SequenceEqual(other.Aufgaben)));
 	}
 
 	public override bool Equals(object obj)
