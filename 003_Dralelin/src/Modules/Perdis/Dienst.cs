@@ -97,8 +97,8 @@ namespace Dralelin.Modules.Perdis
         public bool Equals(Dienst? other)
         {
             // Auftraege are compared as equal count plus containment, ignoring order; with
-            // duplicates, [a,a,b] and [a,b,b] count as equal. Qualifications check containment
-            // only, without counts; a null list equals only a null list.
+            // duplicates, [a,a,b] and [a,b,b] count as equal. Qualifications are compared the same
+            // way; a null list equals only a null list.
             // DienstStatus, NeuerDienstId, WirdZugewiesen, Bemerkung and SynchronizationsZeitpunkt
             // are not compared.
             return other is not null && Id == other.Id && MandantId == other.MandantId &&
@@ -108,7 +108,8 @@ namespace Dralelin.Modules.Perdis
                    Auftraege?.Count == other.Auftraege?.Count &&
                    (Auftraege?.All(other.Auftraege.Contains) ?? Auftraege == other.Auftraege) &&
                    (ErforderlicheQualifikationen != null && other.ErforderlicheQualifikationen != null
-                       ? ErforderlicheQualifikationen.All(other.ErforderlicheQualifikationen.Contains)
+                       ? ErforderlicheQualifikationen.Count == other.ErforderlicheQualifikationen.Count &&
+                         ErforderlicheQualifikationen.All(other.ErforderlicheQualifikationen.Contains)
                        : ErforderlicheQualifikationen == other.ErforderlicheQualifikationen) &&
                    Bezugstag == other.Bezugstag &&
                    TatsaechlicheDauer == other.TatsaechlicheDauer &&
