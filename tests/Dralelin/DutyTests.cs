@@ -20,4 +20,19 @@ public class DutyTests
 
         Assert.Equal(string.Empty, bericht.ToCsvString());
     }
+
+    [Fact]
+    public void DutyWithoutTerminalBindingIsFoundByItsCopyInASet()
+    {
+        var dienst = new WlDienst
+        {
+            DienstKey = new DienstKey { Datum = new DateTime(2026, 5, 10), AccountId = 7 },
+            Account = new WlAccountOverview { AccountId = 7, FullName = "Anna Muster", Abteilung = new Abteilung { Id = 1, Bezeichnung = "Nord" } },
+            Start = new DateTime(2026, 5, 10, 6, 0, 0),
+            Auftraege = [],
+            DurchgefuehrteTaetigkeiten = [],
+        };
+
+        Assert.Contains(dienst.DeepClone(), new HashSet<WlDienst> { dienst });
+    }
 }
