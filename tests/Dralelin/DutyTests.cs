@@ -35,4 +35,19 @@ public class DutyTests
 
         Assert.Contains(dienst.DeepClone(), new HashSet<WlDienst> { dienst });
     }
+
+    [Fact]
+    public void ExecutedActivityEqualsItsCopy()
+    {
+        var taetigkeit = new DurchgefuehrteTaetigkeit
+        {
+            DurchgefuehrteTaetigkeitId = Guid.NewGuid(),
+            AccountId = 7,
+            StartZeit = new DateTime(2026, 5, 10, 8, 0, 0),
+            Taetigkeit = new Taetigkeit { Id = 3, VersionId = 2, Bezeichnung = "Kontrolle", Aufgaben = [] },
+            AuftragStatus = new AuftragStatus { AuftragId = 11, AuftragAngesehen = true },
+        };
+
+        Assert.Equal(taetigkeit, taetigkeit.DeepClone());
+    }
 }
