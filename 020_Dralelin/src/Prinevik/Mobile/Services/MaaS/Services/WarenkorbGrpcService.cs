@@ -322,7 +322,7 @@ public sealed class WarenkorbGrpcService : IWarenkorbService
                         Geburtsdatum = ticket.TicketHolder.DateOfBirth.ToDateTime(),
                         Kundennummer = ticket.TicketHolder.CustomerId
                     },
-                    Relation = new Relation
+                    Relation = ticket.TravelRelation == null ? null : new Relation
                     {
                         Name = ticket.TravelRelation.TravelRelationName,
                         StartTarifgebiet = ticket.TravelRelation.StartAreaCode,
