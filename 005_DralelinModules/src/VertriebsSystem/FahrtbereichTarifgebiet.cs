@@ -27,6 +27,8 @@ namespace Dralelin.Modules.VertriebsSystem
         /// <returns>The cloned object</returns>
         public FahrtbereichTarifgebiet DeepClone() => new()
                                                       {
+                                                          Code = Code,
+                                                          Description = Description,
                                                           GebietId = GebietId,
                                                           UebergeordnetesTarifgebietId = UebergeordnetesTarifgebietId,
                                                       };
