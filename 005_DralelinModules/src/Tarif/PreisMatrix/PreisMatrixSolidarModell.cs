@@ -20,8 +20,8 @@ public sealed class PreisMatrixSolidarModell : DbEntity<int>
 	public string? Bezeichnung { get; set; }
 
     /// <summary>
-    /// Because of KundeKey equality, two keys with the same customer number count as the same
-    /// customer even when mandant or company code differ.
+    /// KundeKey equality compares customer number, mandant and company code, so two keys with the
+    /// same customer number but another mandant or company code count as different customers.
     /// </summary>
     [LocalizedRequired]
     [Display(Name = "Kunde")]
