@@ -94,6 +94,21 @@ public class BaseTests
     }
 
     [Fact]
+    public async Task AServerTicketWithoutTravelRelationIsKeptWithoutRelationAndTheOthersStay()
+    {
+        var gueltigBis = new DateTime(2030, 5, 31, 22, 0, 0, DateTimeKind.Utc);
+        var ohneRelation = ServerTicket(2, gueltigBis);
+        ohneRelation.TravelRelation = null;
+        var client = new FakeTicketClient(new AccountTicketsReply { Contracts = { new AccountContractTickets { Tickets = { ServerTicket(1, gueltigBis), ohneRelation } } } });
+
+        var tickets = await new TicketsGrpcService(client, new FakeAuthorization()).GetTickets(new Account { LoginName = "erika@example.org" });
+
+        Assert.Equal([1, 2], tickets.Select(t => t.ProduktId));
+        Assert.Equal("Hbf - Ost", tickets[0].Relation.Name);
+        Assert.Null(tickets[1].Relation);
+    }
+
+    [Fact]
     public async Task TheRpcClientSendsTheStoredAccountsLoginToUpdateUrlModuleMethod()
     {
         Dictionary<string, string>? headers = null;
