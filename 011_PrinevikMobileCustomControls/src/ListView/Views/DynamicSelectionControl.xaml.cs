@@ -22,6 +22,16 @@ public partial class DynamicSelectionControl : ContentView
     public DynamicSelectionControl()
     {
         InitializeComponent();
+
+        // The inherited IsEnabled, set through its CLR property, raises the same name without
+        // running OnIsEnabledPropertyChanged; the control is enabled only while both are true.
+        PropertyChanged += (_, e) =>
+        {
+            if (e.PropertyName == nameof(IsEnabled))
+            {
+                UpdateIsEnabled(IsEnabled && (bool)GetValue(IsEnabledProperty));
+            }
+        };
     }
 
     #region HeaderText
