@@ -168,7 +168,6 @@ namespace Prinevik.Mobile.Module.Tarife.Features.ManuellerTicketVerkauf
                 }
 
                 CartBadgeCount = WarenkorbQueue.ItemCount.ToString();
-                WarenkorbQueue.ItemCountChanged += (_, _) => CartBadgeCount = WarenkorbQueue.ItemCount.ToString();
 
                 // Setting SelectedProductType runs OnSelectedProductTypeChanged, which refills
                 // Products and clears SelectedProduct. The default product type must therefore be
@@ -193,7 +192,25 @@ namespace Prinevik.Mobile.Module.Tarife.Features.ManuellerTicketVerkauf
 
         public override async Task LoadOnAppearing()
         {
+            // The static event holds the handler only while the page is shown: LoadOnDisappearing
+            // removes it, so a closed page's view model is not kept alive. The count is read again
+            // because the cart may have changed meanwhile.
+            CartBadgeCount = WarenkorbQueue.ItemCount.ToString();
+            WarenkorbQueue.ItemCountChanged -= OnWarenkorbItemCountChanged;
+            WarenkorbQueue.ItemCountChanged += OnWarenkorbItemCountChanged;
+
             await LoadAccountData();
+        }
+
+        public override Task LoadOnDisappearing()
+        {
+            WarenkorbQueue.ItemCountChanged -= OnWarenkorbItemCountChanged;
+            return base.LoadOnDisappearing();
+        }
+
+        private void OnWarenkorbItemCountChanged(object sender, EventArgs e)
+        {
+            CartBadgeCount = WarenkorbQueue.ItemCount.ToString();
         }
 
         [RelayCommand]
