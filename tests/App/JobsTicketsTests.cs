@@ -132,6 +132,19 @@ public class JobsTicketsTests
         Assert.Equal(["AboTicketVerkaufView"], ziele);
     }
 
+    [Fact]
+    public async Task TheCatalogueListsTheSingleTicketsBesideTheSubscriptions()
+    {
+        await using var app = await RunningApp.StartAsync(waitFor: "Ohne Anmeldung fortfahren");
+        await app.Phone.Tap("Ohne Anmeldung fortfahren");
+        Assert.True(await app.Phone.WaitFor("Schülerabo", Wait), app.Phone.Screen());
+
+        var katalog = app.Phone.Screen();
+        Assert.Contains("[Einzelfahrscheine]", katalog);
+        Assert.Contains("Einzelfahrt Erwachsene\n  € 3,00", katalog);
+        Assert.Contains("Tageskarte Erwachsene\n  € 8,00", katalog);
+    }
+
     /// <summary>The ticket list of the tab (the catalogue follows it from "Tickets kaufen" on).</summary>
     static string Tickets(RunningApp app)
     {
