@@ -50,6 +50,23 @@ public class JobsSaleTests
     }
 
     [Fact]
+    public async Task AVoucherClearedAfterItsCheckoutNoLongerLowersThePrice()
+    {
+        await using var app = await SignedInWithProfile();
+        var phone = app.Phone;
+        await phone.Tap("Deutschland-Jobticket");
+        await phone.Type("Gutscheincode", "JOBTICKET-4711");
+        await phone.Tap("Fortsetzen");
+        Assert.Contains("€ 29,00", phone.Screen());
+        await phone.Back();
+        await phone.Type("Gutscheincode", "");
+        await phone.Tap("Fortsetzen");
+
+        var checkout = phone.Screen();
+        Assert.True(checkout.Contains("€ 58,00") && !checkout.Contains("€ 29,00"), checkout);
+    }
+
+    [Fact]
     public async Task ThePaymentProvidersRedirectIsOpenedAndItsUnpaidAnswerIsReportedWithoutAContract()
     {
         await using var app = await SignedInWithProfile();
