@@ -85,7 +85,7 @@ namespace Prinevik.Mobile.Services.MaaS.Services
                         Gender = (CustomerGender)getUserProfileResponse.Person.Gender,
                         FirstName = getUserProfileResponse.Person.FirstName,
                         LastName = getUserProfileResponse.Person.LastName,
-                        BirthDate = getUserProfileResponse.Person.BirthDay.ToDateTime().ToLocalTime(),
+                        BirthDate = getUserProfileResponse.Person.BirthDay?.ToDateTime().ToLocalTime() ?? default,
                         Country = getUserProfileResponse.Person.Address?.CountryCode,
                         City = getUserProfileResponse.Person.Address?.Town,
                         Street = getUserProfileResponse.Person.Address?.Street,
