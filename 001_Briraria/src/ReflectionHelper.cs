@@ -243,11 +243,13 @@ namespace Briraria
 		/// <param name="pars">The parameters for the constructor. The parameters are used to find the correct constructor.</param>
 		public static object CreateInstance(Type type, params object[] pars)
 		{
-			// Parameter types are matched against each argument's runtime type exactly, so a null
-			// argument throws here and derived types do not match a base-typed parameter.
+			// Parameter types are matched against each argument's runtime type exactly, so derived
+			// types do not match a base-typed parameter; a null argument matches any parameter that
+			// accepts null.
 			ConstructorInfo ctorInfo =
 					(from ci in type.GetTypeInfo().DeclaredConstructors
-					 where ci.GetParameters().Select(p => p.ParameterType).SequenceEqual(pars.Select(p => p.GetType()))
+					 where ci.GetParameters().Length == pars.Length
+						 && ci.GetParameters().Zip(pars, (p, arg) => arg is null ? !p.ParameterType.IsValueType || p.ParameterType.IsNullableType() : p.ParameterType == arg.GetType()).All(match => match)
 					 select ci).FirstOrDefault();
 
 			if (ctorInfo == null)
