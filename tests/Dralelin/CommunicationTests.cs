@@ -39,6 +39,18 @@ public class CommunicationTests
         Assert.Throws<AccessDeniedException>(() => parser.Parse<string>(Answer(denied)));
     }
 
+    [Fact]
+    public void AServerErrorWithACodeButNoCodeTypeBecomesAServerException()
+    {
+        var error = new global::Dralelin.LightWeightException(new InvalidOperationException("Vertrag gesperrt")) { ExceptionCode = 7 };
+        var failed = new global::Dralelin.ServiceAnswer<string> { OperationSuccessfull = false, ServiceMessage = "Vertrag gesperrt", StatusCode = HttpStatusCode.InternalServerError, Exception = error };
+
+        var thrown = Assert.Throws<ServerException>(() => new ServiceAnswerXmlParser().Parse<string>(Answer(failed)));
+
+        Assert.Equal(HttpStatusCode.InternalServerError, thrown.HttpStatusCode);
+        Assert.Equal("Vertrag gesperrt", thrown.FriendlyMessage);
+    }
+
     private sealed class Thumbprints(params string[] thumbprints) : IThumbprintService
     {
         public string[] GetThumbprints() => thumbprints;
