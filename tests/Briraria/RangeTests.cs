@@ -1,3 +1,4 @@
+using System.Xml;
 using Briraria;
 using Guard = global::Briraria.Diagnostics.Assert;
 
@@ -27,6 +28,19 @@ public class RangeTests
         Assert.True(range.Contains(new DateTime(2026, 3, 1)));
         Assert.Equal(new DateTime(2026, 1, 1), DateTimeRange.GetQuarterAt(new DateTime(2026, 2, 10)).From);
         Assert.False(range.OverlapsWith(new DateTimeRange(new DateTime(2026, 3, 1), new DateTime(2026, 4, 1))));
+    }
+
+    [Fact]
+    public void ReadingARangeFromXmlLeavesTheReaderOnTheNextElement()
+    {
+        var reader = XmlReader.Create(new StringReader(
+            "<Vertrag><Laufzeit from=\"\" to=\"\" /><Abrechnung from=\"0\" to=\"0\" /><Name>Abo</Name></Vertrag>"));
+        reader.ReadStartElement("Vertrag");
+
+        new OpenDateTimeRange().ReadXml(reader);
+        new DateTimeRange().ReadXml(reader);
+
+        Assert.Equal("Abo", reader.ReadElementContentAsString("Name", string.Empty));
     }
 
     [Fact]
