@@ -147,14 +147,14 @@ internal class DescriptionBuilder
     /// </summary>
     internal readonly struct VarLengthParameters
     {
-        private readonly int lx;
-        private readonly int ly;
-        private readonly int lz;
+        private readonly int charsPerVar;
+        private readonly int firstHalf;
+        private readonly int secondHalf;
         private readonly int varsRemaining;
         private readonly int remainingLength;
-        public int CharsPerVar => lx;
-        public int FirstHalf => ly;
-        public int SecondHalf => lz;
+        public int CharsPerVar => charsPerVar;
+        public int FirstHalf => firstHalf;
+        public int SecondHalf => secondHalf;
 
         public bool ThereAreVarsRemaining()
         {
@@ -185,10 +185,10 @@ internal class DescriptionBuilder
             this.varsRemaining = varsRemaining;
             // Example: 100 characters for 4 variables give 25 per variable, halfLen 12, a head of
             // 11 and a tail of 10, so 11 + 3 + 10 = 24 fits in 25.
-            lx = (int)Math.Floor((double)remainingLength / this.varsRemaining);
+            charsPerVar = (int)Math.Floor((double)remainingLength / this.varsRemaining);
             var halfLen = (int)Math.Floor((double)CharsPerVar / 2);
-            ly = halfLen - 1;
-            lz = halfLen - 2;
+            firstHalf = halfLen - 1;
+            secondHalf = halfLen - 2;
             // Fails when too little room is left for the variables, less than MinVarLength each.
             Assert.That(CharsPerVar >= MinVarLength, "Die DetailInformationen beinhalten zu viel Text sodass kein platz mehr für die Variablen übrigbleibt.");
             // The count drops after the share is computed, so NewFrom splits the rest among the

@@ -51,9 +51,9 @@ public sealed class Aufgabe:DbEntity,IEquatable<Aufgabe>,ICloner<Aufgabe>
 	/// <param name="bezeichnung">Listen Bezeichnung</param>
 	public AufgabeSelectionEintrag GetSelectionEintrag(string bezeichnung)
 	{
-		var l = this.ListenEintraege;
-		if (l == null) return null;
-		return l.FirstOrDefault(l => string.Equals(l.Wert,bezeichnung,StringComparison.OrdinalIgnoreCase));
+		var eintraege = this.ListenEintraege;
+		if (eintraege == null) return null;
+		return eintraege.FirstOrDefault(eintrag => string.Equals(eintrag.Wert,bezeichnung,StringComparison.OrdinalIgnoreCase));
 	}
 
 	/// <summary>
@@ -62,9 +62,9 @@ public sealed class Aufgabe:DbEntity,IEquatable<Aufgabe>,ICloner<Aufgabe>
 	/// <param name="id">Listen Id</param>
 	public AufgabeSelectionEintrag GetSelectionEintrag(Int32 id)
 	{		
-		var l = this.ListenEintraege;
-		if (l == null) return null;
-		return l.FirstOrDefault(l => l.Id == id);
+		var eintraege = this.ListenEintraege;
+		if (eintraege == null) return null;
+		return eintraege.FirstOrDefault(eintrag => eintrag.Id == id);
 	}
 
 	public WlAufgabeWert ErstellteAufgabeWert(string wert,AufgabenSubTyp aufgabenSubTyp)
