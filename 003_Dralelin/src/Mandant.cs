@@ -66,7 +66,7 @@ public class Mandant:DbEntity,IEquatable<Mandant>
 	/// </summary>
 	public Mandant Copy()
 	{
-		Mandant mandantCopy = new Mandant
+		return new Mandant
 		{
 			Id = Id,
 			Bezeichnung = Bezeichnung,
@@ -83,7 +83,6 @@ public class Mandant:DbEntity,IEquatable<Mandant>
 				FirmenUStIdNr = FirmenDaten.FirmenUStIdNr
 			}
 		};
-		return mandantCopy;
 	}
 
 	public override string ToString()

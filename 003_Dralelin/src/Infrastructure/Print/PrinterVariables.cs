@@ -22,8 +22,7 @@ namespace Dralelin.Infrastructure.Print
 			{
 				if (Attribute.IsDefined(property, typeof(DescriptionAttribute)))
 				{
-					var description = property.GetAttribute<DescriptionAttribute>(true).Description;
-					yield return description;
+					yield return property.GetAttribute<DescriptionAttribute>(true).Description;
 				}
 			}
 		}

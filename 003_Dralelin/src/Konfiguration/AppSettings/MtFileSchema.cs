@@ -504,7 +504,7 @@ public sealed class MtFileSchema
     /// </summary>
     public MtFileSchema Copy()
     {
-        var result = new MtFileSchema
+        return new MtFileSchema
         {
             Handler = Handler,
             Dname = Dname,
@@ -552,7 +552,6 @@ public sealed class MtFileSchema
             IsDownloadBlocked = IsDownloadBlocked,
             Md5 = Md5
         };
-        return result;
     }
 
     /// <summary>

@@ -122,7 +122,7 @@ public sealed class DaFile : DbEntity, ICloner<DaFile>, IEquatable<DaFile>, IHas
     /// </summary>
     public DaFile DeepClone()
     {
-        var result = new DaFile
+        return new DaFile
         {
             MandantId = this.MandantId,
             FileId = this.FileId,
@@ -142,8 +142,6 @@ public sealed class DaFile : DbEntity, ICloner<DaFile>, IEquatable<DaFile>, IHas
             DbOperation = this.DbOperation,
             RV = this.RV
         };
-
-        return result;
     }
 
     /// <summary>

@@ -43,14 +43,12 @@ public sealed class DruckTemplateArt : DbEntity
     /// </summary>
     public DruckTemplateArt DeepClone()
     {
-        DruckTemplateArt result = new()
+        return new()
         {
             TemplateArt = this.TemplateArt,
             Bezeichnung = this.Bezeichnung,
             BereichList = this.BereichList?.ToArray()
         };
-
-        return result;
     }
 
     /// <summary>

@@ -24,7 +24,7 @@ public sealed class DruckTextbaustein : DbEntity, ICloner<DruckTextbaustein>, IE
     /// </summary>
     public DruckTextbaustein DeepClone()
     {
-        var clone = new DruckTextbaustein
+        return new DruckTextbaustein
         {
             MandantId = this.MandantId,
             DruckTextbausteinId = this.DruckTextbausteinId,
@@ -34,8 +34,6 @@ public sealed class DruckTextbaustein : DbEntity, ICloner<DruckTextbaustein>, IE
             DbOperation = this.DbOperation,
             RV = this.RV.ToArray()
         };
-
-        return clone;
     }
 
     /// <summary>

@@ -57,7 +57,7 @@ public class DruckTextbausteinInhalt : DbEntity
     /// </summary>
     public DruckTextbausteinInhalt DeepClone()
     {
-        var clone = new DruckTextbausteinInhalt
+        return new DruckTextbausteinInhalt
         {
             InhaltId = InhaltId,
             MandantId = MandantId,
@@ -67,8 +67,6 @@ public class DruckTextbausteinInhalt : DbEntity
             DbOperation = DbOperation,
             RV = RV.ToArray()
         };
-
-        return clone;
     }
 
     public override int GetHashCode()

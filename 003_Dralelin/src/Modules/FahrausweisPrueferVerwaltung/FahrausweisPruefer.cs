@@ -52,7 +52,7 @@ namespace Dralelin.Modules.FahrausweisPrueferVerwaltung
         /// </summary>
         public FahrausweisPruefer DeepClone()
         {
-            var output = new FahrausweisPruefer
+            return new FahrausweisPruefer
                            {
                                Nummer = this.Nummer,
                                MandantId = this.MandantId,
@@ -66,7 +66,6 @@ namespace Dralelin.Modules.FahrausweisPrueferVerwaltung
                                RV = this.RV,
                                DbOperation = this.DbOperation
                            };
-            return output;
         }
     }
 }

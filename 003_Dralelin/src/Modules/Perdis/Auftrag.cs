@@ -49,7 +49,7 @@ public sealed class Auftrag : IDatenBroadcasterEntity, IEquatable<Auftrag>, Brir
     public Auftrag DeepClone() {
         // The nested objects and the list are cloned; strings and value types are shared or copied
         // directly.
-        var result = new Auftrag {
+        return new Auftrag {
             Id = Id,
             DienstId = DienstId,
             Auftragspaket = Auftragspaket,
@@ -72,8 +72,6 @@ public sealed class Auftrag : IDatenBroadcasterEntity, IEquatable<Auftrag>, Brir
             Quelle = Quelle,
             SynchronizationsZeitpunkt = SynchronizationsZeitpunkt
         };
-
-        return result;
     }
 
     public bool HasEqualId(IDatenBroadcasterEntity entity) => Id == ((Auftrag)entity).Id && MandantId == ((Auftrag)entity).MandantId;

@@ -20,14 +20,12 @@ public sealed partial class ZeitErfassung : IEquatable<ZeitErfassung?>, ICloner<
     /// </summary>
     public ZeitErfassung DeepClone()
     {
-        ZeitErfassung result = new()
+        return new()
         {
             Mitarbeiter = Mitarbeiter?.DeepClone(),
             Dienste = Dienste?.Select(dienst => dienst?.DeepClone()).ToArray()!,
             DurchgefuehrterAuftraege = DurchgefuehrterAuftraege?.Select(auftrag => auftrag?.DeepClone()).ToArray()!
         };
-
-        return result;
     }
 
     public override bool Equals(object? obj)

@@ -186,14 +186,13 @@ public sealed class LayoutItem : DbEntity<int>, System.ComponentModel.INotifyPro
     {
         get
         {
-            string display = Typ switch
+            return Typ switch
             {
                 LayoutItemType.Static => "Static",
                 LayoutItemType.Variable => "Variable",
                 LayoutItemType.Bitmap => "Bitmap",
                 _ => "???",
             };
-            return display;
         }
     }
     /// <summary>Anzeigewert des Fonts</summary>
@@ -261,8 +260,7 @@ public sealed class LayoutItem : DbEntity<int>, System.ComponentModel.INotifyPro
         if (BitmapData != null)
         {
             // Deep copy, so editing one item's image bytes never changes the other's.
-            int length = BitmapData.Length;
-            item.BitmapData = new byte[length];
+            item.BitmapData = new byte[BitmapData.Length];
             BitmapData.CopyTo(item.BitmapData, 0);
         }
         else

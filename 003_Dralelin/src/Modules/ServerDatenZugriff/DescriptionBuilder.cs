@@ -23,8 +23,7 @@ internal class DescriptionBuilder
 
     public static DescriptionBuilder New(string startString)
     {
-        var work = new DescriptionBuilder();
-        return work.Text(startString);
+        return new DescriptionBuilder().Text(startString);
     }
 
     public DescriptionBuilder Text(string text)

@@ -198,13 +198,12 @@ public abstract class WLDynamischeTaetigkeitBase : IEquatable<WLDynamischeTaetig
 	{
 		// The first matching arm wins, so a type that derives from another listed type must appear
 		// before it. Any other subclass throws instead of returning a shallow copy.
-		WLDynamischeTaetigkeitBase result = this switch
+		return this switch
 		{
 			DurchgefuehrteKontrolleTaetigkeit dktbs => dktbs.DeepClone(),
 			WlAuftrag wla => wla.DeepClone(),
 			DurchgefuehrteTaetigkeit dt => dt.DeepClone(),
 			_ => throw new InvalidOperationException($"Typ {GetType()} ist nicht implementiert"),
 		};
-		return result;
 	}
 }
