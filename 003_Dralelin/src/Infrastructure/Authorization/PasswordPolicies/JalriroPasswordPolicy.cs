@@ -29,7 +29,7 @@ namespace Dralelin.Infrastructure.Authorization.PasswordPolicies
             // For Kassierer the minimum of 4 combines with the maximum of 4 below, so the code
             // must have exactly 4 characters. "12345" fails only the maximum, and "12a4" fails
             // only the digit rule.
-            int minimumPasswordLengthCheck = IsKassierer(acc) ? 4 : 6;
+            int minimumPasswordLengthCheck = IsKassierer(acc) ? 4 : MinimumPasswordLength;
 
             var result = ValidateLength(newPassword, minimumPasswordLengthCheck);
             if (result != ValidationResult.Success)

@@ -20,7 +20,7 @@ namespace Dralelin.Infrastructure.Authorization.PasswordPolicies
             newPasswordConfirmation = newPasswordConfirmation ?? string.Empty;
 
             // Because IsKassierer returns false for every account, the minimum here is always 6.
-            int minimumPasswordLengthCheck = IsKassierer(acc) ? 4 : 6;
+            int minimumPasswordLengthCheck = IsKassierer(acc) ? 4 : MinimumPasswordLength;
 
             var result = ValidateLength(newPassword, minimumPasswordLengthCheck);
             if (result != ValidationResult.Success)
