@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
+using Dralelin.Infrastructure.PasswordManagement.PasswordDataSerializers;
 using Dralelin.Infrastructure.PasswordManagement.PasswordHashers;
 
 namespace Dralelin.Infrastructure.PasswordManagement;
@@ -40,7 +41,7 @@ public sealed class PasswordManager
     {
         // Passwort eines Identity Benutzers
 
-        if (BitConverter.ToInt32(storedPasswordData) == 791621423)
+        if (BitConverter.ToInt32(storedPasswordData) == PasswordDataSerializerFormat.MSIdentityPasswort)
             return mSIdentityPasswordHasher.VerifyPassword(storedPasswordData, providedPassword);
 
         var passwordDataResult = PasswordHashResult.FromStoredPasswordData(storedPasswordData);
@@ -88,9 +89,9 @@ public sealed class PasswordManager
         Assert.InEnumDefined(password.Algorithm);
 
         if (password.Algorithm == PasswordHasherType.MSIdentityHasher)
-            Assert.Equal(791621423, BitConverter.ToInt32(password.PasswordData), "Algorithm");
+            Assert.Equal(PasswordDataSerializerFormat.MSIdentityPasswort, BitConverter.ToInt32(password.PasswordData), "Algorithm");
         else
-            Assert.Equal(1001337, BitConverter.ToInt32(password.PasswordData), "Algorithm");
+            Assert.Equal(PasswordDataSerializerFormat.PasswordData, BitConverter.ToInt32(password.PasswordData), "Algorithm");
     }
 
     private IPasswordHasher GetPasswordHasher(PasswordHasherType type)

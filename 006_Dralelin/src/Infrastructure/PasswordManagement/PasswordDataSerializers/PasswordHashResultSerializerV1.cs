@@ -16,7 +16,7 @@ public sealed class PasswordHashResultSerializerV1 : IBinarySerializer<PasswordH
 {
     public const string V1 = "V1.0.0";
 
-    private const int FormatMarkerV3 = 1001337;
+    private const int FormatMarkerV3 = PasswordDataSerializerFormat.PasswordData;
 
     private static readonly IBinarySerializer<PasswordHashSetting> PasswordHashSettingSerializer =
         new PasswordHashSettingSerializerV1();

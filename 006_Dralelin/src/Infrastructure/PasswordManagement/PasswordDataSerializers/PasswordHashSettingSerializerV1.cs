@@ -15,7 +15,7 @@ public sealed class PasswordHashSettingSerializerV1 : IBinarySerializer<Password
 {
     public const string V1 = "V1.0.0";
 
-    private const int FormatMarkerV1 = 1001338;
+    private const int FormatMarkerV1 = PasswordDataSerializerFormat.PasswordHashSetting;
 
 
     /// <inheritdoc />

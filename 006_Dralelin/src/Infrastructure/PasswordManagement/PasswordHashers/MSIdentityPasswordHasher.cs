@@ -26,7 +26,7 @@ public sealed class MSIdentityPasswordHasher : IPasswordHasher
     public PasswordHasherType HasherType => PasswordHasherType.MSIdentityHasher;
 
 
-    private static byte[] FormatMarker => BitConverter.GetBytes(791621423);
+    private static byte[] FormatMarker => BitConverter.GetBytes(PasswordDataSerializerFormat.MSIdentityPasswort);
 
 
     public MSIdentityPasswordHasher()

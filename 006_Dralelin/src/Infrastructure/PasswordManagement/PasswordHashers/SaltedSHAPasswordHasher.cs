@@ -97,7 +97,7 @@ public abstract class SaltedSHAPasswordHasher : IDralelinPasswordHasher
         Assert.NotNull(passwordHasherSpecificSettings, nameof(passwordHasherSpecificSettings));
 
         PasswordHashSetting? saltSizeSetting = passwordHasherSpecificSettings
-            .FirstOrDefault(static s => string.Equals(s.Key, "SaltSize", StringComparison.Ordinal));
+            .FirstOrDefault(static s => string.Equals(s.Key, PasswordHashSetting.KeySaltSize, StringComparison.Ordinal));
 
         Assert.NotNull(saltSizeSetting, nameof(saltSizeSetting));
 
