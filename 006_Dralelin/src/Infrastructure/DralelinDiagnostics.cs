@@ -75,8 +75,7 @@ public sealed class DralelinDiagnostics : IDralelinDiagnostics
         }
         else
         {
-            var message = $"\n========== DralelinDiags ================== {header}\n{GetReport()}==========================================\n";
-            Log.Info(message);
+            Log.Info($"\n========== DralelinDiags ================== {header}\n{GetReport()}==========================================\n");
         }
     }
 

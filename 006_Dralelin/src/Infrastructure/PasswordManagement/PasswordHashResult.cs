@@ -49,16 +49,14 @@ public sealed class PasswordHashResult : ISaveablePasswordHash
         Assert.InEnumDefined(hasherType);
         Assert.NotNull(passwordHasherSpecificSetting);
 
-        var passwordHashResultFactory = new PasswordHashResultFactory(Serializer);
-        return passwordHashResultFactory.FromPasswordHashAndSettings(passwordHash, salt, hasherType, passwordHasherSpecificSetting);
+        return new PasswordHashResultFactory(Serializer).FromPasswordHashAndSettings(passwordHash, salt, hasherType, passwordHasherSpecificSetting);
     }
 
     public static PasswordHashResult FromStoredPasswordData(byte[] passwordData)
     {
         Assert.NotNull(passwordData);
 
-        var passwordHashResultFactory = new PasswordHashResultFactory(Serializer);
-        return passwordHashResultFactory.FromStoredPasswordData(passwordData);
+        return new PasswordHashResultFactory(Serializer).FromStoredPasswordData(passwordData);
     }
 }
 
