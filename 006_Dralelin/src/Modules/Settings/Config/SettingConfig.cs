@@ -35,7 +35,7 @@ public sealed class SettingConfig
     [XmlIgnore]
     public int? Minimum
     {
-        get => (MinimumString != null) ? int.Parse(MinimumString, CultureInfo.InvariantCulture) : (int?)null;
+        get => (MinimumString != null) ? int.Parse(MinimumString, CultureInfo.InvariantCulture) : null;
         set => MinimumString = value?.ToString(CultureInfo.InvariantCulture);
     }
 
