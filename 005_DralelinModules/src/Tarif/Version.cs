@@ -99,7 +99,7 @@ public class Version : DbEntity<int>, IEquatable<Version>, ICloner<Version>
 	/// Same check as Status == VersionStatus.Inactiv.
 	/// </summary>
 	[IgnoreMember]
-	public bool IsInactiv => Status == 0;
+	public bool IsInactiv => Status == (byte)VersionStatus.Inactiv;
 
 	public override bool Equals(object? obj)
 	{
