@@ -128,7 +128,7 @@ public class Version : DbEntity<int>, IEquatable<Version>, ICloner<Version>
 	/// </summary>
 	public Version DeepClone()
 	{
-		var clone = new Version()
+		return new Version()
 		{
 			VersionId = VersionId,
 			TarifartId = TarifartId,
@@ -139,8 +139,6 @@ public class Version : DbEntity<int>, IEquatable<Version>, ICloner<Version>
 			Bemerkung = Bemerkung,
 			Status = Status,
 		};
-
-		return clone;
 	}
 
 	/// <summary>

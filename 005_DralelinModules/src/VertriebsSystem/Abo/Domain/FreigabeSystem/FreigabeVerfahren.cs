@@ -100,9 +100,7 @@ namespace Dralelin.Modules.VertriebsSystem.Abo.Domain.FreigabeSystem
         /// </summary>
         public FreigabeStufe GetStufeByFreigabePartner(FreigabePartner freigabePartner)
         {
-            FreigabeStufe requestedStufe = Stufen.Find(stufe => stufe.FreigabePartner == freigabePartner);
-
-            return requestedStufe;
+            return Stufen.Find(stufe => stufe.FreigabePartner == freigabePartner);
         }
 
         public override string ToString() => FreigabeVerfahrenId + " - " + Bezeichnung;
