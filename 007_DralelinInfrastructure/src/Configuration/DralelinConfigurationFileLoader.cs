@@ -88,9 +88,9 @@ namespace Dralelin.Infrastructure.Configuration
 				// Only load file if present, otherwise fall back to nulls
 				if (File.Exists(filePath))
 				{
-					using var r = File.OpenText(filePath);
+					using var reader = File.OpenText(filePath);
 					// A file that holds only the JSON literal null also gives null.
-					return JsonConvert.DeserializeObject<TConfig>(r.ReadToEnd());
+					return JsonConvert.DeserializeObject<TConfig>(reader.ReadToEnd());
 				}
 				return null;
 			}
