@@ -69,7 +69,7 @@ namespace Prinevik.Mobile.CustomControls.Popups.CustomUpdaterPopup
             object? sender, 
             EventArgs e)
         {
-            ((IFileProgress)mobileUpdater).UpdateInfoChanged -= OnUpdateInfoChanged;
+            mobileUpdater.UpdateInfoChanged -= OnUpdateInfoChanged;
             mobileUpdater.UpdateFinished -= OnUpdateFinished;
             await Popup.CloseAsync();
         }
@@ -100,7 +100,7 @@ namespace Prinevik.Mobile.CustomControls.Popups.CustomUpdaterPopup
         public void Load(string  updatedMessage)
         {
 
-            ((IFileProgress)mobileUpdater).UpdateInfoChanged += OnUpdateInfoChanged;
+            mobileUpdater.UpdateInfoChanged += OnUpdateInfoChanged;
             mobileUpdater.UpdateFinished += OnUpdateFinished;
             Message = updatedMessage;
         }
