@@ -1018,9 +1018,7 @@ public class DynamicDataFormView : RadDataForm
     /// </summary>
     private void AddAddressPicker(string name, RadDataForm dataForm, PropertyInfo propertyInfo, CustomDataTyp customDataTyp)
     {
-        var adressenAuswahl = propertyInfo.GetValue(BindingContext) as AdressenauswahlViewModel;
-
-        if (adressenAuswahl is AdressenauswahlViewModel adressenAuswahlViewModel)
+        if (propertyInfo.GetValue(BindingContext) is AdressenauswahlViewModel adressenAuswahlViewModel)
         {
             Items.Add(CreateAutoCompleteEditorForAddAddressPicker<Land>(
                 adressenAuswahlViewModel,
@@ -1171,9 +1169,7 @@ public class DynamicDataFormView : RadDataForm
     /// </summary>
     private void AddStationPicker(string name, RadDataForm dataForm, PropertyInfo propertyInfo, CustomDataTyp customDataTyp)
     {
-        var stationSelection = propertyInfo.GetValue(BindingContext) as PositionsauswahlViewModel;
-
-        if (stationSelection is PositionsauswahlViewModel stationSelectionViewModel)
+        if (propertyInfo.GetValue(BindingContext) is PositionsauswahlViewModel stationSelectionViewModel)
         {
             var autoCompleteLinie = new RadAutoComplete()
             {
