@@ -1266,8 +1266,7 @@ public class DynamicDataFormView : RadDataForm
         foreach (var field in this.dynamicDataFormPropertyViewModel?.DynamicDataFormDefinition.Fields)
         {
             var propertyInfo = BindingContext.GetType().GetProperty(field.Name);
-            var value = propertyInfo?.GetValue(BindingContext);
-            field.SelectedValue = value;
+            field.SelectedValue = propertyInfo?.GetValue(BindingContext);
         }
     }
 }

@@ -459,9 +459,7 @@ public partial class AdressenauswahlViewModel : ValidatorViewModelBase
         }
 
         // Collapses spaces around each separator, e.g. "/ 3" becomes "/3".
-        var cleaned = Regex.Replace(adresszusatz, @"\s*/\s*", "/").Trim();
-
-        return cleaned;
+        return Regex.Replace(adresszusatz, @"\s*/\s*", "/").Trim();
     }
 
 
