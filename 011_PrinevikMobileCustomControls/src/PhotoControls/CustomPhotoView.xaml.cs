@@ -153,8 +153,6 @@ public partial class CustomPhotoView : ContentView
 		// e.g. 3 MB becomes 4 MB.
 		stream.CopyTo(memoryStream);
 
-		var imageBytes = memoryStream.ToArray();
-
-		return Convert.ToBase64String(imageBytes);
+		return Convert.ToBase64String(memoryStream.ToArray());
 	}
 }
