@@ -1,9 +1,0 @@
-using Prinevik.Mobile.Base;
-
-
-namespace Prinevik.Mobile.Module.Tarife.Features.Checkout;
-
-
-public partial class CheckoutView : ViewBase
-{
-}
