@@ -7,7 +7,7 @@ namespace Prinevik.Mobile.Module.Tarife.Features.Checkout;
 
 public partial class CheckoutPopupView : Popup
 {
-    private sealed partial class eb
+    private sealed partial class PaymentItemTemplate
     {
         internal object LoadDataTemplate()
         {

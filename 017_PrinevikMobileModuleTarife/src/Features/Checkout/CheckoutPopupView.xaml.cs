@@ -10,7 +10,7 @@ public partial class CheckoutPopupView : Popup
         // The XAML bindings are compiled against CheckoutPopupViewModel, so BindingContext must be
         // one.
         InitializeComponent();
-        paymentCollection.ItemTemplate = new DataTemplate(new eb().LoadDataTemplate);
+        paymentCollection.ItemTemplate = new DataTemplate(new PaymentItemTemplate().LoadDataTemplate);
         paymentCollection.FooterTemplate = CreateAddPaymentMethodTemplate();
         BindingContext = viewModel;
         viewModel.Popup = this;

@@ -7,7 +7,7 @@ namespace Prinevik.Mobile.Module.Tarife.Features.Checkout;
 
 public partial class CheckoutView : ViewBase
 {
-	private sealed partial class em
+	private sealed partial class CartItemTemplate
 	{
 		internal object[] parentValues = [];
 

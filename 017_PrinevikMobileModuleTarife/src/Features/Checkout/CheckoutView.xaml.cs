@@ -8,7 +8,7 @@ public partial class CheckoutView : ViewBase
     public CheckoutView(CheckoutViewModel viewModel) : base(viewModel)
     {
         InitializeComponent();
-        checkoutCollection.ItemTemplate = new DataTemplate(new em { parentValues = [this] }.LoadDataTemplate);
+        checkoutCollection.ItemTemplate = new DataTemplate(new CartItemTemplate { parentValues = [this] }.LoadDataTemplate);
         // Binding context is set after InitializeComponent, so XAML bindings resolve against this
         // view model.
         this.BindingContext = viewModel;

@@ -7,7 +7,7 @@ namespace Prinevik.Mobile.Module.Tarife.Features.TicketAuswahl;
 
 public partial class TicketSelectionView : ContentView
 {
-	private sealed partial class cn
+	private sealed partial class FilterChipTemplate
 	{
 		private INameScope _scope26, _scope21, _scope18, _scope16, _scope0;
 		private object[] parentValues = [];
