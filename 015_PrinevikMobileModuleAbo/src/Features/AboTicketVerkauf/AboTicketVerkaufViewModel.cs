@@ -146,7 +146,7 @@ public partial class AboTicketVerkaufViewModel : ValidatorViewModelBase, IQueryA
 
 			// Popup result is awaited only so errors reach the catch; the selection itself needs
 			// no result.
-			await (Task<object>)Shell.Current.CurrentPage.ShowPopupAsync<ProfileDetailsPopup>(accountDetailsPopup);
+			await Shell.Current.CurrentPage.ShowPopupAsync<ProfileDetailsPopup>(accountDetailsPopup);
 		}
 		catch (Exception ex)
 		{
@@ -167,7 +167,7 @@ public partial class AboTicketVerkaufViewModel : ValidatorViewModelBase, IQueryA
 				ChosenValueCommand = new Command((object selectedValue) => SelectedGueltigAb = (DateTime)selectedValue),
 			};
 
-			await (Task<object>)Shell.Current.CurrentPage.ShowPopupAsync<CustomListValuePicker>(gueltigAbPopup);
+			await Shell.Current.CurrentPage.ShowPopupAsync<CustomListValuePicker>(gueltigAbPopup);
 		}
 		catch (Exception ex)
 		{
