@@ -257,7 +257,7 @@ namespace Prinevik.Mobile.Module.Tarife.Features.ManuellerTicketVerkauf
 
                 // The price includes VAT, so the VAT share is gross / (1 + rate) * rate. For
                 // example, 250 cents at 19 % gives 2.50 / 1.19 * 0.19 = 0.39916 €.
-                decimal vatAmountNetto = (decimal)preisInEuro / (1 + vatRate) * vatRate;
+                decimal vatAmountNetto = preisInEuro / (1 + vatRate) * vatRate;
 
                 // This rounds up to the next whole cent, so 0.39916 € becomes 0.40 € and is stored
                 // as 40 cents. It must stay identical to the calculation in PurchaseTicket so the
@@ -317,7 +317,7 @@ namespace Prinevik.Mobile.Module.Tarife.Features.ManuellerTicketVerkauf
 
                 // This uses the same gross-to-VAT split as AddToWarenkorb. For example, 250 cents
                 // at 19 % gives 0.39916 €, which is rounded up to 40 cents.
-                decimal vatAmountNetto = (decimal)preisInEuro / (1 + vatRate) * vatRate;
+                decimal vatAmountNetto = preisInEuro / (1 + vatRate) * vatRate;
 
                 decimal mwstBetragInEuro = Math.Ceiling(vatAmountNetto * 100m) / 100;
 
