@@ -142,15 +142,15 @@ public sealed class TicketHandler : ITicketHandler
             foreach (var aboTicket in aboTickets)
             {
                 if (aboTicket == null) continue;
-                var testTickets =new List<AboTicket>();
-                testTickets.Add(aboTicket);
+                var vertragsTickets =new List<AboTicket>();
+                vertragsTickets.Add(aboTicket);
 
                 data.AboKunde.Vertraege.Add(new AboVertrag
                 {
                     HasVertragsDetails = false,
                     AboVertragId = aboTicket.Vertragsnummer.GetValueOrDefault(),
                     VertragsTyp = VertragsTyp.FlexTicket,
-                    Tickets = new List<AboTicket>(testTickets)
+                    Tickets = new List<AboTicket>(vertragsTickets)
                 });
             }
 
@@ -262,14 +262,14 @@ public sealed class TicketHandler : ITicketHandler
             foreach (var aboTicket in tickets)
             {
                 if (aboTicket == null) continue;
-                var testTickets =new List<AboTicket>();
+                var vertragsTickets =new List<AboTicket>();
                 
-                testTickets.Add(aboTicket);
+                vertragsTickets.Add(aboTicket);
                 data.AboKunde.Vertraege.Add(new AboVertrag
                 {
                     AboVertragId = aboTicket.Vertragsnummer.GetValueOrDefault(),
                     VertragsTyp = VertragsTyp.FlexTicket,
-                    Tickets = new List<AboTicket>(testTickets)
+                    Tickets = new List<AboTicket>(vertragsTickets)
                 });
             }
             if (!aboDaten.Contains(data)) aboDaten.Add(data);
