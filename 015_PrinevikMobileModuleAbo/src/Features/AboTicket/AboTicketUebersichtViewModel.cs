@@ -388,11 +388,9 @@ public partial class AboTicketUebersichtViewModel : ValidatorViewModelBase, IRec
     {
         try
         {
-            var ticket = message.Value;
-
             // Purchased tickets are converted and saved for the account, then merged with the
             // tickets on screen without a server reload.
-            var aboTickets = aboService.ConvertTickets(ticket);
+            var aboTickets = aboService.ConvertTickets(message.Value);
 
             if (aboTickets.IsNullOrEmpty())
                 return;
