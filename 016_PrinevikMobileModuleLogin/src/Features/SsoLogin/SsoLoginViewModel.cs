@@ -218,9 +218,7 @@ public sealed class SsoLoginViewModel : ViewModelBase, IRecipient<CurrentAccount
         DateTime utcDateTime = referenceTime.AddSeconds(seconds);
 
         // Konvertiere die UTC-Zeit in die lokale Zeit
-        DateTime localDateTime = TimeZoneInfo.ConvertTimeFromUtc(utcDateTime, TimeZoneInfo.Local);
-
-        return localDateTime;
+        return TimeZoneInfo.ConvertTimeFromUtc(utcDateTime, TimeZoneInfo.Local);
     }
 
     /// <summary>
