@@ -212,7 +212,7 @@ public sealed class SsoLoginViewModel : ViewModelBase, IRecipient<CurrentAccount
     public static DateTime ConvertUtcSecondsToDateTime(long seconds)
     {
         // Erstelle die Referenzzeit: 1. Januar 1970, 00:00:00 UTC
-        DateTime referenceTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+        DateTime referenceTime = DateTime.UnixEpoch;
 
         // Addiere die übergebenen Sekunden zur Referenzzeit
         DateTime utcDateTime = referenceTime.AddSeconds(seconds);
