@@ -14,13 +14,13 @@ public partial class CheckoutView : ViewBase
         {
             // Each new CheckoutViewModel gets this view's scroll handler, so the view model can
             // request scrolling to an item without referencing the view.
-            viewModel.ScrollIntoViewAction = AnimeToView;
+            viewModel.ScrollIntoViewAction = AnimateToView;
         }
     }
     /// <summary>
     /// The body is empty, so scroll requests currently complete immediately and do nothing.
     /// </summary>
-    private async Task AnimeToView(ObservableObject item)
+    private async Task AnimateToView(ObservableObject item)
     {
     }
 }
