@@ -1,14 +1,12 @@
 namespace Prinevik.Mobile.Services.Updater.Services;
 
+/// <summary>
+/// Selects which timestamp, if any, the out-of-date warning is checked against or saved.
+/// </summary>
 public enum UpdateOutofDateWarningMode
 {
-    /// <summary>
-    /// Stores the date of the last update (Previous behavior)
-    /// </summary>
+    CheckLastUpdate,
+    CheckLastDralelinConnection,
     SaveLastUpdate,
-
-    /// <summary>
-    /// Uses the login time as date until a server based date is implemented correctly
-    /// </summary>
-    UseLoginTime
+    None
 }
