@@ -52,10 +52,8 @@ public sealed class FileListRequestModule : UpdaterRpcModule
             // UI thread, is not held while the server answers.
             return await Task.Run(() => Client.Get<FileList>(DralelinModule.FileListRequest, "GetFileList", headers));
         }
-        catch (Exception ex1)
+        catch (Exception ex)
         {
-            var ex = ex1;
-
             Log.Error("Fehler beim Abrufen der FileListe", ex);
 
             // innere Exception auf Dralelin.Communication.ServiceErrorException prüfen

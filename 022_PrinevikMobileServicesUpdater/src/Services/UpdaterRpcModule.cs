@@ -38,8 +38,7 @@ public abstract class UpdaterRpcModule
     {
         var account = await dataProvider.GetStoredData<Account>();
 
-        string configuredPlatform = appConfig.Get("Platform");
-        string platform = configuredPlatform ?? "Android";
+        string platform = appConfig.Get("Platform") ?? "Android";
 
         var header = new NameValueCollection
         {

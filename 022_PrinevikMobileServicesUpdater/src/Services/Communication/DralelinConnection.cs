@@ -1166,8 +1166,7 @@ public sealed class DralelinConnection : IDralelinConnection, IProgressNotifier
                 return GetDeltaUpdateRequest(this.url, updateFileInfo.DeltaVersionsnummer, updateFileInfo.Request);
             }
 
-            var request = CreateUpdateRequest(url);
-            return request;
+            return CreateUpdateRequest(url);
         }
         catch (Exception ex)
         {
