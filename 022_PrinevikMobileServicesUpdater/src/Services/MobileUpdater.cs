@@ -481,7 +481,7 @@ namespace Prinevik.Mobile.Services.Updater.Services
 
             var tracker = new RpcDownloadProgressTracker(updateFileInfo, FileProgressChanged);
             var fileDownloadModule = new FileDownloadModule(dralelinRpcClient, appName, appVersion, updateDir, systemInfo, dataProvider, appConfig);
-            IDralelinFileInfo file = (DralelinFileInfo)await fileDownloadModule.DownloadFile(
+            IDralelinFileInfo file = await fileDownloadModule.DownloadFile(
                 updateFileInfo,
                 tracker,
                 this);
