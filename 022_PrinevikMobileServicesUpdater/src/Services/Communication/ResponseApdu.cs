@@ -83,7 +83,7 @@ public sealed class ResponseApdu
     private static readonly Dictionary<ushort, string> ResponseCodes =
         new()
     {
-            {0x9000, "Success" },
+            {SuccessStatusCode, "Success" },
             {0x6700, "Invalid values for Lc/Le" },
         };
 
