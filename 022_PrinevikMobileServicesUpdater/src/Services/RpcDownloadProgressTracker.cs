@@ -51,15 +51,15 @@ public class RpcDownloadProgressTracker
             if (totalBytesTransfered > 0)
             {
                 long remainingBytes = progressInfo.FileSize - totalBytesTransfered;
-                double fractionPerByte = (timeNow - startTime).TotalSeconds;
-                long bytesPerSecond = (long)(remainingBytes * fractionPerByte) / totalBytesTransfered;
-                progressInfo.TimeLeft = TimeSpan.FromSeconds(bytesPerSecond);
+                double elapsedSeconds = (timeNow - startTime).TotalSeconds;
+                long secondsLeft = (long)(remainingBytes * elapsedSeconds) / totalBytesTransfered;
+                progressInfo.TimeLeft = TimeSpan.FromSeconds(secondsLeft);
             }
 
-            string rem = $"{progressInfo.SpeedInBytesPerSecond / 1000} KB/s - {progressInfo.TimeLeft.Minutes}:{progressInfo.TimeLeft.Seconds.ToString("D2")} verbleibend";
+            string remainingTimeText = $"{progressInfo.SpeedInBytesPerSecond / 1000} KB/s - {progressInfo.TimeLeft.Minutes}:{progressInfo.TimeLeft.Seconds.ToString("D2")} verbleibend";
 
             updater.FileProgress = totalBytesTransfered / (double)progressInfo.FileSize;
-            updater.RemainingTimeTracker = rem;
+            updater.RemainingTimeTracker = remainingTimeText;
             deltaBytes = 0;
             sw.Restart();
         }
