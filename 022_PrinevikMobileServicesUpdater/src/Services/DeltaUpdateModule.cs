@@ -54,10 +54,10 @@ namespace Prinevik.Mobile.Services.Updater.Services
                 // A null or empty list gives an empty result and only a debug log.
                 if (availableDeltaUpdateFiles != null && availableDeltaUpdateFiles.Count() > 0)
                 {
-                    int? loaclVersionsnummer = this.deltaVersionRepository.GetDeltaVersionsnummer(this.databaseName);
+                    int? localVersionsnummer = this.deltaVersionRepository.GetDeltaVersionsnummer(this.databaseName);
                     // With no local delta version recorded, the deltas have no base to apply to,
                     // so the full copy is taken.
-                    if (!loaclVersionsnummer.HasValue)
+                    if (!localVersionsnummer.HasValue)
                     {
                         downloadNeededDeltaFiles.Add(GetFullDatabase(availableDeltaUpdateFiles));
                         return downloadNeededDeltaFiles;
@@ -68,7 +68,7 @@ namespace Prinevik.Mobile.Services.Updater.Services
                     // This must run before the chain check. When the local version is already the
                     // highest, no local+1 delta exists, and the chain check would otherwise force
                     // a full download.
-                    if (CheckIfLocalVersionNumberIsHighestDeltaUpdate((int)loaclVersionsnummer, availableDeltaUpdateFiles))
+                    if (CheckIfLocalVersionNumberIsHighestDeltaUpdate((int)localVersionsnummer, availableDeltaUpdateFiles))
                     {
                         return downloadNeededDeltaFiles;
                     }
@@ -77,7 +77,7 @@ namespace Prinevik.Mobile.Services.Updater.Services
                     #region Wenn die lokale Versionsnummer nicht im availableDeltaUpdateFiles als letze Versionsnummer + 1 vorhanden ist  => FullDatabase
                     // The chain must start at local+1. For example, with local 7, delta 8 must be
                     // present, or the full copy is used.
-                    if (!CheckIfVersionNumberIsCorrect((int)loaclVersionsnummer, availableDeltaUpdateFiles))
+                    if (!CheckIfVersionNumberIsCorrect((int)localVersionsnummer, availableDeltaUpdateFiles))
                     {
                         downloadNeededDeltaFiles.Add(GetFullDatabase(availableDeltaUpdateFiles));
                         return downloadNeededDeltaFiles;
@@ -85,7 +85,7 @@ namespace Prinevik.Mobile.Services.Updater.Services
                     #endregion
 
                     #region Die zurück gegebenen Deltafiles nach Größe prüfen
-                    IList<UpdateFile> tmpDeltaUpdateFiles = GetDeltaUpdateFiles(loaclVersionsnummer, availableDeltaUpdateFiles);
+                    IList<UpdateFile> tmpDeltaUpdateFiles = GetDeltaUpdateFiles(localVersionsnummer, availableDeltaUpdateFiles);
                     // Each file is checked on its own, not as a sum. One file of 600000 bytes
                     // against the 524288 default switches to the full copy.
                     if (CheckMaxSizeOfDeltaFiles(tmpDeltaUpdateFiles))
@@ -137,10 +137,10 @@ namespace Prinevik.Mobile.Services.Updater.Services
             return false;
         }
 
-        private bool CheckIfLocalVersionNumberIsHighestDeltaUpdate(int loaclVersionsnummer, IEnumerable<UpdateFile> availableDeltaUpdateFiles)
+        private bool CheckIfLocalVersionNumberIsHighestDeltaUpdate(int localVersionsnummer, IEnumerable<UpdateFile> availableDeltaUpdateFiles)
         {
             int? versionsnummerHighestDelta = GetDeltaVersionsnummer(availableDeltaUpdateFiles, false);//Hohste Versionsnummer
-            if (versionsnummerHighestDelta.HasValue && loaclVersionsnummer == versionsnummerHighestDelta)
+            if (versionsnummerHighestDelta.HasValue && localVersionsnummer == versionsnummerHighestDelta)
             {
                 return true;
             }
@@ -172,7 +172,7 @@ namespace Prinevik.Mobile.Services.Updater.Services
         /// Keeps every file whose trailing number is greater than the local version. Files without
         /// a numeric suffix are skipped.
         /// </summary>
-        private IList<UpdateFile> GetDeltaUpdateFiles(int? loaclVersionsnummer, IEnumerable<UpdateFile> availableDeltaUpdateFiles)
+        private IList<UpdateFile> GetDeltaUpdateFiles(int? localVersionsnummer, IEnumerable<UpdateFile> availableDeltaUpdateFiles)
         {
             IList<UpdateFile> deltaUpdateFiles = new List<UpdateFile>();
             try
@@ -183,7 +183,7 @@ namespace Prinevik.Mobile.Services.Updater.Services
                     int? versionsnummer = this.GetVersionsnummerFromDeltaFileName(updateFile.ImportFileInfo.Name);
                     if (versionsnummer.HasValue)
                     {
-                        if (loaclVersionsnummer < versionsnummer.Value)
+                        if (localVersionsnummer < versionsnummer.Value)
                         {
                             deltaUpdateFiles.Add(updateFile);
                         }
@@ -199,15 +199,15 @@ namespace Prinevik.Mobile.Services.Updater.Services
             }
         }
 
-        private bool CheckIfVersionNumberIsCorrect(int loaclVersionsnummer, IEnumerable<UpdateFile> availableUpdateFiles)
+        private bool CheckIfVersionNumberIsCorrect(int localVersionsnummer, IEnumerable<UpdateFile> availableUpdateFiles)
         {
-            int deltaVersionsnummerZeroMakingUp = loaclVersionsnummer + 1;
+            int nextDeltaVersionsnummer = localVersionsnummer + 1;
             // Here any name containing "delta", in any case, counts as a delta file.
             IEnumerable<UpdateFile> deltaFiles = availableUpdateFiles.Where(f => f.ImportFileInfo.Name.ToLower().Contains("delta"));
             foreach (UpdateFile updateFile in deltaFiles)
             {
                 int? versionsnummer = GetVersionsnummerFromDeltaFileName(updateFile.ImportFileInfo.Name);
-                if (versionsnummer.HasValue && deltaVersionsnummerZeroMakingUp == versionsnummer.Value)
+                if (versionsnummer.HasValue && nextDeltaVersionsnummer == versionsnummer.Value)
                 {
                     return true;
                 }
