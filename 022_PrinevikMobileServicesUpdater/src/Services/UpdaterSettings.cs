@@ -131,7 +131,7 @@ public sealed class UpdaterSettings
         // FileSync
         DownloadRetryCount = ((IDefaultsAppConfig)config).GetInt("DownloadRetryCount", 5, value => MathHelper.Clamp(value, 1, 25));
 
-        // P4033: Proxy Setting
+        // Proxy Setting
         NtlmUserName = ((IDefaultsAppConfig) config).Get("NtlmUserName", string.Empty);
         NtlmDomain = ((IDefaultsAppConfig) config).Get("NtlmDomain", string.Empty);
         NtlmPassword = StringHelper.ConvertFromBase64(((IDefaultsAppConfig) config).Get("NtlmPassword", string.Empty));
