@@ -57,7 +57,7 @@ namespace Prinevik.Mobile.Services.MaaS.Services
                     {
                         CartId = p.CartId,
                         TicketTyp = entry.ProductName,
-                        Preis = (double)((decimal)entry.PriceInCent / 100m),
+                        Preis = (double)(entry.PriceInCent / 100m),
                         Kaufdatum = p.PurchaseDate.ToDateTime(),
                         GueltigkeitsdatumAb =  DateTime.MinValue,
                         GueltigkeitsdatumBis =  DateTime.MinValue,
