@@ -89,9 +89,9 @@ namespace Prinevik
             Type enumType = typeof(TEnum);
             // A value type always yields a boxed default here; it is only passed as the target to
             // GetValue, which ignores it for static fields.
-            object? tmp = Activator.CreateInstance(enumType);
+            object? target = Activator.CreateInstance(enumType);
 
-            if (tmp is null)
+            if (target is null)
             {
                 return Enumerable.Empty<TEnum>();
             }
@@ -107,7 +107,7 @@ namespace Prinevik
 
             for (int i = 0; i < result.Length; ++i)
             {
-                object? value = fields[i].GetValue(tmp);
+                object? value = fields[i].GetValue(target);
 
                 // A null value leaves the slot at default(TEnum).
                 if (value is not null)
