@@ -226,17 +226,17 @@ namespace Prinevik.Mobile.Services.Updater.Services
             try
             {
 
-                IList<UpdateFile> uploadFiles = availableUpdateFiles.Where(f => f.ImportFileInfo.Name.ToLower().StartsWith($"{this.databaseName.ToLower()}_delta", StringComparison.OrdinalIgnoreCase)).ToList();
-                if (uploadFiles.IsNullOrEmpty())
+                IList<UpdateFile> deltaFiles = availableUpdateFiles.Where(f => f.ImportFileInfo.Name.ToLower().StartsWith($"{this.databaseName.ToLower()}_delta", StringComparison.OrdinalIgnoreCase)).ToList();
+                if (deltaFiles.IsNullOrEmpty())
                 {
                     return null;
                 }
 
                 IList<int> versionsnummern = new List<int>();
-                foreach (UpdateFile uploadFile in uploadFiles)
+                foreach (UpdateFile deltaFile in deltaFiles)
                 {
-                    int? versionsnummer = GetVersionsnummerFromDeltaFileName(uploadFile.ImportFileInfo.Name);
-                    uploadFile.ImportFileInfo.DeltaVersionsnummer = versionsnummer;
+                    int? versionsnummer = GetVersionsnummerFromDeltaFileName(deltaFile.ImportFileInfo.Name);
+                    deltaFile.ImportFileInfo.DeltaVersionsnummer = versionsnummer;
                     if (versionsnummer.HasValue)
                     {
                         versionsnummern.Add((int)versionsnummer);
