@@ -96,7 +96,7 @@ namespace Briraria
             // Integer division happens before the float conversion, so months 1 and 2 give 0 and
             // fall into the default branch, which is the fourth quarter. Only months 3, 6, 9 and
             // 12 round up correctly.
-            var quarter = (int)Math.Ceiling((double)(date.Month / 3f));
+            var quarter = (int)Math.Ceiling(date.Month / 3f);
 
             DateTime start, end;
 

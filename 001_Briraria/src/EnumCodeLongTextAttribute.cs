@@ -54,7 +54,7 @@ public sealed class EnumCodeLongTextAttribute : DisplayNameAttribute
 
 			foreach (var value in Enum<TEnum>.GetValues())
 			{
-				var attribute = ReflectionHelper.GetAttributeOnEnum<EnumCodeLongTextAttribute>((object)value);
+				var attribute = ReflectionHelper.GetAttributeOnEnum<EnumCodeLongTextAttribute>(value);
 				if (attribute != null)
 				{
 					// Dictionary.Add throws when two fields share a code, so codes must be unique

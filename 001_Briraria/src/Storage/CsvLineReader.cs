@@ -131,7 +131,7 @@ public sealed class CsvLineReader : CsvLineReaderWriterBase
         {
             var date = DateTime.ParseExact(csvEntry, format, this.FormatProvider, DateTimeStyles.None);
 
-            return date.Year >= 1900 ? date : (DateTime?)null;
+            return date.Year >= 1900 ? date : null;
         }
         catch (FormatException)
         {
