@@ -107,8 +107,7 @@ public static class Enum<TEnum> where TEnum : struct, System.Enum
 		// Enum.Parse.
 		string[] array = str.Split(new string[1] { seperator }, StringSplitOptions.RemoveEmptyEntries);
 		TEnum value = default;
-		string[] array2 = array;
-		foreach (string value2 in array2)
+		foreach (string value2 in array)
 		{
 			TEnum toAppend = Parse(value2);
 			AddFlag(ref value, toAppend);

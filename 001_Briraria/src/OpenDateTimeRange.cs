@@ -113,8 +113,7 @@ public partial struct OpenDateTimeRange : IEquatable<OpenDateTimeRange>
 		}
 
 		string right = " - ";
-		DateTime? to = To;
-		string text2 = to?.ToString(CultureInfo.CurrentCulture);
+		string text2 = To?.ToString(CultureInfo.CurrentCulture);
 		if (text2 == null)
 		{
 			text2 = "offen";
@@ -132,8 +131,7 @@ public partial struct OpenDateTimeRange : IEquatable<OpenDateTimeRange>
 		}
 
 		string right = " - ";
-		DateTime? to = To;
-		string text2 = to?.ToShortDateString();
+		string text2 = To?.ToShortDateString();
 		if (text2 == null)
 		{
 			text2 = "offen";

@@ -132,8 +132,7 @@ namespace Briraria
 
 			// Only the first matching attribute is returned and inherited attributes are not
 			// searched.
-			TAttribute usernameAttribute = fieldInfo.GetCustomAttributes(typeof(TAttribute), false).Cast<TAttribute>().FirstOrDefault();
-			return usernameAttribute;
+			return fieldInfo.GetCustomAttributes(typeof(TAttribute), false).Cast<TAttribute>().FirstOrDefault();
 		}
 
 		/// <summary>
@@ -190,8 +189,7 @@ namespace Briraria
 				return default(TAttribute);
 			}
 
-			TAttribute usernameAttribute = fieldInfo.GetCustomAttributes(typeof(TAttribute), false).Cast<TAttribute>().FirstOrDefault();
-			return usernameAttribute;
+			return fieldInfo.GetCustomAttributes(typeof(TAttribute), false).Cast<TAttribute>().FirstOrDefault();
 		}
 
 		/// <summary>
@@ -231,8 +229,7 @@ namespace Briraria
 				throw new InvalidOperationException($"Public constructor for type {type} with 1 argument of type {argumentType} not found");
 			}
 
-			object instance = ctorInfo.Invoke(new object[] { argument });
-			return instance;
+			return ctorInfo.Invoke(new object[] { argument });
 		}
 
 		/// <summary>
@@ -257,8 +254,7 @@ namespace Briraria
 				throw new InvalidOperationException($"Public constructor for type {type} with pars arguments not found");
 			}
 
-			object instance = ctorInfo.Invoke(pars);
-			return instance;
+			return ctorInfo.Invoke(pars);
 		}
 
 		/// <summary>

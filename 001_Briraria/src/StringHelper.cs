@@ -81,8 +81,7 @@ namespace Briraria
 
 			// For text "a[b]c" with "[" and "]" the result is "b"; adjacent markers give an empty
 			// string.
-			string result = text.Substring(startInd, endInd - startInd);
-			return result;
+			return text.Substring(startInd, endInd - startInd);
 		}
 		
 		/// <summary>

@@ -19,8 +19,7 @@ public static class ObjectExtensions
     public static T CopyPropertiesTo<T>(this object currentObject) where T : new()
     {
         // Each call starts with an empty visited list, so no state carries over between copies.
-        var copyInstance = (T)CopyPropertiesTo(currentObject, typeof(T), []);
-        return copyInstance;
+        return (T)CopyPropertiesTo(currentObject, typeof(T), []);
     }
 
     private static object? CopyPropertiesTo(object? currentObject, Type newType,
