@@ -53,8 +53,8 @@ public class DisplayNameAttribute : Attribute
 		{
 			return true;
 		}
-		DisplayNameAttribute disPlayNameAtr = obj as DisplayNameAttribute;
-		return disPlayNameAtr != null && disPlayNameAtr.DisplayName == DisplayName;
+		DisplayNameAttribute other = obj as DisplayNameAttribute;
+		return other != null && other.DisplayName == DisplayName;
 	}
 
 	public override int GetHashCode()

@@ -105,11 +105,11 @@ public static class Enum<TEnum> where TEnum : struct, System.Enum
 		Assert.NotNullOrWhiteSpace(seperator, "seperator");
 		// Empty pieces are dropped, so "A,,B" gives A|B; surrounding spaces are left to
 		// Enum.Parse.
-		string[] array = str.Split(new string[1] { seperator }, StringSplitOptions.RemoveEmptyEntries);
+		string[] parts = str.Split(new string[1] { seperator }, StringSplitOptions.RemoveEmptyEntries);
 		TEnum value = default;
-		foreach (string value2 in array)
+		foreach (string part in parts)
 		{
-			TEnum toAppend = Parse(value2);
+			TEnum toAppend = Parse(part);
 			AddFlag(ref value, toAppend);
 		}
 		return value;

@@ -14,10 +14,10 @@ public static class MD5Helper
     public static string CalculateFromFile(string filePath)
     {
         using var fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read, BufferSize);
-        using var ms = MD5.Create();
+        using var md5 = MD5.Create();
         // Returns Base64, while CalculateTextAsHex returns hex, so the two results cannot be
         // compared directly.
-        return Convert.ToBase64String(ms.ComputeHash(fileStream));
+        return Convert.ToBase64String(md5.ComputeHash(fileStream));
     }
 
     /// <summary>
@@ -35,7 +35,7 @@ public static class MD5Helper
 
     public static string CalculateFromByteArray(byte[] source)
     {
-        using var ms = MD5.Create();
-        return Convert.ToBase64String(ms.ComputeHash(source, 0, source.Length));
+        using var md5 = MD5.Create();
+        return Convert.ToBase64String(md5.ComputeHash(source, 0, source.Length));
     }
 }

@@ -72,9 +72,9 @@ public static class MathHelper
     /// </summary>
     public static decimal HalfCeiling(decimal value)
     {
-        var x = decimal.Truncate(value);
+        var wholePart = decimal.Truncate(value);
 
-        var rest = value - x;
+        var rest = value - wholePart;
 
         if (rest == 0.0M)
         {
@@ -89,7 +89,7 @@ public static class MathHelper
             rest = 1;
         }
 
-        return x + rest;
+        return wholePart + rest;
     }
 
     public static bool RangesHaveIntersection((long Start, long End) a, (long Start, long End) b, bool includeBoundaries)

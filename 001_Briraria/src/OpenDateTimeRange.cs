@@ -51,16 +51,16 @@ public partial struct OpenDateTimeRange : IEquatable<OpenDateTimeRange>
 			Assert.NotNull(to, "to");
 			// Counts calendar months touched, both ends inclusive: 31 Jan to 1 Feb gives 2, and
 			// two dates in one month give 1.
-			int num = 1;
+			int months = 1;
 			DateTime value = from.Value;
 			while (value.Month != ToValue.Month || value.Year != ToValue.Year)
 			{
-				num++;
+				months++;
 				// AddMonths clamps the day, so 31 Jan steps to 28 or 29 Feb; only month and year
 				// are compared, so the clamping does not matter.
 				value = value.AddMonths(1);
 			}
-			return num;
+			return months;
 		}
 	}
 
@@ -106,38 +106,38 @@ public partial struct OpenDateTimeRange : IEquatable<OpenDateTimeRange>
 
 	public override string ToString()
 	{
-		string text = From?.ToString(CultureInfo.CurrentCulture);
-		if (text == null)
+		string fromText = From?.ToString(CultureInfo.CurrentCulture);
+		if (fromText == null)
 		{
-			text = "offen";
+			fromText = "offen";
 		}
 
-		string right = " - ";
-		string text2 = To?.ToString(CultureInfo.CurrentCulture);
-		if (text2 == null)
+		string separator = " - ";
+		string toText = To?.ToString(CultureInfo.CurrentCulture);
+		if (toText == null)
 		{
-			text2 = "offen";
+			toText = "offen";
 		}
 
-		return text + right + text2;
+		return fromText + separator + toText;
 	}
 
 	public string ToShortDateString()
 	{
-		string text = From?.ToShortDateString();
-		if (text == null)
+		string fromText = From?.ToShortDateString();
+		if (fromText == null)
 		{
-			text = "offen";
+			fromText = "offen";
 		}
 
-		string right = " - ";
-		string text2 = To?.ToShortDateString();
-		if (text2 == null)
+		string separator = " - ";
+		string toText = To?.ToShortDateString();
+		if (toText == null)
 		{
-			text2 = "offen";
+			toText = "offen";
 		}
 
-		return text + right + text2;
+		return fromText + separator + toText;
 	}
 
 	public bool Contains(DateTime date)
@@ -205,24 +205,24 @@ public partial struct OpenDateTimeRange : IEquatable<OpenDateTimeRange>
 
 	public bool Equals(OpenDateTimeRange other)
 	{
-		DateTime? dateTime = from;
-		DateTime? dateTime2 = other.from;
+		DateTime? ownEnd = from;
+		DateTime? otherEnd = other.from;
 		// Open ends are equal only to open ends; set values compare by DateTime equality, which
 		// ignores Kind.
-		if (dateTime.HasValue == dateTime2.HasValue &&
-		    (!dateTime.HasValue || dateTime.GetValueOrDefault() == dateTime2.GetValueOrDefault()))
+		if (ownEnd.HasValue == otherEnd.HasValue &&
+		    (!ownEnd.HasValue || ownEnd.GetValueOrDefault() == otherEnd.GetValueOrDefault()))
 		{
-			dateTime = to;
-			dateTime2 = other.to;
-			if (dateTime.HasValue != dateTime2.HasValue)
+			ownEnd = to;
+			otherEnd = other.to;
+			if (ownEnd.HasValue != otherEnd.HasValue)
 			{
 				return false;
 			}
-			if (!dateTime.HasValue)
+			if (!ownEnd.HasValue)
 			{
 				return true;
 			}
-			return dateTime.GetValueOrDefault() == dateTime2.GetValueOrDefault();
+			return ownEnd.GetValueOrDefault() == otherEnd.GetValueOrDefault();
 		}
 		return false;
 	}

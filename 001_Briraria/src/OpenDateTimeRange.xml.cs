@@ -17,17 +17,17 @@ public partial struct OpenDateTimeRange : IXmlSerializable
 	{
 		Assert.NotNull(reader, "reader");
 		reader.MoveToContent();
-		string attribute = reader.GetAttribute("from");
-		if (!String.IsNullOrEmpty(attribute))
+		string fromText = reader.GetAttribute("from");
+		if (!String.IsNullOrEmpty(fromText))
 		{
 			// The attribute holds DateTime.ToBinary output, so Kind and local offset survive the
 			// round trip; an absent or empty attribute leaves that end open.
-			from = DateTime.FromBinary(long.Parse(attribute, CultureInfo.InvariantCulture));
+			from = DateTime.FromBinary(long.Parse(fromText, CultureInfo.InvariantCulture));
 		}
-		string attribute2 = reader.GetAttribute("to");
-		if (!String.IsNullOrEmpty(attribute2))
+		string toText = reader.GetAttribute("to");
+		if (!String.IsNullOrEmpty(toText))
 		{
-			to = DateTime.FromBinary(long.Parse(attribute2, CultureInfo.InvariantCulture));
+			to = DateTime.FromBinary(long.Parse(toText, CultureInfo.InvariantCulture));
 		}
 		reader.Skip();
 	}

@@ -38,18 +38,18 @@ public readonly struct SemanticVersion {
         // Splitting into at most two parts keeps any further "+" in the build, e.g. "1.2.3+a+b"
         // gives build "a+b".
         var strings = versionString.Split("+", 2);
-        var v = strings[0];
+        var numbers = strings[0];
 
-        string? b = null;
+        string? build = null;
         if (strings.Length == 2) {
-            b = strings[1];
+            build = strings[1];
         }
 
-        if (v.Split(".") is [var mj, var mr, var p] &&
+        if (numbers.Split(".") is [var mj, var mr, var p] &&
             int.TryParse(mj, out var major) &&
             int.TryParse(mr, out var minor) &&
             int.TryParse(p, out var patch)) {
-            version = new SemanticVersion(major, minor, patch, b);
+            version = new SemanticVersion(major, minor, patch, build);
             return true;
         }
 

@@ -20,9 +20,9 @@ public class SerializationCloner : ICloner {
         Assert.NotNull(source, nameof(source) + " must not be null");
 
         var json = JsonSerializer.Serialize(source);
-        var r = JsonSerializer.Deserialize<TObject>(json);
+        var copy = JsonSerializer.Deserialize<TObject>(json);
         // A null result, e.g. from JSON "null", throws instead of returning null.
-        if (r is { } instance) {
+        if (copy is { } instance) {
             return instance;
         }
 
