@@ -58,11 +58,11 @@ namespace Dralelin.Communication
 				else if (string.Equals(wrapper, typeof(ServiceAnswer<>).Name, StringComparison.Ordinal) || string.Equals(wrapper, typeof(ServiceAnswer).Name, StringComparison.Ordinal))
 				{
 					// wrapper but false Payload
-					ServiceAnswer? solongAnswer = DeserializeCore<ServiceAnswer>(context.InputStream);
+					ServiceAnswer? answerWithoutPayload = DeserializeCore<ServiceAnswer>(context.InputStream);
 					operationSuccessfull = false;
-					serviceMessage = solongAnswer.ServiceMessage;
-					httpStatusCode = (HttpStatusCode)solongAnswer.StatusCode;
-					exception = solongAnswer.Exception;
+					serviceMessage = answerWithoutPayload.ServiceMessage;
+					httpStatusCode = (HttpStatusCode)answerWithoutPayload.StatusCode;
+					exception = answerWithoutPayload.Exception;
 				}
 				else
 				{
