@@ -145,7 +145,7 @@ public static class ObjectExtensions
 
     private static object CopyEnumerable(object currentEnumerable, Type newType, List<object> visitedObjects)
     {
-        var ret = new ArrayList();
+        var copiedItems = new ArrayList();
 
         // Dictionaries take key/value pairs as elements; otherwise the first generic argument gives
         // the element type, else the array element type; a non-generic, non-array target fails the assertion.
@@ -157,15 +157,15 @@ public static class ObjectExtensions
 
         foreach (object? item in (IEnumerable)currentEnumerable)
         {
-            ret.Add(CopyPropertiesTo(item, elementType, visitedObjects));
+            copiedItems.Add(CopyPropertiesTo(item, elementType, visitedObjects));
         }
 
         // Targets with a constructor taking IEnumerable of the element type receive the typed
         // array; other targets, such as arrays, get the array itself.
-        var enumerableResult = newType.GetConstructor([typeof(IEnumerable<>).MakeGenericType(elementType)]);
+        var enumerableConstructor = newType.GetConstructor([typeof(IEnumerable<>).MakeGenericType(elementType)]);
 
-        return enumerableResult != null
-                   ? enumerableResult.Invoke([ret.ToArray(elementType)])
-                   : ret.ToArray(elementType);
+        return enumerableConstructor != null
+                   ? enumerableConstructor.Invoke([copiedItems.ToArray(elementType)])
+                   : copiedItems.ToArray(elementType);
     }
 }
