@@ -93,9 +93,8 @@ namespace Briraria
         public static DateTimeRange GetQuarterAt(DateTime date)
         {
             var year = date.Year;
-            // Integer division happens before the float conversion, so months 1 and 2 give 0 and
-            // fall into the default branch, which is the fourth quarter. Only months 3, 6, 9 and
-            // 12 round up correctly.
+            // The month is divided as a float and rounded up, so months 1 to 3 give the first
+            // quarter, 4 to 6 the second, and so on.
             var quarter = (int)Math.Ceiling(date.Month / 3f);
 
             DateTime start, end;
