@@ -174,7 +174,7 @@ public class AuthenticatingDralelinRpcClient : IDralelinRpcClient
     /// </summary>
     public TResponsePayload Post<TResponsePayload>(DralelinModule dralelinModule, string methodName, Stream uploadStream, Action<long, long> progressCallbackAction, int? customTimeout = null)
     {
-        return client.Post<TResponsePayload>(dralelinModule, methodName, uploadStream, progressCallbackAction, customTimeout);
+        return Post<TResponsePayload>(dralelinModule, methodName, new NameValueCollection(), uploadStream, progressCallbackAction, customTimeout);
     }
 
     /// <summary>
@@ -182,6 +182,7 @@ public class AuthenticatingDralelinRpcClient : IDralelinRpcClient
     /// </summary>
     public TResponsePayload Post<TResponsePayload>(DralelinModule dralelinModule, string methodName, NameValueCollection headers, Stream uploadStream, Action<long, long> progressCallbackAction, int? customTimeout = null)
     {
+        AttachHeaders(headers);
         return client.Post<TResponsePayload>(dralelinModule, methodName, headers, uploadStream, progressCallbackAction, customTimeout);
     }
 

@@ -1,5 +1,6 @@
 using System.Net;
 using System.Net.Security;
+using System.Reflection;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
@@ -54,6 +55,33 @@ public class CommunicationTests
     private sealed class Thumbprints(params string[] thumbprints) : IThumbprintService
     {
         public string[] GetThumbprints() => thumbprints;
+    }
+
+    /// <summary>An inner client that keeps the headers of the last request it was handed.</summary>
+    public class HeaderRecorder : DispatchProxy
+    {
+        public NameValueCollection? Headers { get; private set; }
+
+        protected override object? Invoke(MethodInfo? targetMethod, object?[]? args)
+        {
+            Headers = args?.OfType<NameValueCollection>().SingleOrDefault();
+            return null;
+        }
+    }
+
+    [Fact]
+    public void AStreamUploadCarriesTheLoginHeadersLikeEveryOtherRequest()
+    {
+        var inner = DispatchProxy.Create<IDralelinRpcClient, HeaderRecorder>();
+        var recorder = (HeaderRecorder)(object)inner;
+        var client = new AuthenticatingDralelinRpcClient(inner, Encoding.UTF8) { UserName = "anna@example.org", Password = "Geheim12!" };
+
+        client.Post<string>(DralelinModule.None, "Upload", new NameValueCollection(), new MemoryStream([1, 2, 3]), (_, _) => { });
+        Assert.Contains(Tuple.Create("UserName", "anna%40example.org"), recorder.Headers!);
+        Assert.Contains(Tuple.Create("Password", "Geheim12!"), recorder.Headers!);
+
+        client.Post<string>(DralelinModule.None, "Upload", new MemoryStream([1, 2, 3]), (_, _) => { });
+        Assert.Contains(Tuple.Create("UserName", "anna%40example.org"), recorder.Headers!);
     }
 
     [Fact]
