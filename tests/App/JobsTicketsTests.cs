@@ -1,8 +1,11 @@
 extern alias server;
 using Newtonsoft.Json;
+using Prinevik;
 using Prinevik.Mobile.CustomControls;
 using Prinevik.Mobile.Models;
 using Prinevik.Mobile.Module.Abo.Features.AboTicket;
+using Prinevik.Mobile.Module.Abo.Services;
+using Prinevik.Mobile.Services;
 using Xunit;
 using DralelinServerHost = server::DralelinServer.DralelinServerHost;
 using S = server::DralelinServer;
@@ -53,6 +56,26 @@ public class JobsTicketsTests
         Assert.Contains("Internetverbindung notwendig", app.Phone.Screen());
         await app.Phone.Back();
         Assert.DoesNotContain("Erika Mustermann", Tickets(app));
+    }
+
+    [Fact]
+    public async Task TheArchiveTellsWhyTheStoredTicketsAreGoneAfterTheConfiguredDaysWithoutConnection()
+    {
+        var server = await ServerWithContract();
+        await using var app = await RunningApp.StartAsync(server, signedIn: (Login, Passwort));
+        Assert.True(await app.Phone.WaitFor("Erika Mustermann", Wait), app.Phone.Screen());
+        await server.DisposeAsync();
+        app.Phone.Online = false;
+        SetLastOnline(app, DateTime.Now.AddDays(-31));
+        // this app registers no AboService, so its archive page cannot open: the archive's view model over the app's own services
+        var services = app.Phone.Services;
+        var repository = services.GetRequiredService<TicketRepository>();
+        var archiv = new TicketArchivUebersichtViewModel(new AboService(null!, repository), repository, services.GetRequiredService<IDataProvider>(), services.GetRequiredService<IAppConfig>());
+
+        app.Phone.Window.Dispatcher.Dispatch(() => archiv.LoadAbgelaufeneTicketsAsync());
+        await app.Phone.Settle();
+
+        Assert.Contains("Internetverbindung notwendig", app.Phone.Screen());
     }
 
     [Fact]

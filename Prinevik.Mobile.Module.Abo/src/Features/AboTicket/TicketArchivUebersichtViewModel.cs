@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using CommunityToolkit.Maui.Views;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
@@ -150,6 +151,7 @@ public partial class TicketArchivUebersichtViewModel : ViewModelBase, IRecipient
                     PopupTitel = "Internetverbindung notwendig",
                     Message = "Ihre Tickets müssen mit einer aktiven Internetverbindung aktualisiert werden."
                 });
+                await Shell.Current.ShowPopupAsync(popup);
             }
             else
             {
