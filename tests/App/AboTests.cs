@@ -11,6 +11,8 @@ using Prinevik.Mobile.Module.Abo.Services;
 using Prinevik.Mobile.Module.Core.DynamicDataform.CustomControl.Adressenauswahl.Domain;
 using Prinevik.Mobile.Module.Models;
 using Prinevik.Mobile.Services;
+using Prinevik.Mobile.Services.Customer;
+using Prinevik.Mobile.Services.Customer.Domain;
 using Prinevik.Mobile.Services.Repositories;
 using Prinevik.Mobile.Services.Ticket;
 using Xunit;
@@ -51,15 +53,29 @@ public class AboTests
         Assert.Equal(diesenMonat.AddMonths(1), MinimumDatum(0, laufend));
     }
 
+    [Fact]
+    public async Task AfterASwitchToAnAccountWhoseCustomerDataFailsToLoadThePreviousAccountsDataNoLongerVerifiesIt()
+    {
+        var dataProvider = new FakeDataProvider();
+        var viewModel = NewViewModel(new FakeTicketHandler([]), 0, dataProvider, new FakeCustomerService());
+        await viewModel.LoadOnAppearing();
+        Assert.True(viewModel.IsCurrentAccountVerified);
+
+        await dataProvider.SetStoredData(new Account { LoginName = "max@example.org" });
+        await viewModel.LoadOnAppearing();
+
+        Assert.False(viewModel.IsCurrentAccountVerified);
+    }
+
     private static DateTime MinimumDatum(int kuendigungsTage, AboVertragAnzeige vertrag) =>
         (DateTime)typeof(AboVertragVerwaltungViewModel).GetMethod("GetMinimumDatum", BindingFlags.NonPublic | BindingFlags.Instance)!
             .Invoke(NewViewModel(new FakeTicketHandler([]), kuendigungsTage), [vertrag])!;
 
-    private static AboVertragVerwaltungViewModel NewViewModel(ITicketHandler ticketHandler, int kuendigungsTage)
+    private static AboVertragVerwaltungViewModel NewViewModel(ITicketHandler ticketHandler, int kuendigungsTage, IDataProvider? dataProvider = null, ICustomerService? customerService = null)
     {
         SetSeam(typeof(DeviceDisplay), Seam<IDeviceDisplay>(("get_MainDisplayInfo", new DisplayInfo(1080, 2400, 2.75, DisplayOrientation.Portrait, DisplayRotation.Rotation0))));
         SetSeam(typeof(Connectivity), Seam<IConnectivity>(("get_NetworkAccess", NetworkAccess.Internet)));
-        return new AboVertragVerwaltungViewModel(ticketHandler, new FakeDataProvider(), null!, new FakeStammdaten(kuendigungsTage), null!);
+        return new AboVertragVerwaltungViewModel(ticketHandler, dataProvider ?? new FakeDataProvider(), null!, new FakeStammdaten(kuendigungsTage), customerService!);
     }
 
     private static AboVertrag Vertrag(int id, DateTime gueltigAb, DateTime? kuendigungsDatum) => new()
@@ -89,6 +105,16 @@ public class AboTests
         public Task<T> GetStoredData<T>() => Task.FromResult(stored is T t ? t : default!);
         public void RemoveStoredData<T>() => stored = null;
         public Task SetStoredData<T>(T data) { stored = data; return Task.CompletedTask; }
+    }
+
+    /// <summary>Erika's customer data loads; any other account's fails.</summary>
+    private sealed class FakeCustomerService : ICustomerService
+    {
+        public Task SaveCustomerDataAsync(CustomerData customerData, Account account) => Task.CompletedTask;
+
+        public Task<CustomerData> GetCustomerData(Account account) => account.LoginName == "erika@example.org"
+            ? Task.FromResult(new CustomerData { Kundennummer = 7 })
+            : Task.FromException<CustomerData>(new HttpRequestException("Kundendienst nicht erreichbar"));
     }
 
     private sealed class FakeStammdaten(int kuendigungsTage) : IMaasStammdatenRepository

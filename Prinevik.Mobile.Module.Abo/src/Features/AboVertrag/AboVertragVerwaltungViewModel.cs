@@ -127,13 +127,14 @@ using AboVertragAnzeige = Models.AboVertragAnzeige;
         {
             try
             {
-                // A failure here is only logged. CurrentCustomerData keeps its previous value, and
-                // the check falls back to the account's customer number when it is null.
+                // A failure here is only logged. CurrentCustomerData is cleared, so no earlier
+                // account's data stays, and the check falls back to the account's customer number.
                 CurrentCustomerData = await customerService.GetCustomerData(Account);
             }
             catch (Exception exception)
             {
                 Log.Error("Fehler beim Laden der Kundendaten", exception);
+                CurrentCustomerData = null;
             }
         }
 
