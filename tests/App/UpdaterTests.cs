@@ -1,5 +1,6 @@
 extern alias server;
 using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.Devices;
 using Microsoft.Maui.Networking;
 using Microsoft.Maui.Storage;
 using Prinevik;
@@ -7,6 +8,7 @@ using Prinevik.Mobile.Paths;
 using Prinevik.Mobile.Services;
 using Prinevik.Mobile.Services.Interfaces;
 using Prinevik.Mobile.Services.Rpc;
+using Prinevik.Mobile.Services.Updater.StartUpdater;
 using Prinevik.Mobile.Services.Updater.Services;
 using Xunit;
 using static Tests.App.TestSeams;
@@ -45,6 +47,20 @@ public class UpdaterTests
         Assert.True(File.Exists(Path.Combine(dataFolder, "Hallo.txt")));
         Assert.False(File.Exists(Path.Combine(dataFolder, "Linien.zip")));
         Assert.False(File.Exists(Path.Combine(dataFolder, "Linien.txt")));
+    }
+
+    [Fact]
+    public async Task AnUpdaterThatThrowsStillLetsTheAppGoOnFromTheUpdaterPage()
+    {
+        SetSeam(typeof(DeviceDisplay), Seam<IDeviceDisplay>(("get_MainDisplayInfo", new DisplayInfo(1080, 2400, 2.75, DisplayOrientation.Portrait, DisplayRotation.Rotation0))));
+        var updater = Seam<IMobileUpdater>(("StartUpdaterWithAccount", Task.FromException<(bool, string)>(new HttpRequestException("Server nicht erreichbar"))));
+        var viewModel = new StartUpdaterViewModel(updater, Seam<IAppConfig>());
+        bool finished = false;
+        viewModel.UpdaterFinished += (_, _) => finished = true;
+
+        await viewModel.StartUpdater();
+
+        Assert.True(finished);
     }
 
     /// <summary>The updater as the app builds it (RpcService, DataProvider, TerminalPaths), with the phone's seams set.</summary>

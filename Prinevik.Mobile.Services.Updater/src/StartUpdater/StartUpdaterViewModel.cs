@@ -61,8 +61,8 @@ namespace Prinevik.Mobile.Services.Updater.StartUpdater
 
         #region Befehle
         /// <summary>
-        /// UpdaterFinished is raised whatever updateSuccessful reports. Only an exception skips it,
-        /// and that exception is logged, not rethrown.
+        /// UpdaterFinished is raised whatever updateSuccessful reports, and also after an exception,
+        /// which is logged, not rethrown, so the app goes on as after a failed update.
         /// </summary>
         public async Task StartUpdater()
         {
@@ -75,6 +75,7 @@ namespace Prinevik.Mobile.Services.Updater.StartUpdater
             catch (Exception ex)
             {
                 Log.Error("Fehler beim Starten des Updaters", ex);
+                UpdaterFinished?.Invoke(this, EventArgs.Empty);
             }
         }
 
