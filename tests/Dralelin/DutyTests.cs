@@ -50,4 +50,19 @@ public class DutyTests
 
         Assert.Equal(taetigkeit, taetigkeit.DeepClone());
     }
+
+    [Fact]
+    public void StartedAndStoppedActivityIsFinished()
+    {
+        var taetigkeit = new DurchgefuehrteTaetigkeit
+        {
+            DurchgefuehrteTaetigkeitId = Guid.NewGuid(),
+            AccountId = 7,
+            StartZeit = new DateTime(2026, 5, 10, 8, 0, 0),
+            EndZeit = new DateTime(2026, 5, 10, 9, 0, 0),
+            Taetigkeit = new Taetigkeit { Id = 3, VersionId = 2, Bezeichnung = "Kontrolle", Aufgaben = [] },
+        };
+
+        Assert.Equal(TaetigkeitenStatus.Beendet, taetigkeit.Status);
+    }
 }

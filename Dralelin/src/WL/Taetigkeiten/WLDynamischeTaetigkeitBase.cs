@@ -129,13 +129,12 @@ public abstract class WLDynamischeTaetigkeitBase : IEquatable<WLDynamischeTaetig
 	}
 
 	/// <summary>
-	/// StartZeit is checked first, so a record with both start and end set reports Begonnen.
-	/// Beendet only comes back when the end is set and the start is null, which matches the rule in
-	/// the Status remarks that only one of the two is set.
+	/// A set EndZeit gives Beendet, whether or not StartZeit is set, so a started and then stopped
+	/// activity reports Beendet. Begonnen comes back only while the start is set and the end is not.
 	/// </summary>
 	private TaetigkeitenStatus GetStatus()
 	{
-		if (StartZeit.HasValue)
+		if (StartZeit.HasValue && !EndZeit.HasValue)
 		{
 			return TaetigkeitenStatus.Begonnen;
 		}
