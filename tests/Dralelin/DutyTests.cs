@@ -2,6 +2,7 @@ using Dralelin.Modules.AccessControl;
 using Dralelin.Modules.Perdis;
 using Dralelin.Modules.WL.Dienstplan;
 using Dralelin.Modules.WL.PersonalStamm;
+using Dralelin.WL.Haltestellen;
 using Dralelin.WL.Taetigkeiten;
 using Xunit;
 
@@ -64,5 +65,14 @@ public class DutyTests
         };
 
         Assert.Equal(TaetigkeitenStatus.Beendet, taetigkeit.Status);
+    }
+
+    [Fact]
+    public void CourseStopsAtDifferentPlacesDifferAsStops()
+    {
+        WlHaltestelle nord = new WlVerlaufHaltestelle { HaltestellenId = 5, Bezeichnung = "Markt", Latitude = 48.21, Longitude = 16.37 };
+        WlHaltestelle sued = new WlVerlaufHaltestelle { HaltestellenId = 5, Bezeichnung = "Markt", Latitude = 48.19, Longitude = 16.37 };
+
+        Assert.False(nord.Equals(sued));
     }
 }

@@ -37,10 +37,10 @@ public sealed class WlVerlaufHaltestelle : WlHaltestelle, IEquatable<WlVerlaufHa
     public Int32 Reihenfolge { get; set; }
 
     [Key(105)]
-    public Double? Latitude { get; set; }
+    public new Double? Latitude { get => base.Latitude; set => base.Latitude = value; }
 
     [Key(106)]
-    public Double? Longitude { get; set; }
+    public new Double? Longitude { get => base.Longitude; set => base.Longitude = value; }
 
     [Key(107)]
     public WlHaltestelle RichtungHaltestelle { get; set; }
