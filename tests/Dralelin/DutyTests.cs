@@ -3,6 +3,7 @@ using Dralelin.Modules.Perdis;
 using Dralelin.Modules.WL.Dienstplan;
 using Dralelin.Modules.WL.PersonalStamm;
 using Dralelin.WL.Haltestellen;
+using Dralelin.WL.Kontrolle;
 using Dralelin.WL.Taetigkeiten;
 using Xunit;
 
@@ -68,6 +69,23 @@ public class DutyTests
     }
 
     [Fact]
+    public void ActivitiesWhoseCommentsDifferOnlyInCaseAreFoundInASet()
+    {
+        var taetigkeit = new DurchgefuehrteTaetigkeit
+        {
+            DurchgefuehrteTaetigkeitId = Guid.NewGuid(),
+            AccountId = 7,
+            StartZeit = new DateTime(2026, 5, 10, 8, 0, 0),
+            Taetigkeit = new Taetigkeit { Id = 3, VersionId = 2, Bezeichnung = "Kontrolle", Aufgaben = [] },
+            StandardKommentar = "Alles in Ordnung",
+        };
+        var kopie = taetigkeit.DeepClone();
+        kopie.StandardKommentar = "ALLES IN ORDNUNG";
+
+        Assert.Contains(kopie, new HashSet<DurchgefuehrteTaetigkeit> { taetigkeit });
+    }
+
+    [Fact]
     public void CourseStopsAtDifferentPlacesDifferAsStops()
     {
         WlHaltestelle nord = new WlVerlaufHaltestelle { HaltestellenId = 5, Bezeichnung = "Markt", Latitude = 48.21, Longitude = 16.37 };
@@ -75,4 +93,25 @@ public class DutyTests
 
         Assert.False(nord.Equals(sued));
     }
+
+    [Fact]
+    public void InspectionsEndingAtDifferentStopsAreFoundInASet()
+    {
+        var kontrolle = NewInspection();
+        var gleicheKontrolle = NewInspection();
+        kontrolle.EndeOrt = new WlHaltestellenStandort { HaltestellenId = 9, LinienId = 2, Richtung = WLRichtung.Hinfahrt, RBLNummer = 40 };
+
+        Assert.Contains(gleicheKontrolle, new HashSet<DurchgefuehrteKontrolleTaetigkeit> { kontrolle });
+    }
+
+    private static DurchgefuehrteKontrolleTaetigkeit NewInspection() => new()
+    {
+        DurchgefuehrteTaetigkeitId = new Guid("6f1c2d9a-3b4e-4f50-8a61-7c8d9e0f1a2b"),
+        AccountId = 7,
+        StartZeit = new DateTime(2026, 5, 10, 8, 0, 0),
+        Taetigkeit = new Taetigkeit { Id = 3, VersionId = 2, Bezeichnung = "Kontrolle", Aufgaben = [] },
+        KontrollArt = KontrollArt.Standard,
+        StartOrt = new WlHaltestellenStandort { HaltestellenId = 4, LinienId = 2, Richtung = WLRichtung.Hinfahrt, RBLNummer = 31 },
+        Wagennummer = 812,
+    };
 }

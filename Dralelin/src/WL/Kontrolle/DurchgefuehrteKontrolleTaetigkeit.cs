@@ -58,14 +58,12 @@ public sealed class DurchgefuehrteKontrolleTaetigkeit : DurchgefuehrteTaetigkeit
 
     public override int GetHashCode()
     {
-        // The hash also covers base.GetHashCode() and EndeOrt, which Equals does not compare. Two
-        // instances that compare equal can therefore hash differently.
+        // Only the fields compared in Equals are hashed, so instances that compare equal hash
+        // alike even when EndeOrt or other base fields differ.
         HashCode hash = new HashCode();
-        hash.Add(base.GetHashCode());
         hash.Add(KontrolleId);
         hash.Add(KontrollArt);
         hash.Add(StartOrt);
-        hash.Add(EndeOrt);
         hash.Add(Wagennummer);
         hash.Add(AnzahlFahrgaeste);
         hash.Add(AnzahlJahreskartenSuche);

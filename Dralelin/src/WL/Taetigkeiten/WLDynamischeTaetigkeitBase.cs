@@ -180,7 +180,7 @@ public abstract class WLDynamischeTaetigkeitBase : IEquatable<WLDynamischeTaetig
 		h.Add(EndZeit);
 		h.Add(AbteilungId);
 		h.Add(ErstellungsZeit);
-		h.Add(StandardKommentar);
+		h.Add(StandardKommentar, StringComparer.OrdinalIgnoreCase);
 		// A null Werte adds nothing to the hash, the same as an empty list.
 		foreach (WlAufgabeWert werte in Werte ?? new List<WlAufgabeWert>())
 		{
