@@ -104,6 +104,14 @@ public class DutyTests
         Assert.Contains(gleicheKontrolle, new HashSet<DurchgefuehrteKontrolleTaetigkeit> { kontrolle });
     }
 
+    [Fact]
+    public void InspectionEqualsItsCopy()
+    {
+        var kontrolle = NewInspection();
+
+        Assert.Equal(kontrolle, kontrolle.DeepClone());
+    }
+
     private static DurchgefuehrteKontrolleTaetigkeit NewInspection() => new()
     {
         DurchgefuehrteTaetigkeitId = new Guid("6f1c2d9a-3b4e-4f50-8a61-7c8d9e0f1a2b"),

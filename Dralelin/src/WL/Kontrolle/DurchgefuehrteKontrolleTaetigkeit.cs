@@ -75,10 +75,12 @@ public sealed class DurchgefuehrteKontrolleTaetigkeit : DurchgefuehrteTaetigkeit
 
     public DurchgefuehrteKontrolleTaetigkeit DeepClone()
     {
-        // This relies on the base clone producing the runtime type. If it does not, clone is null
-        // and the next assignment throws. StartOrt and Taetigkeit are dereferenced without a null
-        // check, while EndeOrt may be null.
-        DurchgefuehrteKontrolleTaetigkeit clone = base.DeepClone() as DurchgefuehrteKontrolleTaetigkeit;
+        // The base clone would give a plain DurchgefuehrteTaetigkeit, so the copy is a member-wise
+        // copy of this inspection whose reference members are cloned here. StartOrt and Taetigkeit
+        // are dereferenced without a null check, while EndeOrt may be null.
+        DurchgefuehrteKontrolleTaetigkeit clone = (DurchgefuehrteKontrolleTaetigkeit)MemberwiseClone();
+        clone.AuftragStatus = AuftragStatus?.DeepClone();
+        clone.Werte = Werte?.Select(w => w.DeepClone()).ToList();
         clone.KontrollArt = KontrollArt;
         clone.StartOrt = StartOrt.DeepClone();
         clone.EndeOrt = EndeOrt?.DeepClone();
