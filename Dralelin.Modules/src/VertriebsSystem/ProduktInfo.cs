@@ -211,9 +211,6 @@ public class ProduktInfo : ICloner<ProduktInfo>, IEquatable<ProduktInfo>
         // hash.
         hashCode.Add(Code, StringComparer.OrdinalIgnoreCase);
         hashCode.Add(Description, StringComparer.OrdinalIgnoreCase);
-        // KaProduktNummer is hashed but not compared in Equals, so two products that Equals treats
-        // as equal can still hash differently when only this number differs.
-        hashCode.Add(KaProduktNummer);
         hashCode.Add(MehrwertsteuerTeil1);
         hashCode.Add(MehrwertsteuerTeil2);
         hashCode.Add(PreisTeil1InCent);
