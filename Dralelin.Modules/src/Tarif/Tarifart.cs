@@ -90,8 +90,7 @@ public sealed class Tarifart : DbEntity<int>, IEquatable<Tarifart>, ICloner<Tari
 	public TarifTyp TarifTyp => (TarifTyp)TarifartId;
 
 	/// <summary>
-	/// Copies only TarifartId, Bezeichnung and PvOrgId; Extern and the organisation and key-version
-	/// fields stay at their defaults in the clone.
+	/// Copies TarifartId, Bezeichnung, Extern and all organisation and key-version fields.
 	/// </summary>
 	public Tarifart DeepClone()
 	{
@@ -99,7 +98,13 @@ public sealed class Tarifart : DbEntity<int>, IEquatable<Tarifart>, ICloner<Tari
 		{
 			TarifartId = TarifartId,
 			Bezeichnung = Bezeichnung,
+			Extern = Extern,
 			PvOrgId = PvOrgId,
+			PvKeyVersion = PvKeyVersion,
+			ErfOrgId = ErfOrgId,
+			ErfKeyVersion = ErfKeyVersion,
+			BundesweiteErfOrgId = BundesweiteErfOrgId,
+			BundesweiteErfKeyVersion = BundesweiteErfKeyVersion,
 		};
 	}
 

@@ -123,8 +123,8 @@ public class Version : DbEntity<int>, IEquatable<Version>, ICloner<Version>
 	}
 
 	/// <summary>
-	/// Tarifart is deep-cloned, but ExterneReferenzVersion, VersionDiff and EnumStatusSelections
-	/// are not copied and stay null.
+	/// Tarifart is deep-cloned and ExterneReferenzVersion is copied, but VersionDiff and
+	/// EnumStatusSelections are not copied and stay null.
 	/// </summary>
 	public Version DeepClone()
 	{
@@ -138,6 +138,7 @@ public class Version : DbEntity<int>, IEquatable<Version>, ICloner<Version>
 			GueltigAb = GueltigAb,
 			Bemerkung = Bemerkung,
 			Status = Status,
+			ExterneReferenzVersion = ExterneReferenzVersion,
 		};
 	}
 
