@@ -76,16 +76,26 @@ public sealed class OfflineNachricht : IEquatable<OfflineNachricht>, ICloner<Off
 
     public OfflineNachricht DeepClone()
     {
+        // The clone gets its own Dokument with its own file array, so changes to the clone's
+        // document or file do not reach the original.
+        Dokument? dokument = Dokument == null ? null : new Dokument
+        {
+            MandantId = Dokument.MandantId, Id = Dokument.Id, AnlageDatum = Dokument.AnlageDatum, Module = Dokument.Module,
+            SachbearbeiterAccountName = Dokument.SachbearbeiterAccountName, Beschreibung = Dokument.Beschreibung,
+            KeyWords = Dokument.KeyWords?.ToArray(), ReadOnly = Dokument.ReadOnly, Files = Dokument.Files?.ToArray(),
+            RV = Dokument.RV?.ToArray(), DbOperation = Dokument.DbOperation
+        };
+
         if (DokumentFile != null)
         {
             DokumentFile dokumentFile = DokumentFile.Clone();
             dokumentFile.Id = DokumentFile.Id;
             dokumentFile.DokumentId = DokumentFile.DokumentId;
             dokumentFile.Revision = DokumentFile.Revision;
+            dokument.Files[0] = dokumentFile;
         }
 
-        // GruppenIds is copied into a new list. The same Dokument instance is shared, so changes
-        // to the clone's document also affect the original.
+        // GruppenIds is copied into a new list.
         OfflineNachricht nachricht = new()
         {
             Id = Id,
@@ -98,9 +108,11 @@ public sealed class OfflineNachricht : IEquatable<OfflineNachricht>, ICloner<Off
             Aktiv = Aktiv,
             GueltigAb = GueltigAb,
             GueltigBis = GueltigBis,
-            Dokument = Dokument,
+            Dokument = dokument,
             Art = Art,
-            Status = Status
+            Status = Status,
+            AnzahlEmpfangen = AnzahlEmpfangen,
+            AnzahlBestaetigt = AnzahlBestaetigt
         };
 
         if (GruppenIds != null)

@@ -1,0 +1,32 @@
+using System.Reflection;
+using System.Xml.Serialization;
+using Dralelin.Infrastructure;
+using Dralelin.Infrastructure.DataObjects;
+using Dralelin.Modules.AccessControl;
+using Dralelin.Modules.DokumentenArchiv;
+using Dralelin.Modules.OfflineNachrichten;
+using Dralelin.Modules.Perdis;
+using Dralelin.Modules.Settings;
+using Dralelin.Modules.WL.AusruestungsVerwaltung;
+using Dralelin.Modules.WL.Dienstplan;
+using Dralelin.Modules.WL.PersonalStamm;
+using MessagePack;
+using Xunit;
+
+namespace Tests.Dralelin;
+
+public class ModulesTests
+{
+    [Fact]
+    public void MessageCloneHasItsOwnDocumentFileAndCounters()
+    {
+        var nachricht = new OfflineNachricht { Betreff = "Baustelle", AnzahlEmpfangen = 5, AnzahlBestaetigt = 3 };
+        nachricht.DokumentFile = DokumentFile.CreateNew(fileName: "Plan", extension: ".pdf");
+
+        var clone = nachricht.DeepClone();
+        clone.DokumentFile.FileName = "Umleitung";
+
+        Assert.Equal("Plan", nachricht.DokumentFile.FileName);
+        Assert.Equal("3/5", clone.BestaetigungsStatusFormatiert);
+    }
+}
