@@ -29,4 +29,17 @@ public class ModulesTests
         Assert.Equal("Plan", nachricht.DokumentFile.FileName);
         Assert.Equal("3/5", clone.BestaetigungsStatusFormatiert);
     }
+
+    [Fact]
+    public void TemplateCloneHasItsOwnDocumentFileAndSchedule()
+    {
+        var vorlage = new OfflineNachrichtTemplate { Betreff = "Baustelle", Zeitpunkt = new DateTime(2026, 5, 10, 6, 0, 0), Zeitraum = OfflineNachrichtenIntervall.Woechentlich };
+        vorlage.DokumentFile = DokumentFile.CreateNew(fileName: "Plan", extension: ".pdf");
+
+        var clone = vorlage.DeepClone();
+        clone.DokumentFile.FileName = "Umleitung";
+
+        Assert.Equal("Plan", vorlage.DokumentFile.FileName);
+        Assert.Equal((vorlage.Zeitpunkt, vorlage.Zeitraum), (clone.Zeitpunkt, clone.Zeitraum));
+    }
 }

@@ -121,17 +121,26 @@ namespace Dralelin.Modules.OfflineNachrichten
         /// </summary>
         public OfflineNachrichtTemplate DeepClone()
         {
+            // The clone gets its own Dokument with its own file array, so changing the clone's
+            // document or file does not change the original's.
+            Dokument dokument = Dokument == null ? null : new Dokument
+            {
+                MandantId = Dokument.MandantId, Id = Dokument.Id, AnlageDatum = Dokument.AnlageDatum, Module = Dokument.Module,
+                SachbearbeiterAccountName = Dokument.SachbearbeiterAccountName, Beschreibung = Dokument.Beschreibung,
+                KeyWords = Dokument.KeyWords?.ToArray(), ReadOnly = Dokument.ReadOnly, Files = Dokument.Files?.ToArray(),
+                RV = Dokument.RV?.ToArray(), DbOperation = Dokument.DbOperation
+            };
+
             if (DokumentFile != null)
             {
                 DokumentFile deepClone = DokumentFile.Clone();
                 deepClone.Id = DokumentFile.Id;
                 deepClone.DokumentId = DokumentFile.DokumentId;
                 deepClone.Revision = DokumentFile.Revision;
+                dokument.Files[0] = deepClone;
             }
 
-            // The clone gets its own GruppenIds list, but Dokument is the same instance as the
-            // source's, so changing the clone's file changes the original's. Bestätigungsart,
-            // LetzterExport, Zeitpunkt and Zeitraum are not copied and keep their defaults.
+            // The clone gets its own GruppenIds list.
             OfflineNachrichtTemplate clone = new OfflineNachrichtTemplate
             {
                 Id = Id,
@@ -144,7 +153,11 @@ namespace Dralelin.Modules.OfflineNachrichten
                 Aktiv = Aktiv,
                 GueltigAb = GueltigAb,
                 GueltigBis = GueltigBis,
-                Dokument = Dokument,
+                Dokument = dokument,
+                OfflineNachrichtBestaetigungArt = OfflineNachrichtBestaetigungArt,
+                LetzterExport = LetzterExport,
+                Zeitpunkt = Zeitpunkt,
+                Zeitraum = Zeitraum,
             };
 
             // A null source list yields an empty list in the clone, never null.
