@@ -42,4 +42,18 @@ public class ModulesTests
         Assert.Equal("Plan", vorlage.DokumentFile.FileName);
         Assert.Equal((vorlage.Zeitpunkt, vorlage.Zeitraum), (clone.Zeitpunkt, clone.Zeitraum));
     }
+
+    [Fact]
+    public void AccountCloneKeepsEveryField()
+    {
+        var account = new AccountOverviewModel
+        {
+            Id = 4, AccountName = "amuster", BuchungskreisId = 2, Kundennummer = 1234, Geburtsdatum = new DateTime(1990, 5, 1),
+            Plz = "12345", Ort = "Musterstadt", ExterneReferenzNummer = "X-1", AktiveVertragsNummer = "V-9",
+            AccountErzeugungsDatum = new DateTime(2026, 1, 2), IsReadOnly = true, UIIdentifier = Guid.NewGuid(),
+            UniqueIdentifier = new MandantenSeparatedAccountIdentifier { AccountName = "amuster", MandantId = 1 },
+        };
+
+        Assert.Equal(MessagePackSerializer.Serialize(account), MessagePackSerializer.Serialize(account.DeepClone()));
+    }
 }

@@ -171,13 +171,16 @@ namespace Dralelin.Infrastructure
         /// <returns>Returns a new <see cref="AccountOverviewModel"/></returns>
         public AccountOverviewModel DeepClone()
         {
-            // BuchungskreisId, ExterneReferenzNummer, AktiveVertragsNummer,
-            // AccountErzeugungsDatum, Kundennummer, Geburtsdatum, Plz, Ort and the base class
-            // members are not copied and keep their defaults. Throws if Gruppen is null.
+            // Every member, the base class members included, is copied. Throws if Gruppen is null.
             return new AccountOverviewModel
             {
                 #region Props
 
+                UniqueIdentifier = this.UniqueIdentifier == null ? null : new MandantenSeparatedAccountIdentifier { AccountName = this.UniqueIdentifier.AccountName, MandantId = this.UniqueIdentifier.MandantId },
+                UIIdentifier = this.UIIdentifier,
+                UniqueIdentifierCrossingWithCurrentItem = this.UniqueIdentifierCrossingWithCurrentItem,
+                IsReadOnly = this.IsReadOnly,
+                Geloescht = this.Geloescht,
                 Id = this.Id,
                 Vorname = this.Vorname,
                 Nachname = this.Nachname,
@@ -185,11 +188,19 @@ namespace Dralelin.Infrastructure
                 Standort = this.Standort,
                 AccountName = this.AccountName,
                 MandantId = this.MandantId,
+                BuchungskreisId = this.BuchungskreisId,
                 Aktiv = this.Aktiv,
                 GueltigAb = this.GueltigAb,
                 GueltigBis = this.GueltigBis,
                 AccountKundeKundennummer = this.AccountKundeKundennummer,
                 Quelle = this.Quelle,
+                ExterneReferenzNummer = this.ExterneReferenzNummer,
+                AktiveVertragsNummer = this.AktiveVertragsNummer,
+                AccountErzeugungsDatum = this.AccountErzeugungsDatum,
+                Kundennummer = this.Kundennummer,
+                Geburtsdatum = this.Geburtsdatum,
+                Plz = this.Plz,
+                Ort = this.Ort,
 
                 #endregion
 
