@@ -56,4 +56,32 @@ public class ModulesTests
 
         Assert.Equal(MessagePackSerializer.Serialize(account), MessagePackSerializer.Serialize(account.DeepClone()));
     }
+
+    [Fact]
+    public void CatchmentColourRowKeepsItsTenant()
+    {
+        var zeile = Zeile(new() { ["Mandant_Id"] = 3, ["RadiusInMeter"] = 500, ["Farbe"] = "#FF0000" });
+        var andererMandant = Zeile(new() { ["Mandant_Id"] = 4, ["RadiusInMeter"] = 500, ["Farbe"] = "#FF0000" });
+
+        var farbe = (FarbeEinzugsgebiet)new FarbeEinzugsgebiet().CreateEntity(zeile);
+
+        Assert.Equal(3, farbe.MandantId);
+        Assert.False(farbe.HasEqualId(new FarbeEinzugsgebiet().CreateEntity(andererMandant) as FarbeEinzugsgebiet));
+        Assert.Equal(3, ((FarbeEreignis)new FarbeEreignis().CreateEntity(Zeile(new() { ["Mandant_Id"] = 3, ["EreignisTyp"] = "W", ["Farbe"] = "#FF0000" }))).MandantId);
+    }
+
+    private static IDataRecord Zeile(Dictionary<string, object> spalten)
+    {
+        var zeile = DispatchProxy.Create<IDataRecord, ZeilenProxy>();
+        ((ZeilenProxy)(object)zeile).Spalten = spalten;
+        return zeile;
+    }
+
+    public class ZeilenProxy : DispatchProxy
+    {
+        public Dictionary<string, object> Spalten { get; set; } = [];
+
+        protected override object? Invoke(MethodInfo? targetMethod, object?[]? args) =>
+            targetMethod!.Name == nameof(IDataRecord.GetColumnValue) ? Spalten.GetValueOrDefault((string)args![0]!) : throw new NotSupportedException();
+    }
 }

@@ -60,6 +60,7 @@ namespace Dralelin.Modules.Perdis
         public IStammdatenEntity CreateEntity(IDataRecord record) => new FarbeEinzugsgebiet
         {
             // Tabellennamen: STA_LayerEinzugsgebiet
+            MandantId = (int)record.GetColumnValue("Mandant_Id"),
             RadiusInMeter = (int)record.GetColumnValue("RadiusInMeter"),
             FarbeString = (string)record.GetColumnValue("Farbe"),
         };
@@ -112,12 +113,11 @@ namespace Dralelin.Modules.Perdis
         {
             // A foreign entity type makes this cast throw InvalidCastException.
             FarbeEinzugsgebiet casteEntity = (FarbeEinzugsgebiet)entity;
-            // Identity here is only the radius, without the tenant, so two tenants using the same
-            // radius are matched as one entity. CreateEntity never sets MandantId, so rows read
-            // from the table keep 0 there. Equals, by contrast, also compares tenant and colour,
-            // the colour ignoring case, so "#ff0000" and "#FF0000" are equal, and GetHashCode
-            // upper-cases the colour to stay consistent with that.
-            return this.RadiusInMeter == casteEntity.RadiusInMeter;
+            // Identity is the radius together with the tenant, so two tenants using the same
+            // radius stay two entities. Equals also compares the colour, ignoring case, so
+            // "#ff0000" and "#FF0000" are equal, and GetHashCode upper-cases the colour to stay
+            // consistent with that.
+            return this.RadiusInMeter == casteEntity.RadiusInMeter && this.MandantId == casteEntity.MandantId;
         }
 
         /// <summary>

@@ -52,6 +52,7 @@ namespace Dralelin.Modules.Perdis
         public IStammdatenEntity CreateEntity(IDataRecord record) => new FarbeEreignis()
         {
             // Tabellennamen: STA_Farbe_Ereignis
+            MandantId = (int)record.GetColumnValue("Mandant_Id"),
             EreignisTyp = EnumCodeLongTextAttribute.ParseCode<EreignisTyp>((string)record.GetColumnValue("EreignisTyp")),
             FarbeString = (string)record.GetColumnValue("Farbe"),
         };
@@ -63,10 +64,10 @@ namespace Dralelin.Modules.Perdis
         /// <returns>True wenn der Inhalt identisch ist, sonst False.</returns>
         public bool HasEqualId(IDatenBroadcasterEntity entity)
         {
-            // Identity is the event type alone; MandantId is not part of it, and CreateEntity
-            // leaves it at 0 anyway. The cast throws if the entity is of another type.
+            // Identity is the event type together with the tenant. The cast throws if the entity
+            // is of another type.
             FarbeEreignis casteEntity = (FarbeEreignis)entity;
-            return this.EreignisTyp == casteEntity.EreignisTyp;
+            return this.EreignisTyp == casteEntity.EreignisTyp && this.MandantId == casteEntity.MandantId;
         }
     }
 }
