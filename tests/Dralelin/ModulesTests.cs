@@ -70,6 +70,17 @@ public class ModulesTests
         Assert.Equal(3, ((FarbeEreignis)new FarbeEreignis().CreateEntity(Zeile(new() { ["Mandant_Id"] = 3, ["EreignisTyp"] = "W", ["Farbe"] = "#FF0000" }))).MandantId);
     }
 
+    [Fact]
+    public void TimeSpanSettingTakesAValueBelowOneDayAndRejectsMalformedText()
+    {
+        var setting = new DralelinSetting { Typ = "TimeSpan" };
+
+        setting.Value = "02:03:04";
+
+        Assert.Equal("02:03:04", setting.Value);
+        Assert.Throws<FormatException>(() => setting.Value = "zwei Stunden");
+    }
+
     private static IDataRecord Zeile(Dictionary<string, object> spalten)
     {
         var zeile = DispatchProxy.Create<IDataRecord, ZeilenProxy>();

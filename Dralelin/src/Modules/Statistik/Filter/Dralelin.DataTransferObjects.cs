@@ -553,6 +553,9 @@ namespace Dralelin.Modules.Settings
                             // when Value is assigned. If Value is assigned first, the text is
                             // stored as given.
                             value = value.Replace(".", string.Empty, System.StringComparison.Ordinal).Replace(":", string.Empty, System.StringComparison.Ordinal);
+                            // Below one day TimeSpan.ToString() leaves the day part out, e.g.
+                            // "02:03:04", which leaves six digits here; these read as zero days.
+                            value = value.Length == 6 ? "0" + value : value;
                             // The digits are read by fixed position after the separators are
                             // removed. Example: "1.02:03:04" becomes "1020304", which reads as 1
                             // day, 02 h, 03 min, 04 s and is stored as "1.02:03:04". Only one
@@ -565,12 +568,13 @@ namespace Dralelin.Modules.Settings
                             // For example, "0.00:90:00" is stored as "01:30:00".
                             var ts = new System.TimeSpan(tage, stunden, min, sek);
                             // If the input is null, too short or not numeric, an exception is
-                            // thrown before this line and caught. The previous value is kept, but
-                            // PropertyChanged is still raised.
+                            // thrown before this line; it is passed on as a FormatException, the
+                            // previous value is kept and PropertyChanged is not raised.
                             settingValue = ts.ToString();
                         }
-                        catch
+                        catch (System.Exception exception)
                         {
+                            throw new System.FormatException("Der Wert ist keine Zeitspanne im Format T.hh:mm:ss.", exception);
                         }
                     }
                     else
@@ -583,8 +587,8 @@ namespace Dralelin.Modules.Settings
                     settingValue = value;
                 }
 
-                // This is raised on every assignment, even when the value did not change or the
-                // TimeSpan parse failed.
+                // This is raised on every assignment that is taken, even when the value did not
+                // change.
                 OnPropertyChanged(nameof(Value));
             }
         }
