@@ -81,6 +81,18 @@ public class ModulesTests
         Assert.Throws<FormatException>(() => setting.Value = "zwei Stunden");
     }
 
+    [Fact]
+    public void DocumentMetaDataWithVariablesRoundTripsThroughXml()
+    {
+        var serializer = new XmlSerializer(typeof(DokumentMetaData));
+        var writer = new StringWriter();
+        serializer.Serialize(writer, new DokumentMetaData([new DokumentMetaDataVariable("Kundennummer", "1234", "int")]));
+
+        var gelesen = (DokumentMetaData)serializer.Deserialize(new StringReader(writer.ToString()))!;
+
+        Assert.Equal(("Kundennummer", "1234", "int"), (gelesen.VariablenWerte[0].Key, gelesen.VariablenWerte[0].Value, gelesen.VariablenWerte[0].Type));
+    }
+
     private static IDataRecord Zeile(Dictionary<string, object> spalten)
     {
         var zeile = DispatchProxy.Create<IDataRecord, ZeilenProxy>();

@@ -38,16 +38,21 @@ namespace Dralelin.Modules.DokumentenArchiv
     public int DokumentId { get; set; }
     public int? MandantId { get; set; }
     /// <summary>
-    /// Key and Value can only be set through the constructor.
+    /// Key and Value can only be set while the object is made, through the constructor or an
+    /// initializer, as the XML serializer does.
     /// </summary>
-    public string Key { get; }
-    public string Value { get; }
+    public string Key { get; init; }
+    public string Value { get; init; }
     public string Type { get; set; }
     /// <summary>
     /// Excluded from XML to avoid serializing the back-reference to the owning DokumentMetaData.
     /// </summary>
     [XmlIgnore]
     public DokumentMetaData DokumentMetaData { get; set; }
+
+    public DokumentMetaDataVariable()
+    {
+    }
 
     public DokumentMetaDataVariable(string key, string value, string type)
     {
