@@ -93,6 +93,22 @@ public class ModulesTests
         Assert.Equal(("Kundennummer", "1234", "int"), (gelesen.VariablenWerte[0].Key, gelesen.VariablenWerte[0].Value, gelesen.VariablenWerte[0].Type));
     }
 
+    [Fact]
+    public void EquipmentRecordingWithItemIsFoundByItsCopyInASet()
+    {
+        var erfassung = new AusruestungsItemErfassung
+        {
+            ItemErfassungId = Guid.NewGuid(),
+            DienstKey = new DienstKey { Datum = new DateTime(2026, 5, 10), AccountId = 7 },
+            AusruestungsItemId = 5,
+            AusruestungsItem = new AusruestungsItem { Id = 5, Seriennummer = "SN-5", GeraeteCode = "42", Oertlichkeit = new AusruestungsItemOertlichkeit { Id = 1, Plz = "12345" } },
+            ErfassungZeitpunkt = new DateTime(2026, 5, 10, 6, 5, 0),
+            SerialNumber = "SN-5",
+        };
+
+        Assert.Contains(erfassung.DeepClone(), new HashSet<AusruestungsItemErfassung> { erfassung });
+    }
+
     private static IDataRecord Zeile(Dictionary<string, object> spalten)
     {
         var zeile = DispatchProxy.Create<IDataRecord, ZeilenProxy>();

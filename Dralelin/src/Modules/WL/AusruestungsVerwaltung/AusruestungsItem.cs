@@ -7,7 +7,7 @@ using System.Diagnostics.CodeAnalysis;
 
 [SuppressMessage("Design", "CA1052:Statische Klassen sollten static sein.", Justification = "WCF-Serialisierung")]
 [MessagePackObject(false)]
-public sealed class AusruestungsItem : ICloner<AusruestungsItem>
+public sealed class AusruestungsItem : ICloner<AusruestungsItem>, IEquatable<AusruestungsItem>
 {
 	/// <summary>
 	/// Prefix of every EquipmentId. Changing it changes all derived identifiers.
@@ -79,4 +79,34 @@ public sealed class AusruestungsItem : ICloner<AusruestungsItem>
 			GruppeId = this.GruppeId
 		};
 	}
+
+	/// <summary>
+	/// Prüft auf Wertgleichheit von AusruestungsItem-Instanzen. Die abgeleitete EquipmentId wird
+	/// nicht verglichen.
+	/// </summary>
+	public bool Equals(AusruestungsItem? other) =>
+		other != null
+		&& this.Id == other.Id
+		&& this.Seriennummer == other.Seriennummer
+		&& this.Beschreibung == other.Beschreibung
+		&& this.GeraeteCode == other.GeraeteCode
+		&& this.Systemkennzeichnung == other.Systemkennzeichnung
+		&& this.Aktiv == other.Aktiv
+		&& Equals(this.Oertlichkeit, other.Oertlichkeit)
+		&& this.GruppeId == other.GruppeId;
+
+	/// <inheritdoc />
+	public override bool Equals(object? obj) => this.Equals(obj as AusruestungsItem);
+
+	/// <inheritdoc />
+	public override int GetHashCode()
+		=> HashCode.Combine(
+			this.Id,
+			this.Seriennummer,
+			this.Beschreibung,
+			this.GeraeteCode,
+			this.Systemkennzeichnung,
+			this.Aktiv,
+			this.Oertlichkeit,
+			this.GruppeId);
 }

@@ -7,7 +7,7 @@ namespace Dralelin.Modules.WL.AusruestungsVerwaltung
     /// Stellt die Örtlichkeit eines Ausrüstungsitems dar.
     /// </summary>
     [MessagePackObject(false)]
-    public sealed class AusruestungsItemOertlichkeit
+    public sealed class AusruestungsItemOertlichkeit : IEquatable<AusruestungsItemOertlichkeit>
     {
         /// <summary>
         /// Id der Örtlichkeit
@@ -59,5 +59,23 @@ namespace Dralelin.Modules.WL.AusruestungsVerwaltung
                    && !string.IsNullOrEmpty(Adresszusatz)
                    && !string.IsNullOrEmpty(Sonderfall);
         }
+
+        /// <summary>
+        /// Prüft auf Wertgleichheit von AusruestungsItemOertlichkeit-Instanzen.
+        /// </summary>
+        public bool Equals(AusruestungsItemOertlichkeit other) =>
+            other != null
+            && Id == other.Id
+            && Plz == other.Plz
+            && Strasse == other.Strasse
+            && Hausnummer == other.Hausnummer
+            && Adresszusatz == other.Adresszusatz
+            && Sonderfall == other.Sonderfall;
+
+        /// <inheritdoc />
+        public override bool Equals(object obj) => Equals(obj as AusruestungsItemOertlichkeit);
+
+        /// <inheritdoc />
+        public override int GetHashCode() => HashCode.Combine(Id, Plz, Strasse, Hausnummer, Adresszusatz, Sonderfall);
     }
 }
