@@ -109,6 +109,22 @@ public class ModulesTests
         Assert.Contains(erfassung.DeepClone(), new HashSet<AusruestungsItemErfassung> { erfassung });
     }
 
+    [Fact]
+    public void SignedOnAndOffDutyIsFoundByItsCopyInASet()
+    {
+        var dienstKey = new DienstKey { Datum = new DateTime(2026, 5, 10), AccountId = 7 };
+        var dienst = new WlDienst
+        {
+            DienstKey = dienstKey,
+            Account = new WlAccountOverview { AccountId = 7, FullName = "Anna Muster", Abteilung = new Abteilung { Id = 1, Bezeichnung = "Nord" } },
+            Start = new DateTime(2026, 5, 10, 6, 0, 0),
+            DienstAnmeldung = new DienstAnmeldung { DienstKey = dienstKey, AnmeldeZeitpunkt = new DateTime(2026, 5, 10, 6, 2, 0), AnmeledeStandortTagId = "N1" },
+            DienstAbmeldung = new DienstAbmeldung { DienstKey = dienstKey, AbmeldeZeitpunkt = new DateTime(2026, 5, 10, 14, 0, 0) },
+        };
+
+        Assert.Contains(dienst.DeepClone(), new HashSet<WlDienst> { dienst });
+    }
+
     private static IDataRecord Zeile(Dictionary<string, object> spalten)
     {
         var zeile = DispatchProxy.Create<IDataRecord, ZeilenProxy>();

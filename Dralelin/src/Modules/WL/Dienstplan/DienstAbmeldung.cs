@@ -5,7 +5,7 @@ using MessagePack;
 namespace Dralelin.Modules.WL.Dienstplan;
 
 [MessagePackObject(true)]
-public sealed class DienstAbmeldung : ICloner<DienstAbmeldung>
+public sealed class DienstAbmeldung : ICloner<DienstAbmeldung>, IEquatable<DienstAbmeldung?>
 {
     public DienstAbmeldung()
     {
@@ -30,5 +30,26 @@ public sealed class DienstAbmeldung : ICloner<DienstAbmeldung>
             AbmeldeZeitpunkt = AbmeldeZeitpunkt,
             AbmeledeStandortTagId = AbmeledeStandortTagId
         };
+    }
+
+    /// <inheritdoc/>
+    public bool Equals(DienstAbmeldung? other)
+    {
+        return other != null &&
+               DienstKey.Equals(other.DienstKey) &&
+               AbmeldeZeitpunkt == other.AbmeldeZeitpunkt &&
+               AbmeledeStandortTagId == other.AbmeledeStandortTagId;
+    }
+
+    /// <inheritdoc/>
+    public override bool Equals(object? obj)
+    {
+        return Equals(obj as DienstAbmeldung);
+    }
+
+    /// <inheritdoc/>
+    public override int GetHashCode()
+    {
+        return HashCode.Combine(DienstKey, AbmeldeZeitpunkt, AbmeledeStandortTagId);
     }
 }

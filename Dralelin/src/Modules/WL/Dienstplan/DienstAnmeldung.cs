@@ -7,7 +7,7 @@ using MessagePack;
 /// EntityClass für TransferObjects für DienstAnmeldungen.
 /// </summary>
 [MessagePackObject(true)]
-public sealed class DienstAnmeldung : ICloner<DienstAnmeldung>
+public sealed class DienstAnmeldung : ICloner<DienstAnmeldung>, IEquatable<DienstAnmeldung?>
 {
 	/// <summary>
 	/// Dienst, auf welchem die Anmeldung stattfand.
@@ -35,5 +35,26 @@ public sealed class DienstAnmeldung : ICloner<DienstAnmeldung>
 			AnmeldeZeitpunkt = this.AnmeldeZeitpunkt,
 			AnmeledeStandortTagId = this.AnmeledeStandortTagId
 		};
+	}
+
+	/// <inheritdoc/>
+	public bool Equals(DienstAnmeldung? other)
+	{
+		return other != null &&
+			  this.DienstKey.Equals(other.DienstKey) &&
+			  this.AnmeldeZeitpunkt == other.AnmeldeZeitpunkt &&
+			  this.AnmeledeStandortTagId == other.AnmeledeStandortTagId;
+	}
+
+	/// <inheritdoc/>
+	public override bool Equals(object? obj)
+	{
+		return this.Equals(obj as DienstAnmeldung);
+	}
+
+	/// <inheritdoc/>
+	public override int GetHashCode()
+	{
+		return HashCode.Combine(this.DienstKey, this.AnmeldeZeitpunkt, this.AnmeledeStandortTagId);
 	}
 }
