@@ -71,13 +71,15 @@ public class ModulesTests
     }
 
     [Fact]
-    public void TimeSpanSettingTakesAValueBelowOneDayAndRejectsMalformedText()
+    public void TimeSpanSettingTakesAValueBelowOneDayAndOneOfTenDaysOrMoreAndRejectsMalformedText()
     {
         var setting = new DralelinSetting { Typ = "TimeSpan" };
 
         setting.Value = "02:03:04";
 
         Assert.Equal("02:03:04", setting.Value);
+        setting.Value = "12.02:03:04";
+        Assert.Equal("12.02:03:04", setting.Value);
         Assert.Throws<FormatException>(() => setting.Value = "zwei Stunden");
     }
 

@@ -556,14 +556,14 @@ namespace Dralelin.Modules.Settings
                             // Below one day TimeSpan.ToString() leaves the day part out, e.g.
                             // "02:03:04", which leaves six digits here; these read as zero days.
                             value = value.Length == 6 ? "0" + value : value;
-                            // The digits are read by fixed position after the separators are
-                            // removed. Example: "1.02:03:04" becomes "1020304", which reads as 1
-                            // day, 02 h, 03 min, 04 s and is stored as "1.02:03:04". Only one
-                            // digit is read for days, so "12.02:03:04" would be misread.
-                            var tage = int.Parse(value.Substring(0, 1), System.Globalization.CultureInfo.InvariantCulture);     // [0] Tage
-                            var stunden = int.Parse(value.Substring(1, 2), System.Globalization.CultureInfo.InvariantCulture);  // [1],[2] Stunden
-                            var min = int.Parse(value.Substring(3, 2), System.Globalization.CultureInfo.InvariantCulture);      // [3],[4] min
-                            var sek = int.Parse(value.Substring(5, 2), System.Globalization.CultureInfo.InvariantCulture);      // [5],[6] sek
+                            // The digits are read by fixed position from the end after the
+                            // separators are removed. Example: "1.02:03:04" becomes "1020304", which
+                            // reads as 1 day, 02 h, 03 min, 04 s and is stored as "1.02:03:04"; the
+                            // days are all digits before the last six, so "12.02:03:04" is 12 days.
+                            var tage = int.Parse(value.Substring(0, value.Length - 6), System.Globalization.CultureInfo.InvariantCulture);     // Tage
+                            var stunden = int.Parse(value.Substring(value.Length - 6, 2), System.Globalization.CultureInfo.InvariantCulture);  // Stunden
+                            var min = int.Parse(value.Substring(value.Length - 4, 2), System.Globalization.CultureInfo.InvariantCulture);      // min
+                            var sek = int.Parse(value.Substring(value.Length - 2, 2), System.Globalization.CultureInfo.InvariantCulture);      // sek
                             // Out-of-range parts are normalised by TimeSpan rather than rejected.
                             // For example, "0.00:90:00" is stored as "01:30:00".
                             var ts = new System.TimeSpan(tage, stunden, min, sek);
