@@ -1,6 +1,9 @@
+using System.ComponentModel.DataAnnotations;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.Devices;
 using Prinevik;
+using Prinevik.Mobile.Module.Abo.Features.AboVerkauf.AboAnschrift;
 using Prinevik.Mobile.Models;
 using Prinevik.Mobile.Module.Features.Favoriten;
 using Prinevik.Mobile.Module.Features.Zahlungsmethode;
@@ -44,6 +47,19 @@ public class ModuleTests
 
         Assert.Equal(["https://psp.example/pay/1", "https://psp.example/method/1"], browser.Opened);
         Assert.Equal("m1", Assert.Single(payments!).Id);
+    }
+
+    [Theory]
+    [InlineData(typeof(AboAnschriftViewModel))]
+    public void AnAddressStepWhoseHouseNumberIsLeftEmptyFailsItsRequiredCheck(Type step)
+    {
+        SetSeam(typeof(DeviceDisplay), Seam<IDeviceDisplay>(("get_MainDisplayInfo", new DisplayInfo(1080, 2400, 2.75, DisplayOrientation.Portrait, DisplayRotation.Rotation0))));
+        var viewModel = Activator.CreateInstance(step)!;
+        var errors = new List<ValidationResult>();
+
+        Validator.TryValidateObject(viewModel, new ValidationContext(viewModel), errors, validateAllProperties: true);
+
+        Assert.Contains(errors, e => e.MemberNames.Contains("Hausnummer"));
     }
 
     /// <summary>The provider's page: sends the user back to the app at once with the given answer.</summary>

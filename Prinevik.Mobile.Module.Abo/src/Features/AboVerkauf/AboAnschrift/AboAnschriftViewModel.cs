@@ -15,14 +15,14 @@ namespace Prinevik.Mobile.Module.Abo.Features.AboVerkauf.AboAnschrift
         private string strasse;
 
         /// <summary>
-        /// A non-nullable int defaults to 0, which Required accepts, so an untouched house number
-        /// passes validation as 0.
+        /// Nullable, so an empty or untouched house number stays null and fails Required; a
+        /// non-nullable int would default to 0, which Required accepts.
         /// </summary>
         [ObservableProperty]
         [Display(Name = "Hausnummer")]
         [CustomDataType(CustomDataTyp.Integer)]
         [Required(ErrorMessage = "Eingabe erforderlich")]
-        private int hausnummer;
+        private int? hausnummer;
 
         /// <summary>
         /// Optional text next to the numeric house number.
