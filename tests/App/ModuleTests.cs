@@ -4,6 +4,7 @@ using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Devices;
 using Prinevik;
 using Prinevik.Mobile.Module.Abo.Features.AboVerkauf.AboAnschrift;
+using Prinevik.Mobile.Module.Abo.Features.AboVerkauf.AboTicketnutzerAnschrift;
 using Prinevik.Mobile.Models;
 using Prinevik.Mobile.Module.Features.Favoriten;
 using Prinevik.Mobile.Module.Features.Zahlungsmethode;
@@ -51,6 +52,7 @@ public class ModuleTests
 
     [Theory]
     [InlineData(typeof(AboAnschriftViewModel))]
+    [InlineData(typeof(AboTicketnutzerAnschriftViewModel))]
     public void AnAddressStepWhoseHouseNumberIsLeftEmptyFailsItsRequiredCheck(Type step)
     {
         SetSeam(typeof(DeviceDisplay), Seam<IDeviceDisplay>(("get_MainDisplayInfo", new DisplayInfo(1080, 2400, 2.75, DisplayOrientation.Portrait, DisplayRotation.Rotation0))));

@@ -15,14 +15,13 @@ namespace Prinevik.Mobile.Module.Abo.Features.AboVerkauf.AboTicketnutzerAnschrif
         private string? strasse;
 
         /// <summary>
-        /// An int can never be null, so Required does not catch an empty entry. An untouched field
-        /// stays 0.
+        /// Nullable, so an empty entry or an untouched field stays null and Required catches it.
         /// </summary>
         [ObservableProperty]
         [Display(Name = "Hausnummer")]
         [CustomDataType(CustomDataTyp.Integer)]
         [Required(ErrorMessage = "Eingabe erforderlich")]
-        private int hausnummer;
+        private int? hausnummer;
 
         /// <summary>
         /// Optional suffix with no Required attribute, such as a letter after the house number. It
