@@ -74,8 +74,8 @@ namespace Prinevik.Mobile.CustomControls.DateTimePicker
             };
             SelectionChanged += (sender, args) =>
             {
-                // Nothing is merged until SelectedDate has a value, so a picker whose SelectedDate
-                // starts as null only takes a value from a binding or from outside.
+                // Nothing is merged here until SelectedDate has a value; a picker whose SelectedDate
+                // starts as null takes its first value from the OK button, a binding or outside.
                 if (SelectedDate.HasValue && Time.HasValue)
                 {
                     UpdateSelectedDate();
@@ -93,11 +93,12 @@ namespace Prinevik.Mobile.CustomControls.DateTimePicker
 
                 //Wir erstellen einen neues DateTime-Objekt aus dem aus dem ausgewählten Datum (Jahr, Monat, Tag - DatePicker-Selection)
                 // und der aktuellen Uhrzeit (Stunden, Minuten - TimePicker-Seletion) [wird über ein TimeSpan gefiltert].
-                if (SelectedDate.HasValue)
+                if (datePicker != null)
                 {
                     // The day comes from the footer DatePicker, not from SelectedDate, so a day
                     // chosen with the arrows or the date field is taken over only when this runs;
-                    // datePicker is set only once the footer template has been built.
+                    // datePicker is set only once the footer template has been built, and nothing
+                    // is merged before.
                     DateTime onlyDate = datePicker.Date.Value.Date;
                     TimeSpan timeSpan = Time.Value;
                     DateTime newDateTime = onlyDate.Add(timeSpan);
@@ -106,10 +107,11 @@ namespace Prinevik.Mobile.CustomControls.DateTimePicker
                     //! die Änderungen ebenfalls "registiert" werden.
                     //! Somit vergleichen wir ob das Datum in Total (also Datum + aktuelle Uhrzeit) ungleich dem selektierten Datum ist,
                     //! wir aber dennoch im SelectedDate gespeichert bekommen wollen.
-                    bool isSameTotal = IsSameDateTime(SelectedDate.Value, newDateTime);
+                    bool isSameTotal = SelectedDate.HasValue && IsSameDateTime(SelectedDate.Value, newDateTime);
 
-                    // Compares to the minute, so a change in seconds alone never writes
-                    // SelectedDate and never triggers OnSelectedDateChanged.
+                    // An empty SelectedDate always takes the merged value. Compares to the minute,
+                    // so a change in seconds alone never writes SelectedDate and never triggers
+                    // OnSelectedDateChanged.
                     if (!isSameTotal)
                     {
                         // Writing here raises OnSelectedDateChanged, which pushes the parts back
