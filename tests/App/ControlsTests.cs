@@ -10,6 +10,17 @@ namespace Tests.App;
 public class ControlsTests
 {
     [Fact]
+    public void ADateSetBeforeThePopupWasOpenedAndWithNoTimeIsShownAsText()
+    {
+        var datum = DateTime.Today.AddDays(3).AddHours(14).AddMinutes(5);
+        var picker = new CustomDateTimePicker { Time = null };
+
+        picker.SelectedDate = datum;
+
+        Assert.Equal(datum.ToString("ddd, dd.MM.yyyy HH:mm"), picker.DisplayText);
+    }
+
+    [Fact]
     public async Task TheDayAndTimePickedInAnEmptyPickerAreStoredWhenOkIsPressed()
     {
         // the footer's bindings pass changes on through a dispatcher; this one runs them at once

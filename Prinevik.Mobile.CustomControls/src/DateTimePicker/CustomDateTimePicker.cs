@@ -135,8 +135,9 @@ namespace Prinevik.Mobile.CustomControls.DateTimePicker
                 //Uhrzeit - Wird verwendet für das Setzen des TimePicker-Wertes
                 TimeSpan newTimeOfDay = newDate.TimeOfDay;
 
-                bool isSameValueSelected = true;
-                bool isSameValueTime = true;
+                // A picker that is not built yet or holds no time does not show the value either.
+                bool isSameValueSelected = picker.datePicker != null;
+                bool isSameValueTime = picker.Time.HasValue;
 
                 //Prüfen ob der neue Wert des Datum umbedingt abweicht (im Datum entspricht - Jahr, Monat, Tag)?
                 if (picker.datePicker != null && picker.datePicker.Date != newDateValue)
@@ -166,8 +167,9 @@ namespace Prinevik.Mobile.CustomControls.DateTimePicker
                 //Zu Aktualisierende Attribute des Datum- und Uhrzeit-Pickers neu erfolgreich gesetzt. Wir aktualisieren nun den Anzeigetext.
                 if (!isSameValueSelected || !isSameValueTime)
                 {
-                    // The text changes only when a picker part differed, so a SelectedDate set
-                    // from outside that already matches both pickers keeps the old text.
+                    // The text changes only when a picker part differed or was missing, so a
+                    // SelectedDate set from outside that already matches both pickers keeps the old
+                    // text.
                     picker.UpdateDisplayText();
                 }
 
