@@ -92,6 +92,17 @@ public sealed class Dokument : DbEntity
         return newFileName;
     }
 
+    /// <summary>
+    /// A copy with its own Files, KeyWords and RV arrays; the files in Files are the same objects.
+    /// </summary>
+    public Dokument Copy() => new()
+        {
+            MandantId = MandantId, Id = Id, AnlageDatum = AnlageDatum, Module = Module,
+            SachbearbeiterAccountName = SachbearbeiterAccountName, Beschreibung = Beschreibung,
+            KeyWords = KeyWords?.ToArray(), ReadOnly = ReadOnly, Files = Files?.ToArray(),
+            RV = RV?.ToArray(), DbOperation = DbOperation
+        };
+
     public bool HasFile(string fileName) =>
         Files != null && Files.Any(f => string.Equals(f.FileName, fileName, StringComparison.OrdinalIgnoreCase));
 }

@@ -78,13 +78,7 @@ public sealed class OfflineNachricht : IEquatable<OfflineNachricht>, ICloner<Off
     {
         // The clone gets its own Dokument with its own file array, so changes to the clone's
         // document or file do not reach the original.
-        Dokument? dokument = Dokument == null ? null : new Dokument
-        {
-            MandantId = Dokument.MandantId, Id = Dokument.Id, AnlageDatum = Dokument.AnlageDatum, Module = Dokument.Module,
-            SachbearbeiterAccountName = Dokument.SachbearbeiterAccountName, Beschreibung = Dokument.Beschreibung,
-            KeyWords = Dokument.KeyWords?.ToArray(), ReadOnly = Dokument.ReadOnly, Files = Dokument.Files?.ToArray(),
-            RV = Dokument.RV?.ToArray(), DbOperation = Dokument.DbOperation
-        };
+        Dokument? dokument = Dokument?.Copy();
 
         if (DokumentFile != null)
         {

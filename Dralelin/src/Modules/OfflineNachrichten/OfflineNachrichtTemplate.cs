@@ -123,13 +123,7 @@ namespace Dralelin.Modules.OfflineNachrichten
         {
             // The clone gets its own Dokument with its own file array, so changing the clone's
             // document or file does not change the original's.
-            Dokument dokument = Dokument == null ? null : new Dokument
-            {
-                MandantId = Dokument.MandantId, Id = Dokument.Id, AnlageDatum = Dokument.AnlageDatum, Module = Dokument.Module,
-                SachbearbeiterAccountName = Dokument.SachbearbeiterAccountName, Beschreibung = Dokument.Beschreibung,
-                KeyWords = Dokument.KeyWords?.ToArray(), ReadOnly = Dokument.ReadOnly, Files = Dokument.Files?.ToArray(),
-                RV = Dokument.RV?.ToArray(), DbOperation = Dokument.DbOperation
-            };
+            Dokument dokument = Dokument?.Copy();
 
             if (DokumentFile != null)
             {
