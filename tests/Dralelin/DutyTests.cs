@@ -41,14 +41,8 @@ public class DutyTests
     [Fact]
     public void ExecutedActivityEqualsItsCopy()
     {
-        var taetigkeit = new DurchgefuehrteTaetigkeit
-        {
-            DurchgefuehrteTaetigkeitId = Guid.NewGuid(),
-            AccountId = 7,
-            StartZeit = new DateTime(2026, 5, 10, 8, 0, 0),
-            Taetigkeit = new Taetigkeit { Id = 3, VersionId = 2, Bezeichnung = "Kontrolle", Aufgaben = [] },
-            AuftragStatus = new AuftragStatus { AuftragId = 11, AuftragAngesehen = true },
-        };
+        var taetigkeit = NewActivity();
+        taetigkeit.AuftragStatus = new AuftragStatus { AuftragId = 11, AuftragAngesehen = true };
 
         Assert.Equal(taetigkeit, taetigkeit.DeepClone());
     }
@@ -56,14 +50,8 @@ public class DutyTests
     [Fact]
     public void StartedAndStoppedActivityIsFinished()
     {
-        var taetigkeit = new DurchgefuehrteTaetigkeit
-        {
-            DurchgefuehrteTaetigkeitId = Guid.NewGuid(),
-            AccountId = 7,
-            StartZeit = new DateTime(2026, 5, 10, 8, 0, 0),
-            EndZeit = new DateTime(2026, 5, 10, 9, 0, 0),
-            Taetigkeit = new Taetigkeit { Id = 3, VersionId = 2, Bezeichnung = "Kontrolle", Aufgaben = [] },
-        };
+        var taetigkeit = NewActivity();
+        taetigkeit.EndZeit = new DateTime(2026, 5, 10, 9, 0, 0);
 
         Assert.Equal(TaetigkeitenStatus.Beendet, taetigkeit.Status);
     }
@@ -71,14 +59,8 @@ public class DutyTests
     [Fact]
     public void ActivitiesWhoseCommentsDifferOnlyInCaseAreFoundInASet()
     {
-        var taetigkeit = new DurchgefuehrteTaetigkeit
-        {
-            DurchgefuehrteTaetigkeitId = Guid.NewGuid(),
-            AccountId = 7,
-            StartZeit = new DateTime(2026, 5, 10, 8, 0, 0),
-            Taetigkeit = new Taetigkeit { Id = 3, VersionId = 2, Bezeichnung = "Kontrolle", Aufgaben = [] },
-            StandardKommentar = "Alles in Ordnung",
-        };
+        var taetigkeit = NewActivity();
+        taetigkeit.StandardKommentar = "Alles in Ordnung";
         var kopie = taetigkeit.DeepClone();
         kopie.StandardKommentar = "ALLES IN ORDNUNG";
 
@@ -111,6 +93,14 @@ public class DutyTests
 
         Assert.Equal(kontrolle, kontrolle.DeepClone());
     }
+
+    private static DurchgefuehrteTaetigkeit NewActivity() => new()
+    {
+        DurchgefuehrteTaetigkeitId = Guid.NewGuid(),
+        AccountId = 7,
+        StartZeit = new DateTime(2026, 5, 10, 8, 0, 0),
+        Taetigkeit = new Taetigkeit { Id = 3, VersionId = 2, Bezeichnung = "Kontrolle", Aufgaben = [] },
+    };
 
     private static DurchgefuehrteKontrolleTaetigkeit NewInspection() => new()
     {
